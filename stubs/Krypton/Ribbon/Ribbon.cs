@@ -11,7 +11,7 @@ namespace ComponentFactory.Krypton.Ribbon
 	using System.Windows.Forms;
 	using ComponentFactory.Krypton.Toolkit;
 
-	public enum GroupItemSize { Small, Medium, High }
+	public enum GroupItemSize { Medium, High }
 
 	public class RibbonAppButton
 	{

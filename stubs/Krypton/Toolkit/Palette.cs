@@ -11,19 +11,19 @@ namespace ComponentFactory.Krypton.Toolkit
 
 	#region Enums
 	[Flags]
-	public enum PaletteDrawBorders { None = 0, Top = 1, Bottom = 2, Left = 4, Right = 8, All = 15 }
-	public enum PaletteColorStyle { Inherit, RoundedInside, Linear90TopToBottom }
-	public enum InheritBool { Inherit, True, False }
+	public enum PaletteDrawBorders { Top = 1, Bottom = 2, Left = 4, Right = 8, All = 15 }
+	public enum PaletteColorStyle { RoundedInside, Linear90TopToBottom }
+	public enum InheritBool { True }
 	public enum PaletteMode { Office2010DarkGray }
 	public enum PaletteModeManager { Custom }
-	public enum PaletteRelativeAlign { Inherit, Near, Center, Far }
-	public enum PaletteRelativeEdgeAlign { Inherit, Near, Far }
+	public enum PaletteRelativeAlign { Near, Center, Far }
+	public enum PaletteRelativeEdgeAlign { Far, Near }
 	public enum PaletteBackStyle { PanelClient, PanelAlternate }
 	public enum PaletteBorderStyle { ControlClient, ControlGroupBox }
 	public enum PaletteButtonSpecStyle { Generic, Close, PendantRestore }
-	public enum LabelStyle { NormalControl, NormalPanel, BoldPanel, ItalicControl }
+	public enum LabelStyle { NormalPanel, BoldPanel, ItalicControl }
 	public enum InputControlStyle { Standalone, Ribbon }
-	public enum ButtonStyle { Standalone, ToolBarButton }
+	public enum ButtonStyle { ToolBarButton }
 	public enum ButtonEnabled { True, False }
 	#endregion
 
