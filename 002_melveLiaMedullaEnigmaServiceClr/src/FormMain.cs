@@ -624,7 +624,7 @@ public partial class FormMain : KryptonForm
                     {
                         switch (job.Status)
                         {
-                            case JobStatus.Error:
+                            case JobStatus.Failed:
                                 {
                                     // An empty error text clears the command without showing any
                                     // dialog.
@@ -637,7 +637,7 @@ public partial class FormMain : KryptonForm
                                     }
                                 }
                                 break;
-                            case JobStatus.Finish:
+                            case JobStatus.Succeeded:
                                 {
                                     job.FinishCommand = null;
                                     command.Perform(job);
@@ -708,7 +708,7 @@ public partial class FormMain : KryptonForm
                     if (!Enigma.DetectAccountByFingerprint(file, ref sender, ref recipiant))
                     {
                         Enigma.AddProtocol_DecryptUnkAccounts(file);
-                        job = Enigma.CreateStatusJob(JobCode.Decrypt, JobStatus.Error, file.Name);
+                        job = Enigma.CreateStatusJob(JobCode.Decrypt, JobStatus.Failed, file.Name);
                         job.Error = JobError.SenderOrRecipientNotFound;
                     }
                     else
@@ -727,7 +727,7 @@ public partial class FormMain : KryptonForm
                         if (job == null)
                         {
                             Enigma.AddProtocol_DecryptFailed(file);
-                            job = Enigma.CreateStatusJob(JobCode.Decrypt, JobStatus.Error, file.Name);
+                            job = Enigma.CreateStatusJob(JobCode.Decrypt, JobStatus.Failed, file.Name);
                             job.Error = JobError.FileDamaged;
                         }
                         else
@@ -787,7 +787,7 @@ public partial class FormMain : KryptonForm
                         file.Sender = Enigma.GetActiveAcountID();
                     }
 
-                    job = FindExistsJob(file, JobCode.Encrypt);
+                    job = FindExistsJob(file, JobCode.Encode);
                     if (job != null)
                     {
                         selected.Add(job.ID);
@@ -1007,13 +1007,13 @@ public partial class FormMain : KryptonForm
     /// </summary>
     private ImportDataFormat GetImportDataFormat(DataObject data)
     {
-        if (data == null) return ImportDataFormat.None;
+        if (data == null) return ImportDataFormat.Unknown;
         return Enigma.GetImportDataFormat(data.GetFormats());
     }
 
     private bool CanImportData(DataObject data)
     {
-        return GetImportDataFormat(data) != ImportDataFormat.None;
+        return GetImportDataFormat(data) != ImportDataFormat.Unknown;
     }
 
     /// <summary>
@@ -1106,7 +1106,7 @@ public partial class FormMain : KryptonForm
             case ImportDataFormat.FileDrop:
                 ImportFileDrop(data);
                 break;
-            case ImportDataFormat.GroupDescriptor:
+            case ImportDataFormat.FileGroupDescriptorW:
                 ImportFileGroupDescriptor(data);
                 break;
             case ImportDataFormat.String:

@@ -28,21 +28,21 @@ namespace melveLia.MedullaEnigmaServiceClr
         /// </summary>
         public DataObjectType GetFileDataObjectType(string fileName)
         {
-            DataObjectType dataObjectType = DataObjectType.NONE;
+            DataObjectType dataObjectType = DataObjectType.None;
             if (!string.IsNullOrEmpty(fileName))
             {
                 string fileExt = Path.GetExtension(fileName);
                 if (fileExt.Equals(MedullaEnigmaParam.AddressFileSuffix, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    dataObjectType = DataObjectType.ADDR_FILE;
+                    dataObjectType = DataObjectType.AddressFile;
                 }
                 else if (fileExt.Equals(MedullaEnigmaParam.CryptFileSuffix, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    dataObjectType = DataObjectType.CRYPT_FILE;
+                    dataObjectType = DataObjectType.CryptFile;
                 }
                 else
                 {
-                    dataObjectType = DataObjectType.NORMAL_FILE;
+                    dataObjectType = DataObjectType.OrignFile;
                 }
             }
             return dataObjectType;
@@ -51,7 +51,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         public ImportDataFormat GetDataFormat(DataObject data)
         {
             if (data == null)
-                return ImportDataFormat.None;
+                return ImportDataFormat.Unknown;
 
             return Enigma.GetImportDataFormat(data.GetFormats());
         }
@@ -69,9 +69,9 @@ namespace melveLia.MedullaEnigmaServiceClr
                 var dataType = GetFileDataObjectType(fileName);
                 switch (dataType)
                 {
-                    case DataObjectType.ADDR_FILE:
-                    case DataObjectType.CRYPT_FILE:
-                    case DataObjectType.NORMAL_FILE:
+                    case DataObjectType.AddressFile:
+                    case DataObjectType.CryptFile:
+                    case DataObjectType.OrignFile:
                         dataFileEntries.Add(new FileEntryClr(dataType, fileName));
                         break;
                     default:
@@ -145,9 +145,9 @@ namespace melveLia.MedullaEnigmaServiceClr
             {
                 case ImportDataFormat.FileDrop:
                     return FileDropEntries(data);
-                case ImportDataFormat.FileGroupDescriptor:
+                case ImportDataFormat.FileGroupDescriptorW:
                     return FileGroupDescriptorEntries(data);
-                case ImportDataFormat.Text:
+                case ImportDataFormat.String:
                     return StringDataEntries(data);
                 default:
                     break;

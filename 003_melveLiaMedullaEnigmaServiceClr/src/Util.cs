@@ -12,9 +12,9 @@ namespace melveLia.MedullaEnigmaServiceClr
 		{
 			switch (err)
 			{
-			case JobError.ERROR_DAMAGED_FILE:
+			case JobError.FileDamaged:
 				return Localize.Status_DamagedFile_37A4B4A81E4C431B9E466D68BA530B62;
-			case JobError.ERROR_ENCRYPTED_RECIPIENT_NOT_FOUND:
+			case JobError.SenderOrRecipientNotFound:
 				return Localize.Status_EncryptedUnknownContact_41CBAB9D9F2A473E8920FBEE25AA7E2D;
 			default:
 				return "";

@@ -161,7 +161,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
          ImportDataObject importDataObject = new ImportDataObject(Enigma);
          FileEntryClr[] feList = importDataObject.DataFileEntries(data);
          foreach (FileEntryClr fe in feList) {
-            if (fe.ObjType == DataObjectType.Contact) {
+            if (fe.ObjType == DataObjectType.AddressFile) {
                return true;
             }
          }
@@ -188,7 +188,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
             ImportDataObject importDataObject = new ImportDataObject(Enigma);
             FileEntryClr[] feList = importDataObject.DataFileEntries(data);
             foreach (FileEntryClr fe in feList) {
-               if (fe.ObjType == DataObjectType.Contact) {
+               if (fe.ObjType == DataObjectType.AddressFile) {
                   Import(fe);
                }
             }

@@ -6,7 +6,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using melveLia.Medulla;
 using melveLia.MedullaClr;
 using melveLia.SystemClr;
 

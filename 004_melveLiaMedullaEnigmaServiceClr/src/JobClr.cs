@@ -6,9 +6,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using melveLia.Medulla;
-using melveLia.Medulla.SDK;
-using melveLia.Medulla.SDK.Enigma;
 using melveLia.MedullaClr;
 
 namespace melveLia.MedullaEnigmaServiceClr

@@ -20,13 +20,9 @@ using System.Text;
 using System.Windows.Forms;
 
 using melveLia.MedullaClr;
-using melveLia.Medulla.SDK.Enigma;
-using melveLia.Medulla.pMsWindows;
 
 using melveLia;
 
-using melveLia.MedullaMedia;
-using melveLia.MedullaMediaService;
 
 namespace melveLia.MedullaEnigmaServiceClr
 {
@@ -703,9 +699,9 @@ namespace melveLia.MedullaEnigmaServiceClr
 
             {
                 proc = new Process();
-                // The helper executable is named without a folder, so it is found by the shell's
-                // normal search rules.
-                proc.StartInfo.FileName = "\"ToolEmail.exe\"";
+                // The helper executable lies beside the program and is named by its full path,
+                // unquoted, so that Mono starts it as well as Windows does.
+                proc.StartInfo.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ToolEmail.exe");
 
                 // Arguments begin with -detach, add -to, -subject, -body and one -file per
                 // attachment, each value passed through SpaceEsc, and end with -send; missing
