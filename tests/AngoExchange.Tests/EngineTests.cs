@@ -228,6 +228,50 @@ namespace AngoExchange.Tests
 			}
 		}
 
+		/// <summary>
+		/// Book, job list and active account changes reach the events on the next idle pass (the
+		/// same Raise calls the engine makes on Idle), once Start has attached the engine.
+		/// </summary>
+		[Fact]
+		public void StartedEngineReportsChangesOnNextIdlePass()
+		{
+			using (MedullaEnigmaClr engine = new MedullaEnigmaClr())
+			{
+				int book = 0, jobs = 0, account = 0;
+				engine.AddressBookChanged += (s, e) => book++;
+				engine.WorkerCollectionChanged += (s, e) => jobs++;
+				engine.ActiveAccountChanged += (s, e) => account++;
+				Action idle = () =>
+				{
+					engine.RaiseAddressBookChangedEvent(false);
+					engine.RaiseWorkerCollectionChangedEvent(false);
+					engine.RaiseActiveAccountChangedEvent(false);
+				};
+				engine.Start();
+				AddressBookEntryClr me = engine.NewAddressBookEntry();
+				engine.SetActiveAccount(me.ID);
+				idle();
+				idle();
+				Assert.Equal(new[] { 1, 0, 1 }, new[] { book, jobs, account });
+
+				JobClr job = engine.CreateStatusJob(JobCode.Decrypt, JobStatus.Failed, "x.AngoX");
+				engine.AddJobW(job);
+				idle();
+				engine.RemJob(job);
+				idle();
+				job.Release();
+				idle();
+				Assert.Equal(2, jobs);
+				Assert.Equal("x.AngoX", job.FileName);
+				Assert.Equal(0.0f, engine.WorkerProgress);
+
+				engine.RemoveAddressBookEntry(me.ID);
+				idle();
+				Assert.Equal(new[] { 2, 2, 2 }, new[] { book, jobs, account });
+				Assert.Equal(Guid.Empty, engine.GetActiveAcountID());
+			}
+		}
+
 		[Fact]
 		public void SendEmailLeavesMessageWithAttachmentInOutbox()
 		{
