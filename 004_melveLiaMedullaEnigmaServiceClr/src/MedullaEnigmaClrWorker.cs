@@ -145,14 +145,6 @@ namespace melveLia.MedullaEnigmaServiceClr
             Interlocked.Increment(ref mJobsReleased);
         }
 
-        /// <summary>
-        /// The Windows taskbar list is not attached here (mTaskbarList stays null), so there is no
-        /// taskbar button to show progress on.
-        /// </summary>
-        unsafe public void SetTaskbarProgress(IntPtr hwnd, TbpFlags flags, float progress)
-        {
-        }
-
         //- FILES --------------------------------------------------------------------
         //----------------------------------------------------------------------------
 
