@@ -124,7 +124,7 @@ namespace melveLia.MedullaClr.MediaClr
 	
 	#region MediaProperty
 
-	public class	MediaProperty
+	public partial class	MediaProperty
 	{
 		public MediaProperty()
 		{

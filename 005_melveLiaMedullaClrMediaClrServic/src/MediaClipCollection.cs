@@ -89,7 +89,7 @@ using melveLia.MedullaClr.MediaClr;
                 {
                     // A trailing counter is cut off so numbering restarts from the plain base: for
                     // "clip (7)" the parentheses sit at 5 and 7, the ')' is last and they are at
-                    // most 6 apart, so the base is cut just before the '('. A '(' at index 0 or a
+                    // most 6 apart, so the base is cut before the " (". A '(' at index 0 or a
                     // ')' not at the end leaves the name alone.
                     int number_idx = baseName.LastIndexOf('(');
                     int number_idx2 = baseName.LastIndexOf(')');
@@ -97,7 +97,7 @@ using melveLia.MedullaClr.MediaClr;
                     if (number_idx > 0 && number_idx2 == baseName.Length - 1 && number_idx2 - number_idx <= 6)
                     {
                         // found
-                        baseName = baseName.Substring(0, number_idx);
+                        baseName = baseName.Substring(0, number_idx).TrimEnd();
                     }
 
                 }
