@@ -63,7 +63,28 @@ namespace melveLia.MedullaClr.MediaClr
 		public Guid CryptType { get; set; }
 		public string CryptKey { get; set; }
 		public StatusType Status { get; set; }
-		public bool Selected { get; set; }
+		bool mSelected;
+
+		/// <summary>
+		/// Whether the clip is among its bin's selected clips; the bin follows a change.
+		/// </summary>
+		public bool Selected
+		{
+			get { return mSelected; }
+			set
+			{
+				if (mSelected != value)
+				{
+					mSelected = value;
+					if (SelectedChanged != null)
+					{
+						SelectedChanged(this, EventArgs.Empty);
+					}
+				}
+			}
+		}
+
+		internal event EventHandler SelectedChanged;
 
 		public IDictionary<Guid, object> Properties
 		{
@@ -88,7 +109,8 @@ namespace melveLia.MedullaClr.MediaClr
 		{
 			MediaClip clip = (MediaClip)MemberwiseClone();
 			clip.mProperties = new Dictionary<Guid, object>(mProperties);
-			clip.Selected = false;
+			clip.SelectedChanged = null;
+			clip.mSelected = false;
 			return clip;
 		}
 

@@ -1,8 +1,9 @@
 /*
  * The media bin: its clips, the selected clips and the caret clip, each with a change event.
  * A change of the clips drops removed clips from the selection and the caret; a change of the
- * selection sets each clip's Selected flag. Files are taken in as new clips (their stream info
- * read through the media decoder), clips are removed, moved and renamed here.
+ * selection sets each clip's Selected flag, and a flag set elsewhere changes the selection.
+ * Files are taken in as new clips (their stream info read through the media decoder), clips are
+ * removed, moved and renamed here.
  */
 using System;
 using System.Collections.Generic;
@@ -20,6 +21,7 @@ namespace melveLia.MedullaClr.MediaClr.Service
 		MediaClipCollection mSelectedClips = new MediaClipCollection();
 		MediaClip mCaretClip;
 		bool mMultiSelectEnabled = true;
+		List<MediaClip> mWatchedClips = new List<MediaClip>();
 
 		public event EventHandler BinClipsChanged;
 		public event EventHandler SelectedClipsChanged;
@@ -102,6 +104,15 @@ namespace melveLia.MedullaClr.MediaClr.Service
 
 		void PrvBinClipsModified(object sender, EventArgs e)
 		{
+			foreach (MediaClip clip in mWatchedClips)
+			{
+				clip.SelectedChanged -= PrvClipSelectedChanged;
+			}
+			mWatchedClips = (mBinClips == null) ? new List<MediaClip>() : new List<MediaClip>(mBinClips);
+			foreach (MediaClip clip in mWatchedClips)
+			{
+				clip.SelectedChanged += PrvClipSelectedChanged;
+			}
 			List<MediaClip> kept = new List<MediaClip>();
 			foreach (MediaClip clip in mSelectedClips)
 			{
@@ -119,6 +130,26 @@ namespace melveLia.MedullaClr.MediaClr.Service
 			if (BinClipsChanged != null)
 			{
 				BinClipsChanged(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// A clip whose Selected flag was set goes into the selection, one whose flag was
+		/// cleared leaves it.
+		/// </summary>
+		void PrvClipSelectedChanged(object sender, EventArgs e)
+		{
+			MediaClip clip = (MediaClip)sender;
+			if (clip.Selected != mSelectedClips.Contains(clip))
+			{
+				if (clip.Selected)
+				{
+					mSelectedClips.Add(clip);
+				}
+				else
+				{
+					mSelectedClips.Remove(clip);
+				}
 			}
 		}
 
@@ -201,8 +232,17 @@ namespace melveLia.MedullaClr.MediaClr.Service
 		}
 
 		/// <summary>
-		/// A name is taken when it is empty, holds characters no file name may hold, or another
-		/// clip of the bin has it (in any case).
+		/// newName is the name without folder and extension (as the list shows it); the clip keeps
+		/// the folder and extension of its output file.
+		/// </summary>
+		static String PrvRenamed(MediaClip clip, String newName)
+		{
+			return Path.Combine(Path.GetDirectoryName(clip.OutputFileName), newName + Path.GetExtension(clip.OutputFileName));
+		}
+
+		/// <summary>
+		/// A name is refused when it is empty, holds characters no file name may hold, or another
+		/// clip of the bin has the output file name it gives (in any case).
 		/// </summary>
 		public bool CanRenameOutputFileName(MediaClip clip, String newName)
 		{
@@ -210,9 +250,10 @@ namespace melveLia.MedullaClr.MediaClr.Service
 			{
 				return false;
 			}
+			String fileName = PrvRenamed(clip, newName);
 			foreach (MediaClip other in mBinClips)
 			{
-				if ((other != clip) && String.Equals(other.OutputFileName, newName, StringComparison.OrdinalIgnoreCase))
+				if ((other != clip) && String.Equals(other.OutputFileName, fileName, StringComparison.OrdinalIgnoreCase))
 				{
 					return false;
 				}
@@ -220,9 +261,40 @@ namespace melveLia.MedullaClr.MediaClr.Service
 			return true;
 		}
 
+		/// <summary>
+		/// The bin's clips of those GIDs as value sets (in the form CollectClips makes), for the
+		/// clipboard; with cut they leave the bin.
+		/// </summary>
+		public ClipboardValueSetData CreateClipboardValueSetData(Guid[] clipIDs, bool cut)
+		{
+			ValueSet values = new ValueSet();
+			List<MediaClip> clips = new List<MediaClip>();
+			List<Guid> keys = new List<Guid>();
+			foreach (Guid clipID in clipIDs)
+			{
+				MediaClip clip = mBinClips.FindByGID(clipID);
+				if (clip != null)
+				{
+					values.SetValueSet(clip.GID, clip.CreateAsValueSet(this));
+					clips.Add(clip);
+					keys.Add(clip.GID);
+				}
+			}
+			if (cut)
+			{
+				RemoveMediaRange(clips);
+			}
+			Guid[] types = new Guid[keys.Count];
+			for (int i = 0; i < types.Length; i++)
+			{
+				types[i] = MediaParam.MediaObjectValue_Clip;
+			}
+			return new ClipboardValueSetData(values, keys.ToArray(), types);
+		}
+
 		public void RenameOutputFileName(MediaClip clip, String newName)
 		{
-			clip.OutputFileName = newName;
+			clip.OutputFileName = PrvRenamed(clip, newName);
 			if (ClipPropertyChanged != null)
 			{
 				ClipPropertyChanged(this, new MediaClipEventArgs(clip));

@@ -14,7 +14,22 @@ namespace melveLia.MedullaClr.MediaClr.Service
 {
 	public class MediaServiceComponent : Component
 	{
+		static readonly String[] gMediaExtensions =
+		{
+			".mp4", ".m4v", ".mov", ".avi", ".mkv", ".webm", ".wmv", ".mpg", ".mpeg", ".mts", ".m2ts", ".mxf",
+			".dv", ".flv", ".3gp", ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff"
+		};
+
 		public event EventHandler PropertyTick;
+
+		/// <summary>
+		/// Tells by the extension alone (in any case) whether the file is of a media type that
+		/// can be loaded.
+		/// </summary>
+		public static bool QuickCanLoadCheck(String fileName)
+		{
+			return Array.IndexOf(gMediaExtensions, System.IO.Path.GetExtension(fileName).ToLowerInvariant()) >= 0;
+		}
 
 		public ISuperMedia CreateMedia(String fileName)
 		{
@@ -25,6 +40,20 @@ namespace melveLia.MedullaClr.MediaClr.Service
 	public class MediaPropertyComponent : Component
 	{
 		TimeCode mMediaTimeCode = TimeCode.Ntsc2997Frame0;
+
+		/// <summary>
+		/// A length in seconds as "m:ss.ff", from an hour on as "h:mm:ss.ff".
+		/// </summary>
+		public static String TimeText(double seconds)
+		{
+			TimeSpan time = TimeSpan.FromSeconds(Math.Round(seconds, 2));
+			String text = String.Format("{0:00}.{1:00}", time.Seconds, time.Milliseconds / 10);
+			if (time.TotalHours >= 1)
+			{
+				return String.Format("{0}:{1:00}:{2}", (int)time.TotalHours, time.Minutes, text);
+			}
+			return String.Format("{0}:{1}", time.Minutes, text);
+		}
 
 		public event EventHandler MediaTimeCodeChanged;
 
@@ -47,7 +76,16 @@ namespace melveLia.MedullaClr.MediaClr.Service
 		}
 	}
 
-	public class MediaExportBinServiceComponent : Component
+	/// <summary>
+	/// Tells whether a clip must be transcoded on export; p are its target properties, or null
+	/// for the ones the request holds itself.
+	/// </summary>
+	public interface IMediaExportClipRequest
+	{
+		bool TranscodeRequired(MediaClip clip, TargetClipProperties p);
+	}
+
+	public class MediaExportBinServiceComponent : Component, IMediaExportClipRequest
 	{
 		MediaBinComponent mSourceMediaBin;
 		MediaBinComponent mTargetMediaBin;
@@ -99,6 +137,25 @@ namespace melveLia.MedullaClr.MediaClr.Service
 					PrvTargetClipsChanged(this, EventArgs.Empty);
 				}
 			}
+		}
+
+		/// <summary>
+		/// A clip needs transcoding until the target bin holds an online clip of its output file
+		/// name (a target clip is that clip itself once its file is there).
+		/// </summary>
+		public bool TranscodeRequired(MediaClip clip, TargetClipProperties p)
+		{
+			if (mTargetMediaBin != null)
+			{
+				foreach (MediaClip target in mTargetMediaBin.BinClips)
+				{
+					if ((target.Status == MediaClip.StatusType.Online) && String.Equals(target.OutputFileName, clip.OutputFileName, StringComparison.OrdinalIgnoreCase))
+					{
+						return false;
+					}
+				}
+			}
+			return true;
 		}
 
 		void PrvSourceClipsChanged(object sender, EventArgs e)

@@ -29,7 +29,6 @@ using System.Drawing.Drawing2D;
 using MedullaMedia = melveLia.MedullaClr.MediaClr.medml.MedullaMedia;
 using melveLia.MedullaClr.MediaClr.medml;
 using Properties = melveLia.MedullaClr.MediaClr.FormControls.Properties;
-using Rational = melveLia.MedullaClr.MediaClr.medml.Rational;
 
 namespace melveLia.MedullaClr.MediaClr.FormControls
 {

@@ -11,6 +11,13 @@ namespace melveLia.MedullaClr.MediaClr
 	public interface ISuperMedia
 	{
 		VideoStreamInfo VideoStreamInf { get; }
+		ISuperVidFrame GetVideoFrame(Size size, TimeCode timeCode, Guid mediaFormat);
+		void Close();
+	}
+
+	public interface ISuperVidFrame
+	{
+		Bitmap CreateBitmap(medml.MedullaMedia.DeinterlaceModeType mode);
 		void Close();
 	}
 
@@ -54,6 +61,19 @@ namespace melveLia.MedullaClr.MediaClr
 				get { return mInfo; }
 			}
 
+			/// <summary>
+			/// The one picture, scaled to size, whatever the time code.
+			/// </summary>
+			public ISuperVidFrame GetVideoFrame(Size size, TimeCode timeCode, Guid mediaFormat)
+			{
+				Bitmap frame = new Bitmap(size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+				using (Graphics g = Graphics.FromImage(frame))
+				{
+					g.DrawImage(mImage, new Rectangle(Point.Empty, size));
+				}
+				return new PrvFrame(frame);
+			}
+
 			public void Close()
 			{
 				if (mImage != null)
@@ -61,6 +81,29 @@ namespace melveLia.MedullaClr.MediaClr
 					mImage.Dispose();
 					mImage = null;
 				}
+			}
+		}
+
+		class PrvFrame : ISuperVidFrame
+		{
+			Bitmap mFrame;
+
+			public PrvFrame(Bitmap frame)
+			{
+				mFrame = frame;
+			}
+
+			/// <summary>
+			/// A copy of the frame; a still picture has no fields to deinterlace.
+			/// </summary>
+			public Bitmap CreateBitmap(medml.MedullaMedia.DeinterlaceModeType mode)
+			{
+				return new Bitmap(mFrame);
+			}
+
+			public void Close()
+			{
+				mFrame.Dispose();
 			}
 		}
 	}

@@ -314,9 +314,11 @@ namespace AngoExchange.Tests
 			Assert.Null(lost.VideoStreamInf);
 			Assert.Equal(MediaClip.StatusType.Lost, lost.Status);
 			Assert.Equal("clip (2).mp4", twin.OutputFileName);
-			Assert.False(bin.CanRenameOutputFileName(twin, "CLIP.mp4"));
-			Assert.False(bin.CanRenameOutputFileName(twin, "a/b.mp4"));
-			Assert.True(bin.CanRenameOutputFileName(twin, "twin.mp4"));
+			Assert.False(bin.CanRenameOutputFileName(twin, "CLIP"));
+			Assert.False(bin.CanRenameOutputFileName(twin, "a/b"));
+			Assert.True(bin.CanRenameOutputFileName(twin, "twin"));
+			bin.RenameOutputFileName(twin, "twin");
+			Assert.Equal("twin.mp4", twin.OutputFileName);
 
 			bin.MoveBefore(twin, img);
 			Assert.Equal(new[] { twin, img, lost }, new List<MediaClip>(bin.BinClips).ToArray());
