@@ -74,7 +74,6 @@ namespace AngoExchange.Tests
 		/// <summary>Delivers an event to the list view as Windows Forms would (its protected OnXxx).</summary>
 		static void Raise(Control control, string name, EventArgs e)
 		{
-			typeof(Control).Assembly.GetType("System.Windows.Forms." + control.GetType().Name);
 			for (Type t = control.GetType(); t != null; t = t.BaseType)
 			{
 				var method = t.GetMethod("On" + name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { e.GetType() }, null);
