@@ -304,6 +304,56 @@ namespace AngoExchange.Tests
 			(control, list) => Assert.Equal("later", list.Items[1].Text));
 		}
 
+		[Fact]
+		public void TimeCodesAreShownAsSmpteTextAndLengthsAsTime()
+		{
+			var ntsc = new Rational(1001, 30000);
+			Assert.Equal("00:01:00:00", melveLia.MedullaClr.MediaClr.medml.MedullaMedia.SmpteTimeCodeTextFrom(TimeCode.From(1800, ntsc), melveLia.MedullaClr.MediaClr.medml.TimeCodeFormatType.Smpte));
+			Assert.Equal("00:01:00;02", melveLia.MedullaClr.MediaClr.medml.MedullaMedia.SmpteTimeCodeTextFrom(TimeCode.From(1800, ntsc), melveLia.MedullaClr.MediaClr.medml.TimeCodeFormatType.SmpteDropFrame));
+			Assert.Equal("00:10:00;00", melveLia.MedullaClr.MediaClr.medml.MedullaMedia.SmpteTimeCodeTextFrom(TimeCode.From(17982, ntsc), melveLia.MedullaClr.MediaClr.medml.TimeCodeFormatType.SmpteDropFrame));
+			Assert.Equal("01:00:00:12", melveLia.MedullaClr.MediaClr.medml.MedullaMedia.SmpteTimeCodeTextFrom(TimeCode.From(90012, new Rational(1, 25)), melveLia.MedullaClr.MediaClr.medml.TimeCodeFormatType.SmpteDropFrame));
+			Assert.Equal("", melveLia.MedullaClr.MediaClr.medml.MedullaMedia.SmpteTimeCodeTextFrom(new TimeCode(), melveLia.MedullaClr.MediaClr.medml.TimeCodeFormatType.Smpte));
+			Assert.Equal("0:10.50", MediaPropertyComponent.TimeText(10.5));
+			Assert.Equal("1:02:03.00", MediaPropertyComponent.TimeText(3723));
+		}
+
+		[Fact]
+		public void ClipsDroppedFromAnotherListAreClonedOrHandedToPaste()
+		{
+			var sourceBin = new MediaBinComponent();
+			MediaClip a = Clip("a.mp4", 640, 25);
+			sourceBin.BinClips.ClearAddRange(new[] { a });
+			var bin = new MediaBinComponent();
+			bin.BinClips.ClearAddRange(new[] { Clip("x.mp4", 640, 25) });
+			MediaBinListViewControl.PasteEventArgs pasted = null;
+			using (var other = new MediaBinListViewControl())
+			{
+				other.BeginInit();
+				other.MediaBinService = sourceBin;
+				other.EndInit();
+				var item = new ListViewItem { Tag = a };
+				WithList(bin, null, (control, list) =>
+				{
+					Point at = list.PointToScreen(new Point(list.Items[0].Bounds.X + 2, list.Items[0].Bounds.Y + 2));
+					var data = new DataObject(new MediaBinListViewControl.DragData(other, item));
+					Raise(list, "DragOver", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None));
+					Raise(list, "DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All));
+					Assert.Equal(new[] { "a.mp4", "x.mp4" }, Outputs(bin.BinClips));
+					Assert.NotSame(a, bin.BinClips[0]);
+					Assert.Equal(new[] { "a.mp4" }, Outputs(bin.SelectedClips));
+
+					control.Paste += (s, e) => pasted = e;
+					Raise(list, "DragOver", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None));
+					Raise(list, "DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All));
+					Assert.Equal(2, bin.BinClips.Count);
+				});
+			}
+			Assert.Equal(new[] { a.GID }, pasted.CB.Keys);
+			var copy = new MediaClip();
+			copy.DeserializeValue(pasted.CB.Values.GetValueSet(a.GID));
+			Assert.Equal("/media/a.mp4", copy.FileName);
+		}
+
 		class Service : IListViewColumnService
 		{
 			public ListViewColumnDsc[] Columns { get; set; }
