@@ -1,7 +1,8 @@
 /*
  * STAND-IN for the maker's media decoder (the FFmpeg-based media, reader and decoder objects named
  * in MediaCLSID), which this machine does not have. Still images are opened through System.Drawing
- * and give a one-frame video stream of their size; any other file opens as no media (null).
+ * and give a one-frame video stream of their size, whose frame is the picture scaled to the size
+ * asked for; any other file opens as no media (null).
  */
 using System;
 using System.Drawing;

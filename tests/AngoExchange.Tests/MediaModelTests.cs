@@ -95,7 +95,7 @@ namespace AngoExchange.Tests
 			MediaClip b2 = target[2];
 			Assert.Equal("/in/a.mp4", a2.FileName);
 			Assert.NotEqual(a.GID, a2.GID);
-			Assert.True(VideoStreamInfo.Equal(a.VideoStreamInf, a2.VideoStreamInf) || a.VideoStreamInf.Equals(a2.VideoStreamInf));
+			Assert.True(a.VideoStreamInf.Equals(a2.VideoStreamInf));
 			Assert.True(a.CutInTimeCode == a2.CutInTimeCode);
 			Assert.Equal(MediaParam.CameraType_Spherical, a2.Properties[MediaParam.ValueType_CameraTypeProperty]);
 			Assert.Equal(b.GID, b2.GID);
