@@ -1,7 +1,7 @@
 /*
  * What a project offers the media components: its clips (IMediaProjectExt) and the target
- * properties of each clip, a bag of named values (IMediaProjectTargetClipProperties).
- * MediaProject is a project held in memory that offers both.
+ * properties of each clip, a bag of named values (IMediaProjectTargetClipProperties). The
+ * program that hosts the media components hands its projects in.
  */
 using System;
 using System.Collections.Generic;
@@ -39,12 +39,6 @@ namespace melveLia.MedullaClr.MediaClr.Service
 			return mValues.TryGetValue(name, out value) ? value : null;
 		}
 
-		internal TargetClipProperties PrvClone()
-		{
-			TargetClipProperties copy = new TargetClipProperties();
-			copy.mValues = new Dictionary<String, object>(mValues);
-			return copy;
-		}
 
 		/// <summary>
 		/// Appends the value of each of the names that values holds to the array of that name in
@@ -67,36 +61,6 @@ namespace melveLia.MedullaClr.MediaClr.Service
 					collection[name] = list;
 				}
 			}
-		}
-	}
-
-	public class MediaProject : melveLia.pProject.IProject, IMediaProjectExt, IMediaProjectTargetClipProperties
-	{
-		MediaClipCollection mClips = new MediaClipCollection();
-		Dictionary<Guid, TargetClipProperties> mTargetClipProperties = new Dictionary<Guid, TargetClipProperties>();
-
-		public object GetObject(Type type)
-		{
-			return type.IsInstanceOfType(this) ? this : null;
-		}
-
-		public IMediaClipCollection Clips
-		{
-			get { return mClips; }
-		}
-
-		/// <summary>
-		/// A copy: changes count once they are set back.
-		/// </summary>
-		public TargetClipProperties GetTargetClipProperties(Guid clipID)
-		{
-			TargetClipProperties value;
-			return mTargetClipProperties.TryGetValue(clipID, out value) ? value.PrvClone() : new TargetClipProperties();
-		}
-
-		public void SetTargetClipProperties(Guid clipID, TargetClipProperties value)
-		{
-			mTargetClipProperties[clipID] = value.PrvClone();
 		}
 	}
 }

@@ -1,6 +1,7 @@
 /*
- * Projects of a program: the manager holds the current project and tells when it changes; a
- * project hands out its services by interface type (GetObject returns null for one it lacks).
+ * Projects of a program, handed in by the program: the manager holds the current project and
+ * tells when it changes; a project hands out its services by interface type (GetObject returns
+ * null for one it lacks).
  */
 namespace melveLia.pProject
 {
@@ -15,28 +16,5 @@ namespace melveLia.pProject
 	{
 		IProject CurrentProject { get; }
 		event EventHandler CurrentProjectChanged;
-	}
-
-	public class ProjectManager : IProjectManager
-	{
-		IProject mCurrentProject;
-
-		public event EventHandler CurrentProjectChanged;
-
-		public IProject CurrentProject
-		{
-			get { return mCurrentProject; }
-			set
-			{
-				if (mCurrentProject != value)
-				{
-					mCurrentProject = value;
-					if (CurrentProjectChanged != null)
-					{
-						CurrentProjectChanged(this, EventArgs.Empty);
-					}
-				}
-			}
-		}
 	}
 }

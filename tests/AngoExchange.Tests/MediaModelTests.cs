@@ -336,4 +336,30 @@ namespace AngoExchange.Tests
 			Assert.Null(bin.CaretClip);
 		}
 	}
+
+	/// <summary>The program's side: a project held in memory and the manager that holds it.</summary>
+	class MediaProject : IProject, IMediaProjectExt, IMediaProjectTargetClipProperties
+	{
+		readonly MediaClipCollection mClips = new MediaClipCollection();
+		readonly Dictionary<Guid, TargetClipProperties> mTargets = new Dictionary<Guid, TargetClipProperties>();
+		public object GetObject(Type type) { return type.IsInstanceOfType(this) ? this : null; }
+		public IMediaClipCollection Clips { get { return mClips; } }
+		public TargetClipProperties GetTargetClipProperties(Guid clipID)
+		{
+			TargetClipProperties value;
+			return mTargets.TryGetValue(clipID, out value) ? value : new TargetClipProperties();
+		}
+		public void SetTargetClipProperties(Guid clipID, TargetClipProperties value) { mTargets[clipID] = value; }
+	}
+
+	class ProjectManager : IProjectManager
+	{
+		IProject mCurrentProject;
+		public event EventHandler CurrentProjectChanged;
+		public IProject CurrentProject
+		{
+			get { return mCurrentProject; }
+			set { mCurrentProject = value; CurrentProjectChanged?.Invoke(this, EventArgs.Empty); }
+		}
+	}
 }
