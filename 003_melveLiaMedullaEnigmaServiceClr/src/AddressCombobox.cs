@@ -17,7 +17,6 @@ namespace melveLia.MedullaEnigmaServiceClr
     using System.Windows.Forms;
 
     using melveLia.MedullaEnigmaServiceClr.Properties;
-    using melveLia.MedullaClr.Media;
     using melveLia.MedullaClr.MediaClr.Krypton;
     public partial class AddressCombobox : UserControl, ISupportInitialize
     {

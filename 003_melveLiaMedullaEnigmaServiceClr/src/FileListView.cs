@@ -18,7 +18,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 
 using melveLia.MedullaClr;
-using melveLia.MedullaMediaClr;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Threading;

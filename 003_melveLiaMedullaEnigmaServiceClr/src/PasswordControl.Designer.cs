@@ -3,7 +3,6 @@ namespace melveLia.MedullaEnigmaServiceClr
     using System;
     using ComponentFactory.Krypton.Navigator;
     using ComponentFactory.Krypton.Toolkit;
-    using melveLia.MedullaMediaClrKrypton;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr;
 using melveLia.MedullaClr.MediaClr.Service;
-using melveLia.MedullaClr.MediaClr.MediaLib;
-using melveLia.MedullaClr.MediaClr.MLPreview;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;
 

@@ -15,15 +15,11 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using melveLia.MedullaClr;
-using melveLia.MedullaClr.Krypton;
 using melveLia.MedullaClr.MediaClr;
 using melveLia.MedullaClr.MediaClr.Krypton;
-using melveLia.MedullaClr.MediaClr.MediaLib;
 using melveLia.MedullaClr.MediaClr.Service;
-using melveLia.MedullaClr.SystemClr;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;
-using melveLia.MedullaClr.MediaClr.MLPreview;
 
 namespace melveLia.MedullaEnigmaServiceClr {
 	public partial class PropPageAddressBook : UserControl, ISupportInitialize, melveLia.MedullaClr.MediaClr.Service.IPropertryPage {

@@ -21,7 +21,6 @@ using System.Xml.Serialization;
 
 using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr;
-using melveLia.MedullaClr.MediaClrView;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaClr.MediaClr.Service;
 using ComponentFactory.Krypton.Toolkit;

@@ -10,7 +10,6 @@
  */
 using ComponentFactory.Krypton.Toolkit;
 using melveLia.MedullaClr;
-using melveLia.MedullaClr.IO;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using System;
 using System.Windows.Forms;

@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr.Service;
 using melveLia.MedullaClr.MediaClr.Krypton;
-using Tools = melveLia.MedullaClr.Tools;
 
 namespace melveLia.MedullaEnigmaServiceClr {
    public class WizPageImportContact : UserControl, ISupportInitialize, IPropertryPage

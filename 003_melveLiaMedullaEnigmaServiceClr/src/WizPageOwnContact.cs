@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr.Service;
 using melveLia.MedullaClr.MediaClr.Krypton;
-using Tools = melveLia.MedullaClr.Tools;
 
 namespace melveLia.MedullaEnigmaServiceClr {
    public class WizPageOwnContact : UserControl, ISupportInitialize, IPropertryPage
