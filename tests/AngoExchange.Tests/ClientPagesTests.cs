@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using melveLia.MedullaClr.MediaClr.Krypton;
+using melveLia.MedullaEnigmaServiceClr;
+using Xunit;
+
+namespace AngoExchange.Tests
+{
+	/// <summary>
+	/// The pages of part 003, hosted as the program hosts them; modal dialogs are answered from a
+	/// timer. Per-user files go to a temp folder (XDG_DATA_HOME under Mono).
+	/// </summary>
+	public class ClientPagesTests : IDisposable
+	{
+		readonly string mDir = Path.Combine(Path.GetTempPath(), "ClientPagesTests-" + Guid.NewGuid().ToString("N"));
+		readonly string mOldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+		readonly int mOldMax = MedullaEnigmaParam.MaxAddressBookEntryCount;
+		const string Pass = "correct-horse-battery-42";
+		readonly RibbonMediaTranscodeUIGrearComponent mGear = new RibbonMediaTranscodeUIGrearComponent();
+
+		public ClientPagesTests()
+		{
+			Directory.CreateDirectory(mDir);
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(mDir, "home"));
+			MedullaEnigmaParam.MaxAddressBookEntryCount = 10;
+		}
+
+		public void Dispose()
+		{
+			MedullaEnigmaParam.MaxAddressBookEntryCount = mOldMax;
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", mOldDataHome);
+			try { Directory.Delete(mDir, true); } catch (IOException) { }
+		}
+
+		#region helpers
+		static T F<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+		}
+
+		static void Call(object o, string name, params object[] args)
+		{
+			o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
+				Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+		}
+
+		static Control Find(Control root, Func<Control, bool> match)
+		{
+			foreach (Control child in root.Controls)
+			{
+				if (match(child)) return child;
+				Control found = Find(child, match);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		static T Find<T>(Control root) where T : Control
+		{
+			return (T)Find(root, c => c is T);
+		}
+
+		static void Click(Control root, string text)
+		{
+			Press((Button)Find(root, c => c is Button && c.Text.StartsWith(text)));
+		}
+
+		/// <summary>Clicks b after the timer tick (as the mouse does: a button that takes no
+		/// focus ignores PerformClick), so a modal dialog it opens does not block the timer.</summary>
+		static void Press(Button b)
+		{
+			b.BeginInvoke((Action)(() => typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty })));
+		}
+
+		static MedullaEnigmaClr NewUser(string lastName)
+		{
+			MedullaEnigmaClr engine = new MedullaEnigmaClr();
+			engine.Start();
+			AddressBookEntryClr me = engine.NewAddressBookEntry();
+			me.LastName = lastName;
+			me.Email = lastName.ToLower() + "@example.org";
+			engine.StoreAddressBookEntry(me);
+			engine.SetActiveAccount(me.ID);
+			return engine;
+		}
+
+		string ContactFile(MedullaEnigmaClr from, string password)
+		{
+			string file = Path.Combine(mDir, Guid.NewGuid().ToString("N") + MedullaEnigmaParam.AddressFileSuffix);
+			from.SaveAddressEntries(file, password, 2, from.GetActiveAcountID(), new Guid[0]);
+			return file;
+		}
+
+		/// <summary>Runs the import dialog on file: enters each password in turn on the password
+		/// page and decrypts; then presses OK on the view page (or Cancel when ok is false).</summary>
+		int Import(MedullaEnigmaClr engine, string file, bool ok, params string[] passwords)
+		{
+			int messages = 0;
+			UiThread.Run(() =>
+			{
+				int step = 0;
+				using (UiThread.AnswerDialogs(f =>
+				{
+					if (!(f is FormTabProperties))
+					{
+						f.Close(); // message boxes
+						messages++;
+						return true;
+					}
+					if (Application.OpenForms.Count > 1) return false; // a message box is up
+					if (step < passwords.Length)
+					{
+						PropPageImportAddressEntries page = Find<PropPageImportAddressEntries>(f);
+						F<PasswordControl>(page, "passwordControl").Password = passwords[step++];
+						Press(F<Button>(page, "applyPasswordButton"));
+						return false;
+					}
+					if (ok) Click(f, "OK"); else f.Close();
+					return true;
+				}))
+				{
+					PropPageImportAddressEntries.ShowDialog(mGear, null, engine, file, PropPageImportAddressEntries.ImportModes.File);
+				}
+			});
+			return messages;
+		}
+		#endregion
+
+		[Fact]
+		public void ImportContactsTakesNewThenMergesKnownEntries()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			string file = ContactFile(alice, Pass);
+			Assert.Equal(1, Import(bob, file, true, "wrong-horse-battery-43", Pass));
+			Assert.Equal(2, bob.GetAddressBookEntryCount());
+			Assert.Equal("Alice", bob.GetAddressBookEntry(alice.GetActiveAcountID()).LastName);
+
+			AddressBookEntryClr me = alice.GetAddressBookEntry(alice.GetActiveAcountID());
+			me.FirstName = "Ann";
+			alice.StoreAddressBookEntry(me);
+			Import(bob, ContactFile(alice, Pass), true, Pass);
+			Assert.Equal(2, bob.GetAddressBookEntryCount());
+			Assert.Equal("Ann", bob.GetAddressBookEntry(me.ID).FirstName);
+		}
+
+		[Fact]
+		public void ImportContactsWithWrongPasswordImportsNothing()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			Assert.Equal(1, Import(bob, ContactFile(alice, Pass), false, "wrong-horse-battery-43"));
+			Assert.Equal(1, bob.GetAddressBookEntryCount());
+		}
+
+		[Fact]
+		public void ImportContactsStopsAtTheContactLimit()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			MedullaEnigmaParam.MaxAddressBookEntryCount = 0;
+			Assert.Equal(1, Import(bob, ContactFile(alice, Pass), true, Pass)); // the limit message
+			Assert.Equal(1, bob.GetAddressBookEntryCount());
+		}
+
+		[Fact]
+		public void ImportDataObjectTurnsPathsVirtualFilesAndTextIntoFileEntries()
+		{
+			MedullaEnigmaClr engine = NewUser("Alice");
+			ImportDataObject import = new ImportDataObject(engine);
+
+			DataObject paths = new DataObject();
+			paths.SetFileDropList(new StringCollection { "/tmp/a.txt", "/tmp/b" + MedullaEnigmaParam.CryptFileSuffix, "/tmp/c" + MedullaEnigmaParam.AddressFileSuffix });
+			FileEntryClr[] entries = import.DataFileEntries(paths);
+			Assert.Equal(new[] { DataObjectType.OrignFile, DataObjectType.CryptFile, DataObjectType.AddressFile }, Array.ConvertAll(entries, e => e.ObjType));
+			Assert.Equal("/tmp/a.txt", entries[0].Name);
+
+			byte[] descriptor = new byte[4 + 2 * 592];
+			descriptor[0] = 2;
+			Encoding.Unicode.GetBytes("mail.txt").CopyTo(descriptor, 4 + 72);
+			Encoding.Unicode.GetBytes("x" + MedullaEnigmaParam.CryptFileSuffix).CopyTo(descriptor, 4 + 592 + 72);
+			DataObject mail = new DataObject();
+			mail.SetData("FileGroupDescriptorW", new MemoryStream(descriptor));
+			mail.SetData("FileContents", new Stream[] { new MemoryStream(new byte[] { 1, 2, 3 }), new MemoryStream(new byte[] { 4 }) });
+			entries = import.DataFileEntries(mail);
+			Assert.Equal(new[] { "mail.txt", "x" + MedullaEnigmaParam.CryptFileSuffix }, Array.ConvertAll(entries, e => e.Name));
+			Assert.Equal(DataObjectType.CryptFile, entries[1].ObjType);
+			Assert.Equal(new byte[] { 1, 2, 3 }, entries[0].DataStream.ToArray());
+
+			DataObject text = new DataObject();
+			text.SetText("Hello world, this is a note");
+			entries = import.DataFileEntries(text);
+			Assert.Equal("Hello world, this is.txt", entries[0].Name);
+			Assert.Equal(DataObjectType.OrignFile, entries[0].ObjType);
+		}
+	}
+}
