@@ -194,5 +194,143 @@ namespace AngoExchange.Tests
 			Assert.Equal("Hello world, this is.txt", entries[0].Name);
 			Assert.Equal(DataObjectType.OrignFile, entries[0].ObjType);
 		}
+
+		[Fact]
+		public void WelcomeWizardMakesTheOwnContactTheActiveAccount()
+		{
+			MedullaEnigmaClr engine = new MedullaEnigmaClr();
+			engine.Start();
+			bool nextBeforeName = true;
+			UiThread.Run(() =>
+			{
+				int step = 0;
+				using (var wizard = new WizardWelcomeSetup(engine))
+				using (UiThread.AnswerDialogs(f =>
+				{
+					Button next = F<Button>(f, "nextButton");
+					switch (step++)
+					{
+						case 0: Press(next); break;
+						case 1:
+							nextBeforeName = next.Enabled;
+							F<Control>(F<PropPageAddressEntry>(F<WizPageOwnContact>(f, "ownContactPage"), "addressEdit"), "lastNameTextBox").Text = "Carol";
+							break;
+						case 2: Press(next); break;
+						case 3: Press(F<Button>(f, "finishButton")); return true;
+					}
+					return false;
+				}))
+				{
+					Assert.Equal(DialogResult.OK, wizard.ShowDialog(null, mGear));
+				}
+			});
+			Assert.False(nextBeforeName);
+			Assert.Equal(1, engine.GetAddressBookEntryCount());
+			Assert.Equal("Carol", engine.GetAddressBookEntry(engine.GetActiveAcountID()).LastName);
+		}
+
+		[Fact]
+		public void ImportFilesPageWritesTheChosenRecipientIntoEachFile()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			Import(bob, ContactFile(alice, Pass), true, Pass);
+			FileEntryClr file = new FileEntryClr(DataObjectType.OrignFile, "/tmp/report.pdf");
+			bool okBefore = true;
+			int items = 0;
+			UiThread.Run(() =>
+			{
+				var page = new PropPageImportFiles();
+				page.BeginInit();
+				page.Enigma = bob;
+				page.Files.Add(file);
+				using (var form = new FormTabProperties())
+				using (UiThread.AnswerDialogs(f =>
+				{
+					ComboBox combo = F<ComboBox>(F<AddressCombobox>(page, "recipientCombobox"), "comboBox");
+					if (combo.SelectedItem == null)
+					{
+						okBefore = form.OkButtonEnabled;
+						items = combo.Items.Count;
+						combo.SelectedIndex = 0;
+						return false;
+					}
+					Click(f, "OK");
+					return true;
+				}))
+				{
+					page.EndInit();
+					form.DisableOkIfNotModified = true;
+					form.UpdateStatus += (s, e) => form.OkButtonEnabled = page.ApplyPossible; // as FormMain does
+					form.Pages.Add(page);
+					Assert.Equal(DialogResult.OK, form.ShowDialog());
+				}
+				page.Dispose();
+			});
+			Assert.False(okBefore);
+			Assert.Equal(1, items); // the sender is left out
+			Assert.Equal(alice.GetActiveAcountID(), file.Recipient);
+			Assert.Equal(bob.GetActiveAcountID(), file.Sender);
+		}
+
+		static void Pump(Func<bool> done, int max = 200)
+		{
+			for (int i = 0; i < max && !done(); i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+		}
+
+		[Fact]
+		public void FileListShowsJobsSortsSelectsDragsAndDeletes()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			AddressBookEntryClr sender;
+			AddressBookEntryClr[] entries;
+			bob.LoadAddressEntries(ContactFile(alice, Pass), Pass, 0, out sender, out entries);
+			bob.AddAddressBookEntry(entries[0]);
+			string plain = Path.Combine(mDir, "b-plain.txt");
+			File.WriteAllText(plain, "hello");
+			FileEntryClr file = new FileEntryClr(DataObjectType.OrignFile, plain);
+			file.Recipient = alice.GetActiveAcountID();
+			JobClr encrypt = bob.CreateFileL2EncryptJob(file);
+			bob.AddJobW(encrypt);
+			JobClr failed = bob.CreateStatusJob(JobCode.Decrypt, JobStatus.Failed, "/tmp/a-damaged" + MedullaEnigmaParam.CryptFileSuffix);
+			failed.Error = JobError.FileDamaged;
+			bob.AddJobW(failed);
+			UiThread.Run(() =>
+			{
+				using (var form = new Form())
+				{
+					var view = new FileListView();
+					view.BeginInit();
+					view.Enigma = bob;
+					view.EndInit();
+					view.Dock = DockStyle.Fill;
+					form.Controls.Add(view);
+					form.Show();
+					ListView list = F<ListView>(view, "listView");
+					Pump(() => { Call(view, "MedullaSingletonComponentClr_Idle", view, EventArgs.Empty); return list.VirtualListSize == 2 && encrypt.Status == JobStatus.Succeeded; });
+					Call(view, "listView_ColumnClick", list, new ColumnClickEventArgs(1)); // by name: a-damaged, b-plain
+					Assert.StartsWith(Util.ErrorText(JobError.FileDamaged), list.Items[0].SubItems[1].Text);
+					Assert.Equal("b-plain", list.Items[1].SubItems[1].Text);
+					Call(view, "listView_ColumnClick", list, new ColumnClickEventArgs(1)); // again: reversed
+					Assert.Equal("b-plain", list.Items[0].SubItems[1].Text);
+					Assert.Equal("Was encrypted", list.Items[0].SubItems[2].Text);
+
+					view.SelectedAll();
+					Assert.Equal(2, view.GetSelectedJobs().Length);
+					Assert.Empty(view.GetSelectedFinishJobs(true));
+					Assert.Equal(new[] { encrypt }, view.GetSelectedFinishJobs(false));
+					JobClr[] dragged = null;
+					view.BeginDrag += (s, e) => dragged = e.Jobs;
+					Call(view, "listView_ItemDrag", list, new ItemDragEventArgs(MouseButtons.Left));
+					Assert.Equal(new[] { encrypt }, dragged);
+
+					view.DeleteSelectedJobs();
+					Assert.Empty(bob.Jobs);
+				}
+			});
+		}
 	}
 }
