@@ -44,8 +44,7 @@ namespace AngoExchange.Tests
 
 		static void Call(object o, string name, params object[] args)
 		{
-			o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
-				Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+			o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
 		}
 
 		static Control Find(Control root, Func<Control, bool> match)
@@ -57,6 +56,15 @@ namespace AngoExchange.Tests
 				if (found != null) return found;
 			}
 			return null;
+		}
+
+		static System.Collections.Generic.IEnumerable<Control> All(Control root)
+		{
+			foreach (Control c in root.Controls)
+			{
+				yield return c;
+				foreach (Control d in All(c)) yield return d;
+			}
 		}
 
 		static T Find<T>(Control root) where T : Control
@@ -331,6 +339,140 @@ namespace AngoExchange.Tests
 					Assert.Empty(bob.Jobs);
 				}
 			});
+		}
+
+		[Fact]
+		public void AddressBookListsFiltersAddsEditsActivatesDeletesAndTakesADroppedContact()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			Guid bobId = bob.GetActiveAcountID();
+			string contact = ContactFile(alice, Pass);
+			int listed = 0, filtered = 0, confirmations = 0;
+			AddressBookEntryClr work = null;
+			UiThread.Run(() =>
+			{
+				var page = new PropPageAddressBook();
+				page.BeginInit();
+				page.Enigma = bob;
+				page.UIGear = mGear;
+				page.EndInit();
+				AddressBookListView list = F<AddressBookListView>(page, "addressBookListView");
+				ListView lv = F<ListView>(list, "listView");
+				int step = 0, importStep = 0;
+				using (var form = new FormTabProperties())
+				using (UiThread.AnswerDialogs(f =>
+				{
+					if (f == form)
+					{
+						if (Application.OpenForms.Count > 1) return false;
+						switch (step++)
+						{
+							case 0: f.BeginInvoke((Action)(() => Call(page, "AddNewEntry"))); break;
+							case 1: F<Control>(F<PropPageAddressEntry>(page, "propPageAddressEntry"), "lastNameTextBox").Text = "Work"; break;
+							case 2:
+								work = bob.GetAddressBookEntry(list.SelectedEntry);
+								Press(F<Button>(page, "activeAccountButton")); // That's me
+								break;
+							case 3:
+								listed = lv.Items.Count;
+								Call(list, "SetNamePattern", "work");
+								filtered = lv.Items.Count;
+								Call(list, "SetNamePattern", "");
+								list.SelectedEntry = bobId;
+								f.BeginInvoke((Action)(() => Call(page, "RemoveSelectedEntries")));
+								break;
+							case 4:
+								DataObject data = new DataObject();
+								data.SetFileDropList(new StringCollection { contact });
+								Call(page, "listView_DragDrop", lv, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+								break;
+							default:
+								if (bob.GetAddressBookEntryCount() < 2) return false;
+								Click(f, "OK");
+								return true;
+						}
+						return false;
+					}
+					if (f is FormTabProperties) // the import dialog of the dropped contact
+					{
+						if (importStep++ == 0)
+						{
+							PropPageImportAddressEntries import = Find<PropPageImportAddressEntries>(f);
+							F<PasswordControl>(import, "passwordControl").Password = Pass;
+							Press(F<Button>(import, "applyPasswordButton"));
+							return false;
+						}
+						Click(f, "OK");
+						return true;
+					}
+					confirmations++;
+					Click(f, "OK");
+					return true;
+				}))
+				{
+					form.Pages.Add(page);
+					form.ShowDialog();
+				}
+				page.Dispose();
+			});
+			Assert.Equal(2, listed);
+			Assert.Equal(1, filtered);
+			Assert.Equal("Work", work.LastName);
+			Assert.Equal(work.ID, bob.GetActiveAcountID());
+			Assert.Equal(1, confirmations); // deleting an own account is confirmed
+			Assert.Null(bob.GetAddressBookEntry(bobId));
+			Assert.NotNull(bob.GetAddressBookEntry(alice.GetActiveAcountID()));
+		}
+
+		[Fact]
+		public void ExportContactAsksAValidPasswordSavesTheFileAndShowsThePassword()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			string file = Path.Combine(mDir, "bob" + MedullaEnigmaParam.AddressFileSuffix);
+			bool nextWithShortPassword = true;
+			string shown = null, result = null;
+			UiThread.Run(() =>
+			{
+				int step = 0;
+				using (UiThread.AnswerDialogs(f =>
+				{
+					if (!(f is FormTabProperties))
+					{
+						foreach (Control c in All(f)) // the save dialog: the file name box holds the proposed name
+							if (c is ComboBox && c.Text.EndsWith(MedullaEnigmaParam.AddressFileSuffix)) c.Text = file;
+						Click(f, "Save");
+						return true;
+					}
+					if (Application.OpenForms.Count > 1) return false;
+					PropPageExportAddressEntries page = Find<PropPageExportAddressEntries>(f);
+					PasswordControl password = F<PasswordControl>(page, "passwordControl");
+					switch (step++)
+					{
+						case 0:
+							password.Password = "too-short";
+							nextWithShortPassword = F<Button>(page, "passwordNextButton").Enabled;
+							password.Password = Pass;
+							Press(F<Button>(page, "passwordNextButton"));
+							break;
+						case 1: Press(F<Button>(page, "fileExportButton")); break;
+						default:
+							shown = F<Control>(page, "passwordReadonlyTextBox").Text;
+							f.Close();
+							return true;
+					}
+					return false;
+				}))
+				{
+					result = PropPageExportAddressEntries.ShowDialog(mGear, null, bob, PropPageExportAddressEntries.ExportModes.Custom);
+				}
+			});
+			Assert.False(nextWithShortPassword);
+			Assert.Equal(Pass, shown);
+			Assert.Equal(Pass, result);
+			AddressBookEntryClr sender;
+			AddressBookEntryClr[] entries;
+			alice.LoadAddressEntries(file, Pass, 0, out sender, out entries);
+			Assert.Equal("Bob", entries[0].LastName);
 		}
 	}
 }
