@@ -107,6 +107,11 @@ namespace AngoExchange.Tests
 		/// page and decrypts; then presses OK on the view page (or Cancel when ok is false).</summary>
 		int Import(MedullaEnigmaClr engine, string file, bool ok, params string[] passwords)
 		{
+			return Import(engine, file, PropPageImportAddressEntries.ImportModes.File, ok, passwords);
+		}
+
+		int Import(MedullaEnigmaClr engine, string file, PropPageImportAddressEntries.ImportModes mode, bool ok, params string[] passwords)
+		{
 			int messages = 0;
 			UiThread.Run(() =>
 			{
@@ -131,7 +136,7 @@ namespace AngoExchange.Tests
 					return true;
 				}))
 				{
-					PropPageImportAddressEntries.ShowDialog(mGear, null, engine, file, PropPageImportAddressEntries.ImportModes.File);
+					PropPageImportAddressEntries.ShowDialog(mGear, null, engine, file, mode);
 				}
 			});
 			return messages;
@@ -429,8 +434,38 @@ namespace AngoExchange.Tests
 		{
 			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
 			string file = Path.Combine(mDir, "bob" + MedullaEnigmaParam.AddressFileSuffix);
-			bool nextWithShortPassword = true;
-			string shown = null, result = null;
+			bool nextWithShortPassword;
+			string shown;
+			string result = Export(bob, PropPageExportAddressEntries.ExportModes.Custom, new Guid[0], file, out nextWithShortPassword, out shown);
+			Assert.False(nextWithShortPassword);
+			Assert.Equal(Pass, shown);
+			Assert.Equal(Pass, result);
+			AddressBookEntryClr sender;
+			AddressBookEntryClr[] entries;
+			alice.LoadAddressEntries(file, Pass, 0, out sender, out entries);
+			Assert.Equal("Bob", entries[0].LastName);
+		}
+
+		[Fact]
+		public void BackupRestoresOwnAccountsAndContactsIntoAnEmptyBook()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			Import(bob, ContactFile(alice, Pass), true, Pass);
+			string file = Path.Combine(mDir, "book" + MedullaEnigmaParam.BackupFileSuffix);
+			bool next;
+			string shown;
+			Export(bob, PropPageExportAddressEntries.ExportModes.Backup, bob.GetAddressBookEntryIDs(), file, out next, out shown);
+			MedullaEnigmaClr fresh = new MedullaEnigmaClr();
+			fresh.Start();
+			Import(fresh, file, PropPageImportAddressEntries.ImportModes.Backup, true, Pass);
+			Assert.Equal(2, fresh.GetAddressBookEntryCount());
+			Assert.True(fresh.GetAddressBookEntry(bob.GetActiveAcountID()).Rooted);
+		}
+
+		string Export(MedullaEnigmaClr engine, PropPageExportAddressEntries.ExportModes mode, Guid[] ids, string file, out bool nextWithShortPassword, out string shown)
+		{
+			bool next = true;
+			string shownText = null, result = null;
 			UiThread.Run(() =>
 			{
 				int step = 0;
@@ -438,8 +473,8 @@ namespace AngoExchange.Tests
 				{
 					if (!(f is FormTabProperties))
 					{
-						foreach (Control c in All(f)) // the save dialog: the file name box holds the proposed name
-							if (c is ComboBox && c.Text.EndsWith(MedullaEnigmaParam.AddressFileSuffix)) c.Text = file;
+						// the save dialog: its second plain combo box is the file name
+						System.Linq.Enumerable.ElementAt(System.Linq.Enumerable.Where(All(f), c => c.GetType() == typeof(ComboBox)), 1).Text = file;
 						Click(f, "Save");
 						return true;
 					}
@@ -450,29 +485,55 @@ namespace AngoExchange.Tests
 					{
 						case 0:
 							password.Password = "too-short";
-							nextWithShortPassword = F<Button>(page, "passwordNextButton").Enabled;
+							next = F<Button>(page, "passwordNextButton").Enabled;
 							password.Password = Pass;
 							Press(F<Button>(page, "passwordNextButton"));
 							break;
 						case 1: Press(F<Button>(page, "fileExportButton")); break;
 						default:
-							shown = F<Control>(page, "passwordReadonlyTextBox").Text;
+							shownText = F<Control>(page, "passwordReadonlyTextBox").Text;
 							f.Close();
 							return true;
 					}
 					return false;
 				}))
 				{
-					result = PropPageExportAddressEntries.ShowDialog(mGear, null, bob, PropPageExportAddressEntries.ExportModes.Custom);
+					result = PropPageExportAddressEntries.ShowDialog(mGear, null, engine, mode, ids);
 				}
 			});
-			Assert.False(nextWithShortPassword);
-			Assert.Equal(Pass, shown);
-			Assert.Equal(Pass, result);
+			nextWithShortPassword = next;
+			shown = shownText;
+			return result;
+		}
+
+		[Fact]
+		public void ImportViewNeverTakesAContactCopyOfAnOwnAccount()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
 			AddressBookEntryClr sender;
-			AddressBookEntryClr[] entries;
-			alice.LoadAddressEntries(file, Pass, 0, out sender, out entries);
-			Assert.Equal("Bob", entries[0].LastName);
+			AddressBookEntryClr[] own, friend;
+			bob.LoadAddressEntries(ContactFile(bob, Pass), Pass, 0, out sender, out own);
+			bob.LoadAddressEntries(ContactFile(alice, Pass), Pass, 0, out sender, out friend);
+			bool processableOwn = true, processableBoth = false;
+			AddressBookEntryClr[] taken = null;
+			UiThread.Run(() =>
+			{
+				using (var view = new ImportAddressEntriesControl())
+				{
+					view.Enigma = bob;
+					view.AddressEntries = own;
+					view.OptimizeUI();
+					processableOwn = view.Processable;
+					view.AddressEntries = new[] { own[0], friend[0] };
+					view.OptimizeUI();
+					processableBoth = view.Processable;
+					taken = view.GetImportNewEntries();
+					Assert.Empty(view.GetImportMergeEntries());
+				}
+			});
+			Assert.False(processableOwn);
+			Assert.True(processableBoth);
+			Assert.Equal(new[] { friend[0] }, taken);
 		}
 	}
 }
