@@ -438,11 +438,11 @@ namespace AngoExchange.Tests
 			string shown;
 			string result = Export(bob, PropPageExportAddressEntries.ExportModes.Custom, new Guid[0], file, out nextWithShortPassword, out shown);
 			Assert.False(nextWithShortPassword);
-			Assert.Equal(Pass, shown);
-			Assert.Equal(Pass, result);
+			Assert.Equal(16, result.Length);
+			Assert.Equal(result, shown);
 			AddressBookEntryClr sender;
 			AddressBookEntryClr[] entries;
-			alice.LoadAddressEntries(file, Pass, 0, out sender, out entries);
+			alice.LoadAddressEntries(file, result, 0, out sender, out entries);
 			Assert.Equal("Bob", entries[0].LastName);
 		}
 
@@ -454,10 +454,10 @@ namespace AngoExchange.Tests
 			string file = Path.Combine(mDir, "book" + MedullaEnigmaParam.BackupFileSuffix);
 			bool next;
 			string shown;
-			Export(bob, PropPageExportAddressEntries.ExportModes.Backup, bob.GetAddressBookEntryIDs(), file, out next, out shown);
+			string password = Export(bob, PropPageExportAddressEntries.ExportModes.Backup, bob.GetAddressBookEntryIDs(), file, out next, out shown);
 			MedullaEnigmaClr fresh = new MedullaEnigmaClr();
 			fresh.Start();
-			Import(fresh, file, PropPageImportAddressEntries.ImportModes.Backup, true, Pass);
+			Import(fresh, file, PropPageImportAddressEntries.ImportModes.Backup, true, password);
 			Assert.Equal(2, fresh.GetAddressBookEntryCount());
 			Assert.True(fresh.GetAddressBookEntry(bob.GetActiveAcountID()).Rooted);
 		}
@@ -486,7 +486,7 @@ namespace AngoExchange.Tests
 						case 0:
 							password.Password = "too-short";
 							next = F<Button>(page, "passwordNextButton").Enabled;
-							password.Password = Pass;
+							Call(password, "suggestionSpecAny_Click", null, EventArgs.Empty); // "Make a suggestion"
 							Press(F<Button>(page, "passwordNextButton"));
 							break;
 						case 1: Press(F<Button>(page, "fileExportButton")); break;
