@@ -535,5 +535,50 @@ namespace AngoExchange.Tests
 			Assert.True(processableBoth);
 			Assert.Equal(new[] { friend[0] }, taken);
 		}
+
+		[Fact]
+		public void ImportFilesPageOffersTheContactImportWhenNoRecipientExists()
+		{
+			MedullaEnigmaClr bob = NewUser("Bob");
+			string prompt = null;
+			bool possible = true;
+			UiThread.Run(() =>
+			{
+				var page = new PropPageImportFiles();
+				page.BeginInit();
+				page.Enigma = bob;
+				page.Files.Add(new FileEntryClr(DataObjectType.OrignFile, "/tmp/report.pdf"));
+				int step = 0;
+				using (var form = new FormTabProperties())
+				using (UiThread.AnswerDialogs(f =>
+				{
+					if (f != form)
+					{
+						prompt = f.Text; // the import dialog of WizPageImportContact
+						f.Close();
+						return true;
+					}
+					if (step++ == 0)
+					{
+						ComboBox combo = F<ComboBox>(F<AddressCombobox>(page, "recipientCombobox"), "comboBox");
+						combo.SelectedIndex = 0; // the only item: the import prompt
+						return false;
+					}
+					if (prompt == null) return false;
+					possible = page.ApplyPossible;
+					f.Close();
+					return true;
+				}))
+				{
+					page.EndInit();
+					form.UIGear = mGear;
+					form.Pages.Add(page);
+					form.ShowDialog();
+				}
+				page.Dispose();
+			});
+			Assert.Equal("Import contact data from friends", prompt);
+			Assert.False(possible);
+		}
 	}
 }
