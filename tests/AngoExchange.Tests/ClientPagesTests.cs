@@ -77,11 +77,11 @@ namespace AngoExchange.Tests
 			Press((Button)Find(root, c => c is Button && c.Text.StartsWith(text)));
 		}
 
-		/// <summary>Clicks b after the timer tick (as the mouse does: a button that takes no
-		/// focus ignores PerformClick), so a modal dialog it opens does not block the timer.</summary>
+		/// <summary>Clicks b as the form's AcceptButton does, after the timer tick, so a modal
+		/// dialog it opens does not block the timer.</summary>
 		static void Press(Button b)
 		{
-			b.BeginInvoke((Action)(() => typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty })));
+			b.BeginInvoke((Action)(() => ((IButtonControl)b).PerformClick()));
 		}
 
 		static MedullaEnigmaClr NewUser(string lastName)

@@ -106,7 +106,7 @@ namespace ComponentFactory.Krypton.Toolkit
 		}
 	}
 
-	public class KryptonButton : Button
+	public class KryptonButton : Button, IButtonControl
 	{
 		readonly ContentValues mValues;
 		readonly PaletteTriple mStateCommon = new PaletteTriple();
@@ -124,6 +124,17 @@ namespace ComponentFactory.Krypton.Toolkit
 		{
 			get { return mCanFocus; }
 			set { mCanFocus = value; SetStyle(ControlStyles.Selectable, value); }
+		}
+
+		/// <summary>
+		/// A button that takes no focus still clicks by code, as the form's AcceptButton too.
+		/// </summary>
+		public new void PerformClick()
+		{
+			if (Enabled && Visible)
+			{
+				OnClick(EventArgs.Empty);
+			}
 		}
 	}
 
