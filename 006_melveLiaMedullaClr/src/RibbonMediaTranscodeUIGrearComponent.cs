@@ -3,8 +3,9 @@
  * (titled with PublicAppName), keeps the program settings (remembered window bounds) in a
  * per-user file named after InternalAppName, opens the help file on F1, opens the unlock dialog
  * and raises LicenseChanged once after the main form has loaded and after every unlock attempt.
- * When the main form is shown after ExpireDate (and ExpireEnabled is set), it tells the user
- * where to get a new version (ExpireURL) and closes the application.
+ * When the main form loads after ExpireDate (and ExpireEnabled is set), it tells the user where
+ * to get a new version (ExpireURL), before the form's own Load handlers start any work, and
+ * closes the main form as soon as it is shown, before the first idle pass.
  */
 namespace melveLia.MedullaClr.MediaClr.Krypton
 {
@@ -31,6 +32,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 		static string gPublicAppName = FormAbout.AssemblyTitle;
 
 		Form mApplicationMainForm;
+		bool mExpired;
 		bool mBasicSetupDone;
 
 		public event EventHandler LicenseChanged;
@@ -51,7 +53,16 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 		public Form ApplicationMainForm
 		{
 			get { return mApplicationMainForm; }
-			set { mApplicationMainForm = value; }
+			set
+			{
+				mApplicationMainForm = value;
+				// The designer sets this before it hooks the form's own Load handler, so the
+				// expiry check runs first.
+				if (value != null)
+				{
+					value.Load += PrvMainFormExpireCheck;
+				}
+			}
 		}
 
 		public ApplicationServiceComponent ApplicationService { get; set; }
@@ -147,13 +158,21 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 			PrvRaiseLicenseChanged();
 		}
 
-		void PrvMainFormShown(object sender, EventArgs e)
+		void PrvMainFormExpireCheck(object sender, EventArgs e)
 		{
-			if (ExpireEnabled && DateTime.Today > ExpireDate)
+			mExpired = ExpireEnabled && DateTime.Today > ExpireDate;
+			if (mExpired)
 			{
 				MessageDialog(string.Format(CultureInfo.CurrentCulture,
 					"This version expired on {0:d}.\nA current version is available at {1}", ExpireDate, ExpireURL),
 					MessageBoxButtons.OK, MessageBoxIcon.Stop);
+			}
+		}
+
+		void PrvMainFormShown(object sender, EventArgs e)
+		{
+			if (mExpired)
+			{
 				switch (ExpireAction)
 				{
 					case ExpireActions.Close:

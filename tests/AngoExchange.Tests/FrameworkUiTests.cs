@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaClr.MediaClr.Service;
 using Xunit;
@@ -92,13 +93,18 @@ namespace AngoExchange.Tests
 		}
 
 		/// <summary>Shows a main form set up as FormMain sets up its helper; true when the helper closed it.</summary>
-		static bool MainFormClosedByExpiry(bool expireEnabled, DateTime expireDate, out bool messageShown)
+		static bool MainFormClosedByExpiry(bool expireEnabled, DateTime expireDate, out bool messageShown, out int idleWork)
 		{
 			bool closedByHelper = true, shown = false;
+			int passes = 0;
 			UiThread.Run(() =>
 			{
 				var form = new Form();
 				var gear = new RibbonMediaTranscodeUIGrearComponent { ApplicationMainForm = form, SkipStartupUnlockDialog = true };
+				// Like FormMain: its own Load starts the idle work; none of it may run past expiry.
+				EventHandler work = (s, e) => passes++;
+				form.Load += (s, e) => MedullaSingletonComponentClr.Idle += work;
+				form.FormClosed += (s, e) => MedullaSingletonComponentClr.Idle -= work;
 				gear.BasicSetup();
 				gear.ExpireDate = expireDate;
 				gear.ExpireURL = "https://shop.example/upgrade";
@@ -120,6 +126,7 @@ namespace AngoExchange.Tests
 				stop.Dispose();
 			});
 			messageShown = shown;
+			idleWork = passes;
 			return closedByHelper;
 		}
 
@@ -127,8 +134,10 @@ namespace AngoExchange.Tests
 		public void ExpiryCheckClosesTheShownMainFormOncePastExpireDate()
 		{
 			bool messageShown;
-			Assert.True(MainFormClosedByExpiry(true, new DateTime(2021, 8, 1), out messageShown));
+			int idleWork;
+			Assert.True(MainFormClosedByExpiry(true, new DateTime(2021, 8, 1), out messageShown, out idleWork));
 			Assert.True(messageShown);
+			Assert.Equal(0, idleWork);
 		}
 
 		[Theory]
@@ -137,7 +146,8 @@ namespace AngoExchange.Tests
 		public void ExpiryCheckLeavesTheMainFormOpenWhenDisabledOrNotYetExpired(bool expireEnabled, int daysFromToday)
 		{
 			bool messageShown;
-			Assert.False(MainFormClosedByExpiry(expireEnabled, DateTime.Today.AddDays(daysFromToday), out messageShown));
+			int idleWork;
+			Assert.False(MainFormClosedByExpiry(expireEnabled, DateTime.Today.AddDays(daysFromToday), out messageShown, out idleWork));
 			Assert.False(messageShown);
 		}
 
