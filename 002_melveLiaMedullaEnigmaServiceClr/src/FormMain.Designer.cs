@@ -1,7 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
 using melveLia.MedullaClr;
-using melveLia.MedullaClr.Enigma;
 
 namespace melveLia.MedullaEnigmaServiceClr
 {

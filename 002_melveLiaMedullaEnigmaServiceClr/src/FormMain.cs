@@ -13,7 +13,6 @@ using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
 using melveLia.MedullaEnigmaServiceClr.Properties;
 using melveLia.MedullaClr;
-using melveLia.MedullaClr.Enigma;
 using melveLia.MedullaClr.MediaClr.Service;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaClr.MediaClr;
@@ -343,16 +342,16 @@ public partial class FormMain : KryptonForm
         try
         {
             // Without an existing active account there is nothing to export, so the user is told
-            // and the address book opens with the SelectAdrOnly filter to pick one.
+            // and the address book opens with the PrimaryItems filter to pick one.
             if (Enigma.ExistAccount(Enigma.GetActiveAcountID()))
             {   // Export
-                PropPageExportAddressEntries.ShowDialog(ribbonMediaTranscodeUIGrear, this, Enigma, PropPageExportAddressEntries.ExportModes.SelectedAccount);
+                PropPageExportAddressEntries.ShowDialog(ribbonMediaTranscodeUIGrear, this, Enigma, PropPageExportAddressEntries.ExportModes.Custom);
             }
             else
             {   // Kein Account
                 string text = Localize.Dialog_NoActiveAccountFirstSelect_3F02B6BAFF1A41869BDCBF0C16694D43;
                 ribbonMediaTranscodeUIGrear.MessageDialog(text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                PerformOpenAddressBook(Guid.Empty, PropPageAddressBook.FilterFlags.SelectAdrOnly);
+                PerformOpenAddressBook(Guid.Empty, PropPageAddressBook.FilterFlags.PrimaryItems);
             }
         }
         catch (Exception ex)
@@ -363,12 +362,12 @@ public partial class FormMain : KryptonForm
 
     private void PerformImportAddressBook()
     {
-        PropPageImportAddressEntries.ShowDialog(ribbonMediaTranscodeUIGrear, this, Enigma, PropPageImportAddressEntries.ImportModes.Simple);
+        PropPageImportAddressEntries.ShowDialog(ribbonMediaTranscodeUIGrear, this, Enigma, PropPageImportAddressEntries.ImportModes.File);
     }
 
     private void PerformImportAddressBook(string fileName)
     {
-        PropPageImportAddressEntries.ShowDialog(ribbonMediaTranscodeUIGrear, this, Enigma, fileName, PropPageImportAddressEntries.ImportModes.Simple);
+        PropPageImportAddressEntries.ShowDialog(ribbonMediaTranscodeUIGrear, this, Enigma, fileName, PropPageImportAddressEntries.ImportModes.File);
     }
 
     /// <summary>
@@ -1911,14 +1910,14 @@ public partial class FormMain : KryptonForm
     // - address book
     private void addressBookRibbonGroupButton_Click(object sender, EventArgs e)
     {
-        PerformOpenAddressBook(Guid.Empty, PropPageAddressBook.FilterFlags.SelectAnyEntry);
+        PerformOpenAddressBook(Guid.Empty, PropPageAddressBook.FilterFlags.AllItems);
     }
 
     // - my account
     private void chgMyAccountRibbonGroupButton_Click(object sender, EventArgs e)
     {
         // Opens the address book with the active account preselected.
-        PerformOpenAddressBook(Enigma.GetActiveAcountID(), PropPageAddressBook.FilterFlags.SelectAdrOnly);
+        PerformOpenAddressBook(Enigma.GetActiveAcountID(), PropPageAddressBook.FilterFlags.PrimaryItems);
     }
 
     private void exportMyAccountRibbonGroupButton_Click(object sender, EventArgs e)

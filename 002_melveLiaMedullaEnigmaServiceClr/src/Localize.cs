@@ -912,6 +912,21 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
 
 		/// <summary>
+		/// Applies the language chosen for these texts to the UI culture of the process, so that
+		/// everything else that reads the UI culture shows the same language: a system language
+		/// without texts of its own falls back to English there as well. Program.Main calls it
+		/// once, before the first window.
+		/// </summary>
+		internal static void ApplyCulture() {
+			System.Globalization.CultureInfo Culture = System.Globalization.CultureInfo.CurrentUICulture;
+			if (Culture.TwoLetterISOLanguageName != "en" && System.Linq.Enumerable.SequenceEqual(TextArray, CreateTextArray_en()))
+				Culture = System.Globalization.CultureInfo.GetCultureInfo("en");
+			System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = Culture;
+			System.Threading.Thread.CurrentThread.CurrentUICulture = Culture;
+		}
+
+
+		/// <summary>
 		/// Each property returns one fixed slot of the cached array, so the first property read
 		/// anywhere triggers language selection. DebuggerStepThrough makes the debugger step over
 		/// these one-line getters instead of into them. Slot 0: English 'Address Book'; most
