@@ -383,6 +383,7 @@ namespace AngoExchange.Tests
 		{
 			string outbox = Path.Combine(mDir, "data", "ToolEmail", "Outbox");
 			string shown = null;
+			string[] exported = null;
 			UiThread.Run(() =>
 			{
 				using (FormMain form = NewMain())
@@ -399,6 +400,7 @@ namespace AngoExchange.Tests
 					shown = File.ReadAllText(Assert.Single(Get<List<string>>(form, "TmpFileNames")));
 					Call(form, "sendEmailRibbonGroupButton_Click", form, EventArgs.Empty);
 					Assert.Empty(Enigma(form).Jobs);
+					exported = Get<List<string>>(form, "TmpFileNames").ToArray();
 				}
 			});
 			Assert.Equal("for Ann", shown);
@@ -412,6 +414,7 @@ namespace AngoExchange.Tests
 			string mail = File.ReadAllText(Assert.Single(mails));
 			Assert.Contains("To: ann@example.org\r\n", mail);
 			Assert.Matches("filename=\"note(_[0-9])?\\.txt\"", mail);
+			foreach (string file in exported) File.Delete(file);
 		}
 
 		[Fact]
