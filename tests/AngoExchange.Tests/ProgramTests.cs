@@ -421,6 +421,7 @@ namespace AngoExchange.Tests
 		public void RibbonOpensAddressBookMyAccountExportAndImport()
 		{
 			var seen = new List<string>();
+			Guid me = Guid.Empty;
 			UiThread.Run(() =>
 			{
 				using (FormMain form = NewMain())
@@ -433,15 +434,15 @@ namespace AngoExchange.Tests
 					return true;
 				}))
 				{
-					Guid me = Me(form);
+					me = Me(form);
 					Call(form, "addressBookRibbonGroupButton_Click", form, EventArgs.Empty);
 					Call(form, "chgMyAccountRibbonGroupButton_Click", form, EventArgs.Empty);
 					Call(form, "exportMyAccountRibbonGroupButton_Click", form, EventArgs.Empty);
 					Call(form, "importAddressBookRibbonGroupButton_Click", form, EventArgs.Empty);
-					seen.Add(me.ToString());
 				}
 			});
-			Assert.Equal(new[] { "AllItems " + Guid.Empty, "PrimaryItems " + seen[4], "PropPageExportAddressEntries", "Open" }, seen.Take(4));
+			// the last one is the file chooser for the friend's contact file
+			Assert.Equal(new[] { "AllItems " + Guid.Empty, "PrimaryItems " + me, "PropPageExportAddressEntries", "Open" }, seen);
 		}
 
 		[Fact]
