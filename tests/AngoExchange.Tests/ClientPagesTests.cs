@@ -12,28 +12,23 @@ namespace AngoExchange.Tests
 {
 	/// <summary>
 	/// The pages of part 003, hosted as the program hosts them; modal dialogs are answered from a
-	/// timer. Per-user files go to a temp folder (XDG_DATA_HOME under Mono).
+	/// timer.
 	/// </summary>
-	public class ClientPagesTests : IDisposable
+	public class ClientPagesTests : UserFolderTests
 	{
-		readonly string mDir = Path.Combine(Path.GetTempPath(), "ClientPagesTests-" + Guid.NewGuid().ToString("N"));
-		readonly string mOldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 		readonly int mOldMax = MedullaEnigmaParam.MaxAddressBookEntryCount;
 		const string Pass = "correct-horse-battery-42";
 		readonly RibbonMediaTranscodeUIGrearComponent mGear = new RibbonMediaTranscodeUIGrearComponent();
 
 		public ClientPagesTests()
 		{
-			Directory.CreateDirectory(mDir);
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(mDir, "home"));
 			MedullaEnigmaParam.MaxAddressBookEntryCount = 10;
 		}
 
-		public void Dispose()
+		public override void Dispose()
 		{
 			MedullaEnigmaParam.MaxAddressBookEntryCount = mOldMax;
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", mOldDataHome);
-			try { Directory.Delete(mDir, true); } catch (IOException) { }
+			base.Dispose();
 		}
 
 		#region helpers
@@ -82,18 +77,6 @@ namespace AngoExchange.Tests
 		static void Press(Button b)
 		{
 			b.BeginInvoke((Action)(() => ((IButtonControl)b).PerformClick()));
-		}
-
-		static MedullaEnigmaClr NewUser(string lastName)
-		{
-			MedullaEnigmaClr engine = new MedullaEnigmaClr();
-			engine.Start();
-			AddressBookEntryClr me = engine.NewAddressBookEntry();
-			me.LastName = lastName;
-			me.Email = lastName.ToLower() + "@example.org";
-			engine.StoreAddressBookEntry(me);
-			engine.SetActiveAccount(me.ID);
-			return engine;
 		}
 
 		string ContactFile(MedullaEnigmaClr from, string password)

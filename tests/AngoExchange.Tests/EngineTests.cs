@@ -10,37 +10,10 @@ namespace AngoExchange.Tests
 {
 	/// <summary>
 	/// Drives the engine directly, as FormMain and the address-book pages do. Each user has an
-	/// engine of his own; per-user files go to a temp folder (XDG_DATA_HOME under Mono).
+	/// engine of his own.
 	/// </summary>
-	public class EngineTests : IDisposable
+	public class EngineTests : UserFolderTests
 	{
-		readonly string mDir = Path.Combine(Path.GetTempPath(), "EngineTests-" + Guid.NewGuid().ToString("N"));
-		readonly string mOldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-
-		public EngineTests()
-		{
-			Directory.CreateDirectory(mDir);
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(mDir, "home"));
-		}
-
-		public void Dispose()
-		{
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", mOldDataHome);
-			try { Directory.Delete(mDir, true); } catch (IOException) { }
-		}
-
-		static MedullaEnigmaClr NewUser(string lastName)
-		{
-			MedullaEnigmaClr engine = new MedullaEnigmaClr();
-			engine.Start();
-			AddressBookEntryClr me = engine.NewAddressBookEntry();
-			me.LastName = lastName;
-			me.Email = lastName.ToLower() + "@example.org";
-			engine.StoreAddressBookEntry(me);
-			engine.SetActiveAccount(me.ID);
-			return engine;
-		}
-
 		/// <summary>from exports its own contact file and to imports it as a new contact.</summary>
 		void GiveContact(MedullaEnigmaClr from, MedullaEnigmaClr to)
 		{
@@ -168,7 +141,7 @@ namespace AngoExchange.Tests
 		[Fact]
 		public void AddressBookIsSavedWhenChangedAndLoadedAgain()
 		{
-			string store = Path.Combine(mDir, "home", "melveLia", "Ango", "AddressBook.bin");
+			string store = Path.Combine(mDir, "data", "melveLia", "Ango", "AddressBook.bin");
 			Guid annId, bobId;
 			using (MedullaEnigmaClr ann = new MedullaEnigmaClr())
 			using (MedullaEnigmaClr bob = NewUser("Bob"))
@@ -275,7 +248,7 @@ namespace AngoExchange.Tests
 		[Fact]
 		public void SendEmailLeavesMessageWithAttachmentInOutbox()
 		{
-			string outbox = Path.Combine(mDir, "home", "ToolEmail", "Outbox");
+			string outbox = Path.Combine(mDir, "data", "ToolEmail", "Outbox");
 			string attachment = Path.Combine(mDir, "Ann.AngoContact");
 			File.WriteAllBytes(attachment, new byte[] { 1, 2, 3, 250 });
 			using (MedullaEnigmaClr engine = new MedullaEnigmaClr())

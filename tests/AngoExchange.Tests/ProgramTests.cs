@@ -19,26 +19,8 @@ namespace AngoExchange.Tests
 	/// its own handlers and methods. Per-user files go to a temp folder (XDG_DATA_HOME and
 	/// XDG_CONFIG_HOME under Mono).
 	/// </summary>
-	public class ProgramTests : IDisposable
+	public class ProgramTests : UserFolderTests
 	{
-		readonly string mDir = Path.Combine(Path.GetTempPath(), "ProgramTests-" + Guid.NewGuid().ToString("N"));
-		readonly string mOldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-		readonly string mOldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-
-		public ProgramTests()
-		{
-			Directory.CreateDirectory(mDir);
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(mDir, "data"));
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(mDir, "config"));
-		}
-
-		public void Dispose()
-		{
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", mOldData);
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", mOldConfig);
-			try { Directory.Delete(mDir, true); } catch (IOException) { }
-		}
-
 		#region Helpers
 		/// <summary>Calls FormMain's method name with the overload that takes args.</summary>
 		static object Call(FormMain form, string name, params object[] args)
