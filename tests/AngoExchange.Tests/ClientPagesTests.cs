@@ -42,17 +42,6 @@ namespace AngoExchange.Tests
 			o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
 		}
 
-		static Control Find(Control root, Func<Control, bool> match)
-		{
-			foreach (Control child in root.Controls)
-			{
-				if (match(child)) return child;
-				Control found = Find(child, match);
-				if (found != null) return found;
-			}
-			return null;
-		}
-
 		static System.Collections.Generic.IEnumerable<Control> All(Control root)
 		{
 			foreach (Control c in root.Controls)
@@ -64,12 +53,12 @@ namespace AngoExchange.Tests
 
 		static T Find<T>(Control root) where T : Control
 		{
-			return (T)Find(root, c => c is T);
+			return (T)UiThread.Find(root, c => c is T);
 		}
 
 		static void Click(Control root, string text)
 		{
-			Press((Button)Find(root, c => c is Button && c.Text.StartsWith(text)));
+			Press((Button)UiThread.Find(root, c => c is Button && c.Text.StartsWith(text)));
 		}
 
 		/// <summary>Clicks b as the form's AcceptButton does, after the timer tick, so a modal
@@ -203,17 +192,21 @@ namespace AngoExchange.Tests
 				using (var wizard = new WizardWelcomeSetup(engine))
 				using (UiThread.AnswerDialogs(f =>
 				{
-					Button next = F<Button>(f, "nextButton");
-					switch (step++)
+					Button next = F<Button>(f, "nextButton"), finish = F<Button>(f, "finishButton");
+					WizPageOwnContact own = F<WizPageOwnContact>(f, "ownContactPage");
+					// Each step waits until the wizard has taken the one before (a slow idle pass).
+					switch (step)
 					{
 						case 0: Press(next); break;
 						case 1:
+							if (!own.Visible) return false;
 							nextBeforeName = next.Enabled;
-							F<Control>(F<PropPageAddressEntry>(F<WizPageOwnContact>(f, "ownContactPage"), "addressEdit"), "lastNameTextBox").Text = "Carol";
+							F<Control>(F<PropPageAddressEntry>(own, "addressEdit"), "lastNameTextBox").Text = "Carol";
 							break;
-						case 2: Press(next); break;
-						case 3: Press(F<Button>(f, "finishButton")); return true;
+						case 2: if (!next.Enabled) return false; Press(next); break;
+						case 3: if (!finish.Enabled) return false; Press(finish); return true;
 					}
+					step++;
 					return false;
 				}))
 				{

@@ -4,6 +4,7 @@ using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaClr.MediaClr.Service;
 using Xunit;
+using static AngoExchange.Tests.UiThread;
 
 namespace AngoExchange.Tests
 {
@@ -18,17 +19,6 @@ namespace AngoExchange.Tests
 			public void Setup() { SetupCount++; }
 			public void Undo() { }
 			public void Apply() { ApplyCount++; }
-		}
-
-		static Control Find(Control root, Func<Control, bool> match)
-		{
-			foreach (Control child in root.Controls)
-			{
-				if (match(child)) return child;
-				Control found = Find(child, match);
-				if (found != null) return found;
-			}
-			return null;
 		}
 
 		static Button FindButton(Control root, string text)

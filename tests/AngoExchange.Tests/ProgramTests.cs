@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaEnigmaServiceClr;
 using Xunit;
+using static AngoExchange.Tests.UiThread;
 
 namespace AngoExchange.Tests
 {
@@ -59,17 +60,6 @@ namespace AngoExchange.Tests
 		static void Idle(FormMain form)
 		{
 			typeof(melveLia.MedullaClr.MedullaSingletonComponentClr).GetMethod("PrvApplicationIdle", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, EventArgs.Empty });
-		}
-
-		static Control Find(Control root, Func<Control, bool> match)
-		{
-			foreach (Control child in root.Controls)
-			{
-				if (match(child)) return child;
-				Control found = Find(child, match);
-				if (found != null) return found;
-			}
-			return null;
 		}
 
 		static bool Click(Control root, string text)

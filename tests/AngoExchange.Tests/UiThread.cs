@@ -24,6 +24,18 @@ namespace AngoExchange.Tests
 			if (error != null) throw new Exception("UI thread failed", error);
 		}
 
+		/// <summary>The first control below root, depth first, that match accepts.</summary>
+		public static Control Find(Control root, Func<Control, bool> match)
+		{
+			foreach (Control child in root.Controls)
+			{
+				if (match(child)) return child;
+				Control found = Find(child, match);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
 		/// <summary>Calls answer on every new modal form (a form other than the ones open now), from a timer.</summary>
 		public static System.Windows.Forms.Timer AnswerDialogs(Func<Form, bool> answer)
 		{
