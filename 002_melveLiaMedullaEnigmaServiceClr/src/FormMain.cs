@@ -1002,7 +1002,7 @@ public partial class FormMain : KryptonForm
 
     /// <summary>
     /// Lets Enigma pick the importable format from the formats the data object offers; null data
-    /// gives None, which CanImportData treats as not importable.
+    /// gives Unknown, which CanImportData treats as not importable.
     /// </summary>
     private ImportDataFormat GetImportDataFormat(DataObject data)
     {

@@ -24,7 +24,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         /// <summary>
         /// Classifies the file by its extension alone, compared case-insensitively under the
         /// current culture. The address and crypt suffixes map to their own types and any other
-        /// extension maps to NORMAL_FILE; only a null or empty name gives NONE.
+        /// extension maps to OrignFile; only a null or empty name gives None.
         /// </summary>
         public DataObjectType GetFileDataObjectType(string fileName)
         {
@@ -57,7 +57,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         }
 
         /// <summary>
-        /// Stores the paths without reading the files; since NONE arises only from an empty name,
+        /// Stores the paths without reading the files; since None arises only from an empty name,
         /// the default branch drops just those entries.
         /// </summary>
         private FileEntryClr[] FileDropEntries(DataObject data)
