@@ -346,15 +346,20 @@ namespace AngoExchange.Tests
 					if (f == form)
 					{
 						if (Application.OpenForms.Count > 1) return false;
-						switch (step++)
+						switch (step)
 						{
-							case 0: f.BeginInvoke((Action)(() => Call(page, "AddNewEntry"))); break;
-							case 1: F<Control>(F<PropPageAddressEntry>(page, "propPageAddressEntry"), "lastNameTextBox").Text = "Work"; break;
-							case 2:
+							case 0: Press(F<Button>(page, "workButton")); break; // the gear menu
+							case 1:
+								ContextMenuStrip menu = F<ContextMenuStrip>(F<object>(page, "workContextMenu"), "mStrip");
+								if (menu == null || !menu.Visible) return false;
+								menu.Items[0].PerformClick(); // New Account
+								break;
+							case 2: F<Control>(F<PropPageAddressEntry>(page, "propPageAddressEntry"), "lastNameTextBox").Text = "Work"; break;
+							case 3:
 								work = bob.GetAddressBookEntry(list.SelectedEntry);
 								Press(F<Button>(page, "activeAccountButton")); // That's me
 								break;
-							case 3:
+							case 4:
 								listed = lv.Items.Count;
 								Call(list, "SetNamePattern", "work");
 								filtered = lv.Items.Count;
@@ -362,7 +367,7 @@ namespace AngoExchange.Tests
 								list.SelectedEntry = bobId;
 								f.BeginInvoke((Action)(() => Call(page, "RemoveSelectedEntries")));
 								break;
-							case 4:
+							case 5:
 								DataObject data = new DataObject();
 								data.SetFileDropList(new StringCollection { contact });
 								Call(page, "listView_DragDrop", lv, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
@@ -372,6 +377,7 @@ namespace AngoExchange.Tests
 								Click(f, "OK");
 								return true;
 						}
+						step++;
 						return false;
 					}
 					if (f is FormTabProperties) // the import dialog of the dropped contact
@@ -438,6 +444,8 @@ namespace AngoExchange.Tests
 			Assert.True(fresh.GetAddressBookEntry(bob.GetActiveAcountID()).Rooted);
 		}
 
+		/// <summary>Runs the export dialog: a too short password, then the suggested one; then saves
+		/// to file, or with file null sends by e-mail to the first listed contact.</summary>
 		string Export(MedullaEnigmaClr engine, PropPageExportAddressEntries.ExportModes mode, Guid[] ids, string file, out bool nextWithShortPassword, out string shown)
 		{
 			bool next = true;
@@ -457,7 +465,7 @@ namespace AngoExchange.Tests
 					if (Application.OpenForms.Count > 1) return false;
 					PropPageExportAddressEntries page = Find<PropPageExportAddressEntries>(f);
 					PasswordControl password = F<PasswordControl>(page, "passwordControl");
-					switch (step++)
+					switch (step)
 					{
 						case 0:
 							password.Password = "too-short";
@@ -465,12 +473,20 @@ namespace AngoExchange.Tests
 							Call(password, "suggestionSpecAny_Click", null, EventArgs.Empty); // "Make a suggestion"
 							Press(F<Button>(page, "passwordNextButton"));
 							break;
-						case 1: Press(F<Button>(page, "fileExportButton")); break;
+						case 1: Press(F<Button>(page, file != null ? "fileExportButton" : "sendEmailButton")); break;
+						case 2:
+							if (file != null) goto default;
+							ListView recipients = F<ListView>(page, "emailListView");
+							if (!recipients.Visible) return false;
+							recipients.Items[0].Checked = true;
+							Press(F<Button>(page, "emailNextButton"));
+							break;
 						default:
 							shownText = F<Control>(page, "passwordReadonlyTextBox").Text;
 							f.Close();
 							return true;
 					}
+					step++;
 					return false;
 				}))
 				{
@@ -480,6 +496,33 @@ namespace AngoExchange.Tests
 			nextWithShortPassword = next;
 			shown = shownText;
 			return result;
+		}
+
+		[Fact]
+		public void ExportContactByEmailSendsTheContactFileToTheChosenContact()
+		{
+			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
+			Import(bob, ContactFile(alice, Pass), true, Pass);
+			bool next;
+			string shown;
+			string password = Export(bob, PropPageExportAddressEntries.ExportModes.Custom, new Guid[0], null, out next, out shown);
+			string outbox = Path.Combine(mDir, "data", "ToolEmail", "Outbox");
+			string[] mails = new string[0];
+			for (int i = 0; i < 300 && mails.Length == 0; i++)
+			{
+				System.Threading.Thread.Sleep(100);
+				mails = Directory.Exists(outbox) ? Directory.GetFiles(outbox, "*.eml") : mails;
+			}
+			System.Threading.Thread.Sleep(200);
+			string mail = File.ReadAllText(Assert.Single(mails));
+			Assert.Contains("To: alice@example.org\r\n", mail);
+			string attached = mail.Substring(mail.IndexOf("filename=\"Bob" + MedullaEnigmaParam.AddressFileSuffix + "\"\r\n\r\n"));
+			string file = Path.Combine(mDir, "sent" + MedullaEnigmaParam.AddressFileSuffix);
+			File.WriteAllBytes(file, Convert.FromBase64String(attached.Substring(attached.IndexOf("\r\n\r\n")).Split('-')[0]));
+			AddressBookEntryClr sender;
+			AddressBookEntryClr[] entries;
+			alice.LoadAddressEntries(file, password, 0, out sender, out entries);
+			Assert.Equal("Bob", entries[0].LastName);
 		}
 
 		[Fact]
