@@ -515,6 +515,7 @@ namespace AngoExchange.Tests
 			}
 			System.Threading.Thread.Sleep(200);
 			string mail = File.ReadAllText(Assert.Single(mails));
+			bob.Dispose(); // removes the sent file from the temp folder
 			Assert.Contains("To: alice@example.org\r\n", mail);
 			string attached = mail.Substring(mail.IndexOf("filename=\"Bob" + MedullaEnigmaParam.AddressFileSuffix + "\"\r\n\r\n"));
 			string file = Path.Combine(mDir, "sent" + MedullaEnigmaParam.AddressFileSuffix);
