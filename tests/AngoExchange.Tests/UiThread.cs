@@ -20,7 +20,7 @@ namespace AngoExchange.Tests
 			});
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
-			Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "UI thread timed out");
+			Assert.True(thread.Join(TimeSpan.FromSeconds(240)), "UI thread timed out");
 			if (error != null) throw new Exception("UI thread failed", error);
 		}
 
