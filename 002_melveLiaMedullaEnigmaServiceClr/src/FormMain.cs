@@ -1269,10 +1269,10 @@ public partial class FormMain : KryptonForm
     }
 
     /// <summary>
-    /// Saves several results into one folder under their original names without extension, and
-    /// SaveFile adds the right extension. Names are compared in lower case, so a second "Report"
-    /// after "report" becomes "Report--" plus a GUID. A job without an original name gets a GUID as
-    /// its name.
+    /// Saves several results into one folder under their original names with the extension that
+    /// RealJobSaveFileName gives them. Names are compared in lower case, so a second "Report.txt"
+    /// after "report.txt" becomes "Report--" plus a GUID plus ".txt". A job without an original name
+    /// gets a GUID as its name.
     /// </summary>
     private void SaveFilesToFolder(string folderPath, JobClr[] jobs)
     {
@@ -1281,10 +1281,10 @@ public partial class FormMain : KryptonForm
         {
             foreach (JobClr job in jobs)
             {
-                string fn = string.IsNullOrEmpty(job.OrignFileName) ? Guid.NewGuid().ToString() : Path.GetFileNameWithoutExtension(job.OrignFileName);
+                string fn = string.IsNullOrEmpty(job.OrignFileName) ? Guid.NewGuid().ToString() : RealJobSaveFileName(Path.GetFileName(job.OrignFileName), job);
                 if (exists.ContainsKey(fn.ToLower()))
                 {
-                    fn = fn + "--" + Guid.NewGuid().ToString();
+                    fn = Path.GetFileNameWithoutExtension(fn) + "--" + Guid.NewGuid().ToString() + Path.GetExtension(fn);
                 }
                 else
                 {
@@ -1737,7 +1737,7 @@ public partial class FormMain : KryptonForm
     /// <summary>
     /// Builds a file-drop data object of exported temp files. Its Preferred DropEffect asks the
     /// target to move when Remove saved files is on, and to copy otherwise. A single job under
-    /// LimitFileSize whose original extension is in TextFileSuffixes also carries the exported
+    /// LimitFileSize whose exported file's extension is in TextFileSuffixes also carries that
     /// file's text, for targets that accept plain text.
     /// </summary>
     private DataObject CreateFilesDataObject(JobClr[] jobs)
@@ -1748,7 +1748,7 @@ public partial class FormMain : KryptonForm
         data.SetData("Preferred DropEffect", (RemoveSavedFiles) ? DragDropEffects.Move : DragDropEffects.Copy);
         if ((jobs.Length == 1) && (jobs[0].OrignFileSize < LimitFileSize))
         {
-            string ext = Path.GetExtension(jobs[0].OrignFileName).ToLower();
+            string ext = Path.GetExtension(col[0]).ToLower();
             if (TextFileSuffixes.ContainsKey(ext))
             {
                 data.SetText(System.IO.File.ReadAllText(col[0]));
@@ -1821,7 +1821,7 @@ public partial class FormMain : KryptonForm
     {
         bool shiftKey = (ModifierKeys & Keys.Shift) != 0;
         Medulla.VerboseEvent("App_Load " + (shiftKey ? "Reduced-Startup" : ""));
-        if (!DesignMode)
+        if (!DesignMode && !ribbonMediaTranscodeUIGrear.Expired)
         {
             MedullaSingletonComponentClr.Idle += MedullaSingletonComponentClr_Idle;
             // Kept hidden until PerformUpdateLiz shows it again for a licence that is not
@@ -1846,6 +1846,7 @@ public partial class FormMain : KryptonForm
     /// </summary>
     private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
     {
+        if (ribbonMediaTranscodeUIGrear.Expired) return;
         SaveSettings();
 
         PerformSaveAddressBook();
@@ -1855,6 +1856,7 @@ public partial class FormMain : KryptonForm
 
     private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
     {
+        if (ribbonMediaTranscodeUIGrear.Expired) return;
         Enigma.AddProtocol_AppExit();
     }
 

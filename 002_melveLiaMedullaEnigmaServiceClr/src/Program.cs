@@ -119,7 +119,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses()) {
 				if (process.Id == currentProcess.Id)
 					continue;
-				if (process.MainWindowHandle == null)
+				if (process.MainWindowHandle == IntPtr.Zero)
 					continue;
 				if (process.ProcessName.Equals(currentProcess.ProcessName, StringComparison.Ordinal))
 					return process;

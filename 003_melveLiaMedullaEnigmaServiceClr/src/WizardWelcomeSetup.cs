@@ -2,7 +2,8 @@
  * The first-start wizard: a welcome step, then WizPageOwnContact (the user's own contact, which
  * becomes the active account) and WizPageImportContact (friends' contact files). Back and Next
  * move between the steps; Next leaves the own-contact step only while that page's ApplyPossible
- * holds, and applies it. Finish, on the last step, applies the import page and closes the wizard.
+ * holds, and applies it. The own-contact page is set up on the first visit only, so going back
+ * and forth edits one entry. Finish, on the last step, applies the import page and closes the wizard.
  * The buttons follow the pages on every idle pass, because the own-contact editor writes typed
  * text into its entry only then.
  */
@@ -19,6 +20,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
       MedullaEnigmaClr mEnigma;
       int mStep = 0;
       bool mIdleHooked = false;
+      bool mOwnContactSetup = false;
       private KryptonHeader kryptonHeader;
       private Label welcomeLabel;
       private WizPageOwnContact ownContactPage;
@@ -84,8 +86,10 @@ namespace melveLia.MedullaEnigmaServiceClr {
          welcomeLabel.Visible = step == 0;
          ownContactPage.Visible = step == 1;
          importContactPage.Visible = step == 2;
-         if (step == 1)
+         if (step == 1 && !mOwnContactSetup) {
+            mOwnContactSetup = true;
             ownContactPage.Setup();
+         }
          if (step == 2)
             importContactPage.Setup();
          PrvUpdateButtons();

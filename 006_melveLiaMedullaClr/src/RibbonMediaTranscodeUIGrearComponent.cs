@@ -4,8 +4,8 @@
  * per-user file named after InternalAppName, opens the help file on F1, opens the unlock dialog
  * and raises LicenseChanged once after the main form has loaded and after every unlock attempt.
  * When the main form loads after ExpireDate (and ExpireEnabled is set), it tells the user where
- * to get a new version (ExpireURL), before the form's own Load handlers start any work, and
- * closes the main form as soon as it is shown, before the first idle pass.
+ * to get a new version (ExpireURL) before the form's own Load handlers run, tells them through
+ * Expired to start no work, and closes the main form as soon as it is shown.
  */
 namespace melveLia.MedullaClr.MediaClr.Krypton
 {
@@ -70,6 +70,12 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 		public string ExpireURL { get; set; }
 		public ExpireActions ExpireAction { get; set; }
 		public bool ExpireEnabled { get; set; }
+
+		/// <summary>True once the main form's Load found this version expired: the form then does no work.</summary>
+		public bool Expired
+		{
+			get { return mExpired; }
+		}
 		public string HelpFileName { get; set; }
 		public string HelpFileNamePDF { get; set; }
 		public KryptonRibbon Ribbon { get; set; }

@@ -180,8 +180,11 @@ namespace AngoExchange.Tests
 			Assert.Equal(DataObjectType.OrignFile, entries[0].ObjType);
 		}
 
-		[Fact]
-		public void WelcomeWizardMakesTheOwnContactTheActiveAccount()
+		/// <summary>Going back and forth once on the own-contact step still leaves one account.</summary>
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void WelcomeWizardMakesTheOwnContactTheActiveAccount(bool backAndForth)
 		{
 			MedullaEnigmaClr engine = new MedullaEnigmaClr();
 			engine.Start();
@@ -192,8 +195,9 @@ namespace AngoExchange.Tests
 				using (var wizard = new WizardWelcomeSetup(engine))
 				using (UiThread.AnswerDialogs(f =>
 				{
-					Button next = F<Button>(f, "nextButton"), finish = F<Button>(f, "finishButton");
+					Button next = F<Button>(f, "nextButton"), back = F<Button>(f, "backButton"), finish = F<Button>(f, "finishButton");
 					WizPageOwnContact own = F<WizPageOwnContact>(f, "ownContactPage");
+					Control name = F<Control>(F<PropPageAddressEntry>(own, "addressEdit"), "lastNameTextBox");
 					// Each step waits until the wizard has taken the one before (a slow idle pass).
 					switch (step)
 					{
@@ -201,10 +205,15 @@ namespace AngoExchange.Tests
 						case 1:
 							if (!own.Visible) return false;
 							nextBeforeName = next.Enabled;
-							F<Control>(F<PropPageAddressEntry>(own, "addressEdit"), "lastNameTextBox").Text = "Carol";
+							name.Text = "Carol";
+							if (!backAndForth) step = 4;
 							break;
-						case 2: if (!next.Enabled) return false; Press(next); break;
-						case 3: if (!finish.Enabled) return false; Press(finish); return true;
+						case 2: if (!next.Enabled) return false; Press(back); break;
+						case 3: if (own.Visible) return false; Press(next); break;
+						// Typed again, as a user would if the boxes came back empty.
+						case 4: if (!own.Visible) return false; name.Text = "Carol"; break;
+						case 5: if (!next.Enabled) return false; Press(next); break;
+						case 6: if (!finish.Enabled) return false; Press(finish); return true;
 					}
 					step++;
 					return false;

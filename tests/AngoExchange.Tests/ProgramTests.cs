@@ -84,6 +84,13 @@ namespace AngoExchange.Tests
 			return form;
 		}
 
+		/// <summary>A modal form as its type and text, a message box's own text.</summary>
+		static string Describe(Form f)
+		{
+			FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+			return f.GetType().Name + ":" + (text == null ? f.Text : text.GetValue(f));
+		}
+
 		static Guid Me(FormMain form) { return Enigma(form).GetActiveAcountID(); }
 
 		static AddressBookEntryClr AddAccount(MedullaEnigmaClr engine, string lastName)
@@ -124,15 +131,21 @@ namespace AngoExchange.Tests
 			return file;
 		}
 
-		/// <summary>An .AngoX file that from encrypted for recipient.</summary>
-		string Crypt(MedullaEnigmaClr from, Guid recipient, string name, string text)
+		/// <summary>The finished job in which from encrypted a file name for recipient.</summary>
+		JobClr Encrypt(MedullaEnigmaClr from, Guid recipient, string name, string text)
 		{
 			FileEntryClr file = new FileEntryClr(DataObjectType.OrignFile, Plain(name, text));
 			file.Recipient = recipient;
-			JobClr job = WaitFor(from.CreateFileL2EncryptJob(file));
+			return WaitFor(from.CreateFileL2EncryptJob(file));
+		}
+
+		/// <summary>An .AngoX file that from encrypted for recipient.</summary>
+		string Crypt(MedullaEnigmaClr from, Guid recipient, string name, string text)
+		{
+			JobClr job = Encrypt(from, recipient, name, text);
 			string crypt = Path.Combine(mDir, Guid.NewGuid().ToString("N") + MedullaEnigmaParam.CryptFileSuffix);
 			from.SaveJobData(job, crypt);
-			File.Delete(file.Name);
+			File.Delete(Path.Combine(mDir, name));
 			return crypt;
 		}
 
@@ -170,8 +183,7 @@ namespace AngoExchange.Tests
 				using (UiThread.AnswerDialogs(f =>
 				{
 					if (f is FormMain) return false;
-					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-					seen.Add(f.GetType().Name + ":" + (text == null ? f.Text : text.GetValue(f)));
+					seen.Add(Describe(f));
 					if (!Click(f, "No") && !Click(f, "OK")) f.Close();
 					return true;
 				}))
@@ -182,6 +194,29 @@ namespace AngoExchange.Tests
 			Assert.Equal(new[] { "WizardWelcomeSetup:melveLia Ango Exchange", "MessageBoxForm:Restore from a backup" }, seen.Take(2));
 			// The wizard hid the main window; shown again, it meets the expiry check, which closes it.
 			Assert.StartsWith("MessageBoxForm:This version expired", seen[2]);
+		}
+
+		[Fact]
+		public void PastExpiryTheShownMainWindowStartsNoWork()
+		{
+			var seen = new List<string>();
+			UiThread.Run(() =>
+			{
+				using (FormMain form = new FormMain())
+				using (UiThread.AnswerDialogs(f =>
+				{
+					if (f is FormMain) return false;
+					seen.Add(Describe(f));
+					if (!Click(f, "OK")) f.Close();
+					return true;
+				}))
+				{
+					Application.Run(form);
+				}
+			});
+			Assert.StartsWith("MessageBoxForm:This version expired", Assert.Single(seen));
+			// No bootstrap, protocol or settings: nothing was written for this user.
+			Assert.Empty(Directory.GetFiles(mDir, "*", SearchOption.AllDirectories));
 		}
 
 		[Fact]
@@ -290,6 +325,28 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void SeveralResultsSavedIntoAFolderKeepTheirOwnNames()
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(mDir, "out")).FullName;
+			UiThread.Run(() =>
+			{
+				using (FormMain form = NewMain())
+				{
+					Guid me = Me(form);
+					using (MedullaEnigmaClr friend = Friend(form, "Bob"))
+					{
+						Call(form, "AddFiles", (object)new[] { Crypt(friend, me, "minutes.v1.txt", "one"), Crypt(friend, me, "minutes.v2.txt", "two") });
+					}
+					JobClr[] jobs = Jobs(form);
+					Call(form, "SaveFilesToFolder", folder, new[] { jobs[0], jobs[1], Encrypt(Enigma(form), me, "minutes.v1.txt", "one") });
+				}
+			});
+			Assert.Equal(new[] { "minutes.v1" + MedullaEnigmaParam.CryptFileSuffix, "minutes.v1.txt", "minutes.v2.txt" },
+				Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+			Assert.Equal("two", File.ReadAllText(Path.Combine(folder, "minutes.v2.txt")));
+		}
+
+		[Fact]
 		public void CopyAndCutPutExportedFilesAndTextOnTheClipboard()
 		{
 			string[] copied = null, cut = null;
@@ -319,6 +376,22 @@ namespace AngoExchange.Tests
 			Assert.Matches("note(_[0-9])?\\.txt$", Assert.Single(copied));
 			Assert.Equal("for Ann", text);
 			Assert.Equal(0, left);
+		}
+
+		[Fact]
+		public void CopiedEncryptionResultCarriesNoText()
+		{
+			DataObject data = null;
+			UiThread.Run(() =>
+			{
+				using (FormMain form = NewMain())
+				{
+					data = (DataObject)Call(form, "CreateFilesDataObject", (object)new[] { Encrypt(Enigma(form), Me(form), "draft.txt", "draft") });
+					Call(form, "DeleteTmpFiles");
+				}
+			});
+			Assert.EndsWith(MedullaEnigmaParam.CryptFileSuffix, Assert.Single(data.GetFileDropList().Cast<string>()));
+			Assert.False(data.ContainsText());
 		}
 
 		[Fact]
