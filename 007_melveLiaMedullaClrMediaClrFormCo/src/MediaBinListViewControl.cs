@@ -2859,17 +2859,18 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				case MediaBinListViewSelecting.Standard:
 					{
 						// Standard mode rebuilds the highlight from each clip's Selected flag,
-						// going from the last bin index down. Indices beyond the row count are
-						// skipped.
+						// going from the last bin index down. Each selected clip highlights the
+						// row that shows it; clips without a row are skipped.
 						listView.VirtualListSize = BinClips.Count;
 						listView.BeginUpdate();
 						listView.SelectedIndices.Clear();
 						Int32 i = BinClips.Count;
 						while (--i >= 0)
 						{
-							if (BinClips[i].Selected && i < listView.Items.Count)
+							ListViewItem LVI = BinClips[i].Selected ? FindLVItem(BinClips[i]) : null;
+							if (LVI != null)
 							{
-								listView.SelectedIndices.Add(i);
+								listView.SelectedIndices.Add(LVI.Index);
 							}
 						}
 						listView.EndUpdate();

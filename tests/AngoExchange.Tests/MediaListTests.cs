@@ -165,6 +165,19 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void BinSelectionHighlightsTheRowThatShowsTheClip()
+		{
+			var bin = new MediaBinComponent();
+			MediaClip zeta = Clip("zeta.mp4", 640, 25);
+			bin.BinClips.ClearAddRange(new[] { Clip("alpha.mp4", 640, 25), zeta, Clip("mid.mp4", 640, 25) });
+			WithList(bin, c => { c.View = View.Details; c.Selecting = MediaBinListViewSelecting.Standard; }, (control, list) =>
+			{
+				bin.SelectedClips.ClearAddRange(new[] { zeta });
+				Assert.Equal(new[] { "zeta" }, list.SelectedItems.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+			});
+		}
+
+		[Fact]
 		public void DeleteKeyRemovesClipsAndLabelEditRenames()
 		{
 			var bin = new MediaBinComponent();
