@@ -3854,10 +3854,11 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		{
 			if (itm.Tag != clip)
 			{
-				// Drops the old clip's key, and any other row's mapping of the new clip. Such a
-				// row keeps its Tag but is no longer found through FindLVItem.
+				// Drops the old clip's key when it maps to this row, and any other row's mapping
+				// of the new clip. Such a row keeps its Tag but is no longer found through
+				// FindLVItem.
 				Guid oldKey = GetLVItemGID(itm);
-				if (ClipLVItems.ContainsKey(oldKey))
+				if (ClipLVItems.ContainsKey(oldKey) && ClipLVItems[oldKey] == itm)
 				{
 					ClipLVItems.Remove(oldKey);
 				}

@@ -178,6 +178,18 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void ReorderedIconRowsKeepOneRowPerClip()
+		{
+			var bin = new MediaBinComponent();
+			MediaClip alpha = Clip("alpha.mp4", 640, 25), zeta = Clip("zeta.mp4", 640, 25), notes = Clip("notes.mp4", 640, 25);
+			bin.BinClips.ClearAddRange(new[] { alpha, zeta, notes });
+			WithList(bin, c => c.View = View.LargeIcon,
+				(control, list) => bin.BinClips.ClearAddRange(new[] { zeta, alpha, notes }),
+				(control, list) => control.View = View.Details,
+				(control, list) => Assert.Equal(new[] { "alpha", "notes", "zeta" }, Names(list)));
+		}
+
+		[Fact]
 		public void DeleteKeyRemovesClipsAndLabelEditRenames()
 		{
 			var bin = new MediaBinComponent();
