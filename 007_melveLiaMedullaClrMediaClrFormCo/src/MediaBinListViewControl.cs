@@ -3118,8 +3118,13 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private ListViewHitTestInfo HitTest(Point location)
 		{
-			// In icon views the native hit test can miss the padding inside an item. Any point
-			// within an item's Entire rectangle then counts as a hit on that item.
+			// A point outside the client rectangle is no hit. In icon views the native hit test
+			// can miss the padding inside an item. Any point within an item's Entire rectangle
+			// then counts as a hit on that item.
+			if (!listView.ClientRectangle.Contains(location))
+			{
+				return new ListViewHitTestInfo(null, null, ListViewHitTestLocations.None);
+			}
 			ListViewHitTestInfo LResult = listView.HitTest(location);
 			if (LResult == null || LResult.Item == null)
 			{

@@ -190,6 +190,16 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void HitTestOutsideTheListIsNoHit()
+		{
+			WithList(new MediaBinComponent(), null, (control, list) =>
+			{
+				var hit = (ListViewHitTestInfo)typeof(MediaBinListViewControl).GetMethod("HitTest", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { new Point(-5, -5) });
+				Assert.Null(hit.Item);
+			});
+		}
+
+		[Fact]
 		public void DeleteKeyRemovesClipsAndLabelEditRenames()
 		{
 			var bin = new MediaBinComponent();
