@@ -2163,8 +2163,9 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					this.listView.ListViewItemSorter = ((this.listView.View == View.Details) || SupportIconViewSorting) ? Sorter : null;
 					if ((this.DesignMode == false) && Initialized)
 					{
-						// A view change rebuilds the headers, schedules a thumbnail relayout and
-						// resets PaintItemCount.
+						// A view change sets the drawing mode, rebuilds the headers, schedules a
+						// thumbnail relayout and resets PaintItemCount.
+						UpdateViewMode();
 						UpdateColumnText();
 						layoutTimer.Start();
 						PaintItemCount = 0;
@@ -4498,7 +4499,8 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			{               
                 AddCacheImage(e.Clip, image, e.TC);
 			}
-			return (image != null);
+			// The drawn offline placeholder counts as drawn as well.
+			return (image != null || e.Offline);
 		}
 
 		/// -------------------------------------------------------------------------------------------------

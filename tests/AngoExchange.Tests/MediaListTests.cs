@@ -310,6 +310,29 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void AViewChangeToIconsOwnerDrawsAndShowsTheOfflineTile()
+		{
+			var bin = new MediaBinComponent();
+			bin.BinClips.ClearAddRange(new[] { Clip("lost.mp4", 640, 25) });
+			WithList(bin, c => c.View = View.Details,
+				(control, list) => control.View = View.LargeIcon,
+				(control, list) =>
+				{
+					Assert.True(list.OwnerDraw);
+					list.Items[0].Focused = true;
+					Rectangle icon = list.GetItemRect(0, ItemBoundsPortion.Icon);
+					using (var screen = new Bitmap(list.Width, list.Height))
+					{
+						using (Graphics g = Graphics.FromImage(screen))
+						{
+							Raise(list, "DrawItem", new DrawListViewItemEventArgs(g, list.Items[0], list.Items[0].Bounds, 0, 0));
+						}
+						Assert.Equal(255, screen.GetPixel(icon.X + icon.Width / 2, icon.Y + icon.Height / 2).A);
+					}
+				});
+		}
+
+		[Fact]
 		public void TranscodeStylesColourRowsAndAModifiedCommandRefreshesAClip()
 		{
 			var source = new MediaBinComponent();
