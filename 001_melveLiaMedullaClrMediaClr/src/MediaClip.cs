@@ -102,12 +102,13 @@ namespace melveLia.MedullaClr.MediaClr
 		}
 
 		/// <summary>
-		/// A copy with the same GID and values and a property bag of its own; the stream and file
-		/// infos of the one source file are shared. The copy is not selected.
+		/// A copy with a new GID, the same values and a property bag of its own; the stream and
+		/// file infos of the one source file are shared. The copy is not selected.
 		/// </summary>
 		public MediaClip Clone()
 		{
 			MediaClip clip = (MediaClip)MemberwiseClone();
+			clip.mGID = Guid.NewGuid();
 			clip.mProperties = new Dictionary<Guid, object>(mProperties);
 			clip.SelectedChanged = null;
 			clip.mSelected = false;

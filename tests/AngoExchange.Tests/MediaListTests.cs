@@ -394,16 +394,19 @@ namespace AngoExchange.Tests
 				{
 					Point at = list.PointToScreen(new Point(list.Items[0].Bounds.X + 2, list.Items[0].Bounds.Y + 2));
 					var data = new DataObject(new MediaBinListViewControl.DragData(other, item));
-					Raise(list, "DragOver", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None));
-					Raise(list, "DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All));
-					Assert.Equal(new[] { "a.mp4", "x.mp4" }, Outputs(bin.BinClips));
+					for (int drop = 0; drop < 2; drop++)
+					{
+						Raise(list, "DragOver", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None));
+						Raise(list, "DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All));
+					}
+					Assert.Equal(new[] { "a.mp4", "a.mp4", "x.mp4" }, Outputs(bin.BinClips));
 					Assert.NotSame(a, bin.BinClips[0]);
 					Assert.Equal(new[] { "a.mp4" }, Outputs(bin.SelectedClips));
 
 					control.Paste += (s, e) => pasted = e;
 					Raise(list, "DragOver", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None));
 					Raise(list, "DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All));
-					Assert.Equal(2, bin.BinClips.Count);
+					Assert.Equal(3, bin.BinClips.Count);
 				});
 			}
 			Assert.Equal(new[] { a.GID }, pasted.CB.Keys);
