@@ -382,8 +382,15 @@ namespace melveLia.MedullaClr
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				// The assigned value is not read: any assignment goes through ActivateVerbose.
-				Medulla.ActivateVerbose();
+				// True activates verbose, false deactivates verbose and debug.
+				if (value)
+				{
+					Medulla.ActivateVerbose();
+				}
+				else
+				{
+					Medulla.DeactivateVerboseDebug();
+				}
 			}
 		}
 

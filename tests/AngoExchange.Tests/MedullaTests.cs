@@ -59,6 +59,14 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void VerboseFalseSilencesVerboseLogging()
+		{
+			Medulla.Verbose = true;
+			Medulla.Verbose = false;
+			Assert.Equal("", LogOf(() => Medulla.VerboseException(new InvalidOperationException("quiet"))));
+		}
+
+		[Fact]
 		public void EnvarcValueIsReadBackAndNoEnvKeepsTheDefault()
 		{
 			Guid key = Guid.NewGuid();
