@@ -181,10 +181,9 @@ namespace AngoExchange.Tests
 		public void ReorderedIconRowsKeepOneRowPerClip()
 		{
 			var bin = new MediaBinComponent();
-			MediaClip alpha = Clip("alpha.mp4", 640, 25), zeta = Clip("zeta.mp4", 640, 25), notes = Clip("notes.mp4", 640, 25);
-			bin.BinClips.ClearAddRange(new[] { alpha, zeta, notes });
+			bin.BinClips.ClearAddRange(new[] { Clip("alpha.mp4", 640, 25), Clip("zeta.mp4", 640, 25), Clip("notes.mp4", 640, 25) });
 			WithList(bin, c => c.View = View.LargeIcon,
-				(control, list) => bin.BinClips.ClearAddRange(new[] { zeta, alpha, notes }),
+				(control, list) => bin.BinClips.ClearAddRange(new[] { bin.BinClips[1], bin.BinClips[0], bin.BinClips[2] }),
 				(control, list) => control.View = View.Details,
 				(control, list) => Assert.Equal(new[] { "alpha", "notes", "zeta" }, Names(list)));
 		}
