@@ -2163,8 +2163,9 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					this.listView.ListViewItemSorter = ((this.listView.View == View.Details) || SupportIconViewSorting) ? Sorter : null;
 					if ((this.DesignMode == false) && Initialized)
 					{
-						// A view change rebuilds the headers, schedules a thumbnail relayout and
-						// resets PaintItemCount.
+						// A view change sets the drawing mode, rebuilds the headers, schedules a
+						// thumbnail relayout and resets PaintItemCount.
+						UpdateViewMode();
 						UpdateColumnText();
 						layoutTimer.Start();
 						PaintItemCount = 0;
@@ -2859,17 +2860,18 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				case MediaBinListViewSelecting.Standard:
 					{
 						// Standard mode rebuilds the highlight from each clip's Selected flag,
-						// going from the last bin index down. Indices beyond the row count are
-						// skipped.
+						// going from the last bin index down. Each selected clip highlights the
+						// row that shows it; clips without a row are skipped.
 						listView.VirtualListSize = BinClips.Count;
 						listView.BeginUpdate();
 						listView.SelectedIndices.Clear();
 						Int32 i = BinClips.Count;
 						while (--i >= 0)
 						{
-							if (BinClips[i].Selected && i < listView.Items.Count)
+							ListViewItem LVI = BinClips[i].Selected ? FindLVItem(BinClips[i]) : null;
+							if (LVI != null)
 							{
-								listView.SelectedIndices.Add(i);
+								listView.SelectedIndices.Add(LVI.Index);
 							}
 						}
 						listView.EndUpdate();
@@ -3117,8 +3119,13 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private ListViewHitTestInfo HitTest(Point location)
 		{
-			// In icon views the native hit test can miss the padding inside an item. Any point
-			// within an item's Entire rectangle then counts as a hit on that item.
+			// A point outside the client rectangle is no hit. In icon views the native hit test
+			// can miss the padding inside an item. Any point within an item's Entire rectangle
+			// then counts as a hit on that item.
+			if (!listView.ClientRectangle.Contains(location))
+			{
+				return new ListViewHitTestInfo(null, null, ListViewHitTestLocations.None);
+			}
 			ListViewHitTestInfo LResult = listView.HitTest(location);
 			if (LResult == null || LResult.Item == null)
 			{
@@ -3853,10 +3860,11 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		{
 			if (itm.Tag != clip)
 			{
-				// Drops the old clip's key, and any other row's mapping of the new clip. Such a
-				// row keeps its Tag but is no longer found through FindLVItem.
+				// Drops the old clip's key when it maps to this row, and any other row's mapping
+				// of the new clip. Such a row keeps its Tag but is no longer found through
+				// FindLVItem.
 				Guid oldKey = GetLVItemGID(itm);
-				if (ClipLVItems.ContainsKey(oldKey))
+				if (ClipLVItems.ContainsKey(oldKey) && ClipLVItems[oldKey] == itm)
 				{
 					ClipLVItems.Remove(oldKey);
 				}
@@ -4491,7 +4499,8 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			{               
                 AddCacheImage(e.Clip, image, e.TC);
 			}
-			return (image != null);
+			// The drawn offline placeholder counts as drawn as well.
+			return (image != null || e.Offline);
 		}
 
 		/// -------------------------------------------------------------------------------------------------

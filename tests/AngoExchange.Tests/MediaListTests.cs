@@ -165,6 +165,40 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void BinSelectionHighlightsTheRowThatShowsTheClip()
+		{
+			var bin = new MediaBinComponent();
+			MediaClip zeta = Clip("zeta.mp4", 640, 25);
+			bin.BinClips.ClearAddRange(new[] { Clip("alpha.mp4", 640, 25), zeta, Clip("mid.mp4", 640, 25) });
+			WithList(bin, c => { c.View = View.Details; c.Selecting = MediaBinListViewSelecting.Standard; }, (control, list) =>
+			{
+				bin.SelectedClips.ClearAddRange(new[] { zeta });
+				Assert.Equal(new[] { "zeta" }, list.SelectedItems.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+			});
+		}
+
+		[Fact]
+		public void ReorderedIconRowsKeepOneRowPerClip()
+		{
+			var bin = new MediaBinComponent();
+			bin.BinClips.ClearAddRange(new[] { Clip("alpha.mp4", 640, 25), Clip("zeta.mp4", 640, 25), Clip("notes.mp4", 640, 25) });
+			WithList(bin, c => c.View = View.LargeIcon,
+				(control, list) => bin.BinClips.ClearAddRange(new[] { bin.BinClips[1], bin.BinClips[0], bin.BinClips[2] }),
+				(control, list) => control.View = View.Details,
+				(control, list) => Assert.Equal(new[] { "alpha", "notes", "zeta" }, Names(list)));
+		}
+
+		[Fact]
+		public void HitTestOutsideTheListIsNoHit()
+		{
+			WithList(new MediaBinComponent(), null, (control, list) =>
+			{
+				var hit = (ListViewHitTestInfo)typeof(MediaBinListViewControl).GetMethod("HitTest", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { new Point(-5, -5) });
+				Assert.Null(hit.Item);
+			});
+		}
+
+		[Fact]
 		public void DeleteKeyRemovesClipsAndLabelEditRenames()
 		{
 			var bin = new MediaBinComponent();
@@ -275,6 +309,29 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void AViewChangeToIconsOwnerDrawsAndShowsTheOfflineTile()
+		{
+			var bin = new MediaBinComponent();
+			bin.BinClips.ClearAddRange(new[] { Clip("lost.mp4", 640, 25) });
+			WithList(bin, c => c.View = View.Details,
+				(control, list) => control.View = View.LargeIcon,
+				(control, list) =>
+				{
+					Assert.True(list.OwnerDraw);
+					list.Items[0].Focused = true;
+					Rectangle icon = list.GetItemRect(0, ItemBoundsPortion.Icon);
+					using (var screen = new Bitmap(list.Width, list.Height))
+					{
+						using (Graphics g = Graphics.FromImage(screen))
+						{
+							Raise(list, "DrawItem", new DrawListViewItemEventArgs(g, list.Items[0], list.Items[0].Bounds, 0, 0));
+						}
+						Assert.Equal(255, screen.GetPixel(icon.X + icon.Width / 2, icon.Y + icon.Height / 2).A);
+					}
+				});
+		}
+
+		[Fact]
 		public void TranscodeStylesColourRowsAndAModifiedCommandRefreshesAClip()
 		{
 			var source = new MediaBinComponent();
@@ -336,16 +393,19 @@ namespace AngoExchange.Tests
 				{
 					Point at = list.PointToScreen(new Point(list.Items[0].Bounds.X + 2, list.Items[0].Bounds.Y + 2));
 					var data = new DataObject(new MediaBinListViewControl.DragData(other, item));
-					Raise(list, "DragOver", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None));
-					Raise(list, "DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All));
-					Assert.Equal(new[] { "a.mp4", "x.mp4" }, Outputs(bin.BinClips));
+					for (int drop = 0; drop < 2; drop++)
+					{
+						Raise(list, "DragOver", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None));
+						Raise(list, "DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All));
+					}
+					Assert.Equal(new[] { "a.mp4", "a.mp4", "x.mp4" }, Outputs(bin.BinClips));
 					Assert.NotSame(a, bin.BinClips[0]);
 					Assert.Equal(new[] { "a.mp4" }, Outputs(bin.SelectedClips));
 
 					control.Paste += (s, e) => pasted = e;
 					Raise(list, "DragOver", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None));
 					Raise(list, "DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All));
-					Assert.Equal(2, bin.BinClips.Count);
+					Assert.Equal(3, bin.BinClips.Count);
 				});
 			}
 			Assert.Equal(new[] { a.GID }, pasted.CB.Keys);
