@@ -516,14 +516,7 @@ namespace AngoExchange.Tests
 			string shown;
 			string password = Export(bob, PropPageExportAddressEntries.ExportModes.Custom, new Guid[0], null, out next, out shown);
 			string outbox = Path.Combine(mDir, "data", "ToolEmail", "Outbox");
-			string[] mails = new string[0];
-			for (int i = 0; i < 300 && mails.Length == 0; i++)
-			{
-				System.Threading.Thread.Sleep(100);
-				mails = Directory.Exists(outbox) ? Directory.GetFiles(outbox, "*.eml") : mails;
-			}
-			System.Threading.Thread.Sleep(200);
-			string mail = File.ReadAllText(Assert.Single(mails));
+			string mail = WaitForMail(outbox);
 			bob.Dispose(); // removes the sent file from the temp folder
 			Assert.Contains("To: alice@example.org\r\n", mail);
 			string attached = mail.Substring(mail.IndexOf("filename=\"Bob" + MedullaEnigmaParam.AddressFileSuffix + "\"\r\n\r\n"));

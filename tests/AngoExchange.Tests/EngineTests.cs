@@ -255,14 +255,7 @@ namespace AngoExchange.Tests
 			{
 				engine.SendEmail("bob@example.org", "Invitation", "Hello \"Bob\"", new[] { attachment });
 			}
-			string[] mails = new string[0];
-			for (int i = 0; i < 300 && mails.Length == 0; i++)
-			{
-				Thread.Sleep(100);
-				mails = Directory.Exists(outbox) ? Directory.GetFiles(outbox, "*.eml") : mails;
-			}
-			Thread.Sleep(200);
-			string mail = File.ReadAllText(Assert.Single(mails));
+			string mail = WaitForMail(outbox);
 			Assert.Contains("To: bob@example.org\r\n", mail);
 			Assert.Contains("Subject: Invitation\r\n", mail);
 			Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("Hello \"Bob\"")), mail);

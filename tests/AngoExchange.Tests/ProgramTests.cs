@@ -93,22 +93,10 @@ namespace AngoExchange.Tests
 
 		static Guid Me(FormMain form) { return Enigma(form).GetActiveAcountID(); }
 
-		static AddressBookEntryClr AddAccount(MedullaEnigmaClr engine, string lastName)
-		{
-			AddressBookEntryClr me = engine.NewAddressBookEntry();
-			me.LastName = lastName;
-			me.Email = lastName.ToLower() + "@example.org";
-			engine.StoreAddressBookEntry(me);
-			engine.SetActiveAccount(me.ID);
-			return me;
-		}
-
 		/// <summary>A user of his own, with the contact of the main window's account and his own in there.</summary>
 		MedullaEnigmaClr Friend(FormMain form, string lastName)
 		{
-			MedullaEnigmaClr friend = new MedullaEnigmaClr();
-			friend.Start();
-			AddAccount(friend, lastName);
+			MedullaEnigmaClr friend = NewUser(lastName);
 			GiveContact(Enigma(form), friend);
 			GiveContact(friend, Enigma(form));
 			return friend;
@@ -449,14 +437,7 @@ namespace AngoExchange.Tests
 				}
 			});
 			Assert.Equal("for Ann", shown);
-			string[] mails = new string[0];
-			for (int i = 0; i < 300 && mails.Length == 0; i++)
-			{
-				Thread.Sleep(100);
-				mails = Directory.Exists(outbox) ? Directory.GetFiles(outbox, "*.eml") : mails;
-			}
-			Thread.Sleep(200);
-			string mail = File.ReadAllText(Assert.Single(mails));
+			string mail = WaitForMail(outbox);
 			Assert.Contains("To: ann@example.org\r\n", mail);
 			Assert.Matches("filename=\"note(_[0-9])?\\.txt\"", mail);
 			foreach (string file in exported) File.Delete(file);

@@ -33,12 +33,32 @@ namespace AngoExchange.Tests
 		{
 			MedullaEnigmaClr engine = new MedullaEnigmaClr();
 			engine.Start();
+			AddAccount(engine, lastName);
+			return engine;
+		}
+
+		/// <summary>A new own account in engine, with a name and e-mail address, made active.</summary>
+		protected static AddressBookEntryClr AddAccount(MedullaEnigmaClr engine, string lastName)
+		{
 			AddressBookEntryClr me = engine.NewAddressBookEntry();
 			me.LastName = lastName;
 			me.Email = lastName.ToLower() + "@example.org";
 			engine.StoreAddressBookEntry(me);
 			engine.SetActiveAccount(me.ID);
-			return engine;
+			return me;
+		}
+
+		/// <summary>The one message that the mail helper writes into outbox, waited for up to 30 seconds.</summary>
+		protected static string WaitForMail(string outbox)
+		{
+			string[] mails = new string[0];
+			for (int i = 0; i < 300 && mails.Length == 0; i++)
+			{
+				System.Threading.Thread.Sleep(100);
+				mails = Directory.Exists(outbox) ? Directory.GetFiles(outbox, "*.eml") : mails;
+			}
+			System.Threading.Thread.Sleep(200);
+			return File.ReadAllText(Xunit.Assert.Single(mails));
 		}
 	}
 }
