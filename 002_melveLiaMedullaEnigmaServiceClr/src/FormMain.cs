@@ -27,14 +27,15 @@ public partial class FormMain : KryptonForm
 {
     /// <summary>
     /// Finish action set by the -decrypt2here and -encrypt2here arguments: when the job is done,
-    /// its result is written beside the job's own file and the job is dropped from the list.
+    /// its result is written beside the job's own file and, once written, the job is dropped from
+    /// the list.
     /// </summary>
     internal class SaveJobFinishCommand(FormMain b) : JobCommandClr
     {
         public override void Perform(JobClr job)
         {
-            b.SaveFileHere(job);
-            b.Enigma.RemJob(job);
+            if (b.SaveFileHere(job) != null)
+                b.Enigma.RemJob(job);
         }
     }
 
@@ -189,8 +190,8 @@ public partial class FormMain : KryptonForm
 
         if (!DesignMode) SetupLocalizeText();
 
-        updateCheck.Setup64bitPath = "http://updates.example/support/angoexchange/angoexchange-10-64bit.exe";
-        updateCheck.Setup32bitPath = "http://updates.example/support/angoexchange/angoexchange-10-32bit.exe";
+        updateCheck.Setup64bitPath = "https://updates.example/support/angoexchange/angoexchange-10-64bit.exe";
+        updateCheck.Setup32bitPath = "https://updates.example/support/angoexchange/angoexchange-10-32bit.exe";
     }
 
     /*
@@ -1127,7 +1128,7 @@ public partial class FormMain : KryptonForm
         fileName = MakeCompatibleFileName(Path.GetFileNameWithoutExtension(fileName)) + Path.GetExtension(fileName);
         fileName = Path.Combine(directory, fileName);
         fileName = MakeUniqueFileName(fileName);
-        fileName = SaveFile(fileName, job);
+        fileName = SaveFile(fileName, job) ?? fileName;
         RegisterTmpFile(fileName);
         return fileName;
     }
@@ -1210,7 +1211,7 @@ public partial class FormMain : KryptonForm
                 s += ch;
             }
         }
-        return fn;
+        return s;
     }
 
     /// <summary>
@@ -1306,8 +1307,8 @@ public partial class FormMain : KryptonForm
 
     /// <summary>
     /// Writes the job's data under the corrected name, and decrypted files get back the original
-    /// file's timestamp as both creation and last-write time. Errors are shown rather than thrown,
-    /// and the corrected name is returned either way.
+    /// file's timestamp as both creation and last-write time. Errors are shown rather than thrown;
+    /// the corrected name is returned on success and null after an error.
     /// </summary>
     private string SaveFile(string fileName, JobClr job)
     {
@@ -1324,10 +1325,12 @@ public partial class FormMain : KryptonForm
         catch (FileNotFoundException ex)
         {
             ShowErrorDialog(ex);
+            return null;
         }
         catch (Exception ex)
         {
             Medulla.ShowException(ex);
+            return null;
         }
 
         return fileName;
@@ -1356,9 +1359,7 @@ public partial class FormMain : KryptonForm
             saveFileDialog.FileName = GetDefaultSaveFileName(job);
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                SaveFile(saveFileDialog.FileName, job);
-
-                if (RemoveSavedFiles)
+                if (SaveFile(saveFileDialog.FileName, job) != null && RemoveSavedFiles)
                 {
                     Enigma.RemJob(job);
                 }
@@ -1380,12 +1381,12 @@ public partial class FormMain : KryptonForm
 
     /// <summary>
     /// Writes the result next to the job's own file, so encrypting C:\in\a.txt saves C:\in\a with
-    /// the crypt suffix.
+    /// the crypt suffix. The saved name is returned, null after an error.
     /// </summary>
-    private void SaveFileHere(JobClr job)
+    private string SaveFileHere(JobClr job)
     {
         string fileName = RealJobSaveFileName(job.FileName, job);
-        SaveFile(fileName, job);
+        return SaveFile(fileName, job);
     }
 
     /// <summary>
@@ -1745,7 +1746,7 @@ public partial class FormMain : KryptonForm
         DataObject data = new DataObject();
         System.Collections.Specialized.StringCollection col = GetExportFileNames(jobs);
         data.SetFileDropList(col);
-        data.SetData("Preferred DropEffect", (RemoveSavedFiles) ? DragDropEffects.Move : DragDropEffects.Copy);
+        data.SetData("Preferred DropEffect", new MemoryStream(BitConverter.GetBytes((int)((RemoveSavedFiles) ? DragDropEffects.Move : DragDropEffects.Copy))));
         if ((jobs.Length == 1) && (jobs[0].OrignFileSize < LimitFileSize))
         {
             string ext = Path.GetExtension(col[0]).ToLower();

@@ -139,14 +139,15 @@ namespace melveLia.MedullaEnigmaServiceClr
 		{
 			bool AResult = true;
 			IntPtr ptrCopyData = IntPtr.Zero;
+			COPYDATASTRUCT AMessage = new COPYDATASTRUCT();
 			try {
-				COPYDATASTRUCT AMessage = new COPYDATASTRUCT();
 				AMessage.dwData = new IntPtr(2);
-				// The length counts the string's characters plus one for the terminating null.
-				AMessage.cbData = arg.Length + 1;
+				// The length counts the string's bytes in the ANSI code page plus one for the
+				// terminating null.
+				AMessage.cbData = Encoding.Default.GetByteCount(arg) + 1;
 				AMessage.lpData = Marshal.StringToHGlobalAnsi(arg);
-				// The struct is copied into unmanaged memory. SendMessage blocks until the
-				// receiver returns, so the finally block can free this memory afterwards.
+				// The struct and the string are copied into unmanaged memory. SendMessage blocks
+				// until the receiver returns, so the finally block can free both afterwards.
 				ptrCopyData = Marshal.AllocCoTaskMem(Marshal.SizeOf(AMessage));
 				Marshal.StructureToPtr(AMessage, ptrCopyData, false);
 				SendMessage(p.MainWindowHandle, WM_COPYDATA, IntPtr.Zero, ptrCopyData);
@@ -158,6 +159,8 @@ namespace melveLia.MedullaEnigmaServiceClr
 			finally {
 				if (ptrCopyData != IntPtr.Zero)
 					Marshal.FreeCoTaskMem(ptrCopyData);
+				if (AMessage.lpData != IntPtr.Zero)
+					Marshal.FreeHGlobal(AMessage.lpData);
 			}
 			return AResult;
 		}

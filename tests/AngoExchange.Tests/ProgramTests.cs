@@ -280,7 +280,8 @@ namespace AngoExchange.Tests
 		public void OneResultIsSavedByDialogAndRemovedSeveralIntoAFolder()
 		{
 			string folder = Directory.CreateDirectory(Path.Combine(mDir, "out")).FullName;
-			int left = -1;
+			string target = "saved";
+			var left = new List<int>();
 			UiThread.Run(() =>
 			{
 				using (FormMain form = NewMain())
@@ -293,23 +294,32 @@ namespace AngoExchange.Tests
 					}
 					JobClr[] jobs = Jobs(form);
 					Get<FolderBrowserDialog>(form, "saveFolderBrowserDialog").SelectedPath = folder;
-					using (UiThread.AnswerDialogs(f =>
+					Func<Form, bool> answer = f =>
 					{
 						if (f.Text != "Save As") return Click(f, "OK");
-						Find(f, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(mDir, "saved");
+						Find(f, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(mDir, target);
 						return Click(f, "Save");
-					}))
+					};
+					using (UiThread.AnswerDialogs(answer))
 					{
 						Call(form, "SaveFiles", (object)new[] { jobs[0] });
 						Call(form, "SaveFiles", (object)new[] { jobs[1], jobs[2] });
 					}
-					left = Enigma(form).Jobs.Count;
+					left.Add(Enigma(form).Jobs.Count);
+					// A name too long to write: the save fails and its job stays. The dialog's form
+					// is used again, so a new answerer takes it.
+					target = new string('x', 300);
+					using (UiThread.AnswerDialogs(answer))
+					{
+						Call(form, "SaveFiles", (object)new[] { jobs[1] });
+					}
+					left.Add(Enigma(form).Jobs.Count);
 				}
 			});
 			Assert.Equal("for Ann", File.ReadAllText(Path.Combine(mDir, "saved.txt")));
 			Assert.Equal("plan", File.ReadAllText(Path.Combine(folder, "plan.doc")));
 			Assert.Equal("memo", File.ReadAllText(Path.Combine(folder, "memo")));
-			Assert.Equal(2, left);
+			Assert.Equal(new[] { 2, 2 }, left);
 		}
 
 		[Fact]
