@@ -24,8 +24,8 @@ using melveLia.MedullaClr.MediaClr;
 			}
 			/// <summary>
 			/// With plainFileName true only names without directory and extension are compared, so
-			/// "a\clip.mp4" matches an output of "b\clip.mov"; otherwise whole strings must match.
-			/// Both compare case-sensitively.
+			/// "a\clip.mp4" matches an output of "b\clip.mov", and "Clip" matches "clip"; otherwise
+			/// whole strings must match, case-sensitively.
 			/// </summary>
 			public bool ContainsOutputFileName(String fileName, bool plainFileName)
 			{
@@ -38,7 +38,7 @@ using melveLia.MedullaClr.MediaClr;
                         String thisName = System.IO.Path.GetFileNameWithoutExtension(clip.OutputFileName);
                         String tmpName = System.IO.Path.GetFileNameWithoutExtension(fileName);
 
-                        return thisName == tmpName;
+                        return String.Equals(thisName, tmpName, StringComparison.OrdinalIgnoreCase);
 					});
 			}
 			public bool ContainsGID(Guid gid)
@@ -201,8 +201,8 @@ using melveLia.MedullaClr.MediaClr;
 			}
 
 			/// <summary>
-			/// The modify counter is restored in the finally even if a clip fails; OnModifiled then
-			/// runs once. inf.ClipInfos is filled only after all clips were read, one entry per
+			/// The modify counter is restored in the finally, where OnModifiled then runs once, even if
+			/// a clip fails. inf.ClipInfos is filled only after all clips were read, one entry per
 			/// clip, skipped ones included.
 			/// </summary>
 			public void DeserializeValue(melveLia.MedullaClr.MedullaSerialization reader, ImportMediaClipCollectionInfo inf)
@@ -236,9 +236,9 @@ using melveLia.MedullaClr.MediaClr;
 				{
 					// decrement disable event count
 					DisableModifyEventCount--;
+					OnModifiled(EventArgs.Empty);
 				}
 
-				OnModifiled(EventArgs.Empty);
 				if (inf != null)
 				{
 					inf.ClipInfos = resultInfos.ToArray();

@@ -105,12 +105,12 @@ namespace melveLia.MedullaClr.MediaClr.Service
 		/// Order matters: Disposing is set first so the setters stay silent, and Project is cleared
 		/// while SourceMediaBin is still linked, so the bin is reset to its defaults before it is
 		/// unlinked. Clearing the links through the setters also removes this component's handlers
-		/// from the manager, media service and bin.
+		/// from the manager, media service and bin. The update timer is stopped after the links are
+		/// cleared, since clearing Project starts it.
 		/// </summary>
 		protected virtual void PrvDispose()
 		{
 			Disposing = true;
-			StopUpdateTimer();
 
 			ProjectManager = null;
 			Project = null;
@@ -121,6 +121,7 @@ namespace melveLia.MedullaClr.MediaClr.Service
 			MediaPlayback = null;
 			MediaExportBinService = null;
 			MediaClipUnitManager = null;
+			StopUpdateTimer();
 
 			LOCAL_ProjectChanged = null;
 			LOCAL_MediaServiceChanged = null;

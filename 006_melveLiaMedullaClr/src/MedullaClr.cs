@@ -696,7 +696,7 @@ namespace melveLia.MedullaClr
 				return;
 			}
 			Point p = Control.MousePosition;
-			s = Screen.FromControl(form);
+			s = Screen.FromPoint(p);
 			r = new Rectangle();
 			r = form.Bounds;
 			// Centers on the cursor. For example, with the mouse at 500,400 and a 300x200 form, X
@@ -746,11 +746,15 @@ namespace melveLia.MedullaClr
 			Bitmap bmp = null;
 			Graphics g = null;
 			// Copies img into a new Bitmap and draws it again at the origin without scaling. The
-			// icon is then built from that bitmap's HICON.
+			// icon is then built from that bitmap's HICON, and the Graphics and the bitmap are
+			// released.
 			bmp = new Bitmap(img);
 			g = Graphics.FromImage(bmp);
 			g.DrawImageUnscaled(img, 0, 0);
-			return Icon.FromHandle(bmp.GetHicon());
+			g.Dispose();
+			Icon icon = Icon.FromHandle(bmp.GetHicon());
+			bmp.Dispose();
+			return icon;
 		}
 
 		//

@@ -113,6 +113,12 @@ namespace AngoExchange.Tests
 			Assert.Equal(new[] { a.GID, Guid.Empty }, new[] { skip.ClipInfos[0].CurrentGID, skip.ClipInfos[1].CurrentGID });
 			Assert.Equal(new[] { b.GID }, skip.IgnoredNewClips.ToArray());
 
+			// An output name that differs from one present only in case clashes too.
+			var cased = new MediaClipCollection();
+			cased.Add(Clip("/c.mp4", "B.mp4"));
+			cased.DeserializeValue(writer, null);
+			Assert.Equal("b (2).mp4", cased[2].OutputFileName);
+
 			// The value-set form keeps each clip under its GID.
 			var set = new ValueSet();
 			source.CollectClips(set);
