@@ -154,7 +154,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
 			get { return editButton.Checked; }
 			set {
 				editButton.Checked = value;
-				propPageAddressEntry.FieldsEnabled = !value;
+				propPageAddressEntry.FieldsEnabled = value;
 
 				if (Initialized) {
 					AutoHideAccountButton(false);

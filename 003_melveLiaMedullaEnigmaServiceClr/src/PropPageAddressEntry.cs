@@ -429,7 +429,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			foreach(KryptonTextBox textbox in this.TextBoxes)
 			{
 				textbox.ReadOnly = this.FieldsReadOnly;
-				textbox.Enabled = !this.FieldsEnabled && (this.Entry != null);
+				textbox.Enabled = this.FieldsEnabled && (this.Entry != null);
 			}
 			// The hash box follows the company box's enabled state, so it is disabled whenever the
 			// editable boxes are.

@@ -176,6 +176,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
          // addressEdit
          // 
          this.addressEdit.Dock = System.Windows.Forms.DockStyle.Fill;
+         this.addressEdit.FieldsEnabled = true;
          this.addressEdit.HashVisible = false;
          this.addressEdit.Location = new System.Drawing.Point(0, 45);
          this.addressEdit.Name = "addressEdit";

@@ -188,7 +188,7 @@ namespace AngoExchange.Tests
 		{
 			MedullaEnigmaClr engine = new MedullaEnigmaClr();
 			engine.Start();
-			bool nextBeforeName = true;
+			bool nextBeforeName = true, nameEditable = false;
 			UiThread.Run(() =>
 			{
 				int step = 0;
@@ -205,6 +205,7 @@ namespace AngoExchange.Tests
 						case 1:
 							if (!own.Visible) return false;
 							nextBeforeName = next.Enabled;
+							nameEditable = name.Enabled;
 							name.Text = "Carol";
 							if (!backAndForth) step = 4;
 							break;
@@ -223,6 +224,7 @@ namespace AngoExchange.Tests
 				}
 			});
 			Assert.False(nextBeforeName);
+			Assert.True(nameEditable);
 			Assert.Equal(1, engine.GetAddressBookEntryCount());
 			Assert.Equal("Carol", engine.GetAddressBookEntry(engine.GetActiveAcountID()).LastName);
 		}
@@ -338,6 +340,7 @@ namespace AngoExchange.Tests
 			Guid bobId = bob.GetActiveAcountID();
 			string contact = ContactFile(alice, Pass);
 			int listed = 0, filtered = 0, confirmations = 0;
+			bool editable = false;
 			AddressBookEntryClr work = null;
 			UiThread.Run(() =>
 			{
@@ -363,7 +366,12 @@ namespace AngoExchange.Tests
 								if (menu == null || !menu.Visible) return false;
 								menu.Items[0].PerformClick(); // New Account
 								break;
-							case 2: F<Control>(F<PropPageAddressEntry>(page, "propPageAddressEntry"), "lastNameTextBox").Text = "Work"; break;
+							case 2:
+								PropPageAddressEntry editor = F<PropPageAddressEntry>(page, "propPageAddressEntry");
+								Control name = F<Control>(editor, "lastNameTextBox");
+								editable = editor.FieldsEnabled && name.Enabled; // edit mode is on after New Account
+								name.Text = "Work";
+								break;
 							case 3:
 								work = bob.GetAddressBookEntry(list.SelectedEntry);
 								Press(F<Button>(page, "activeAccountButton")); // That's me
@@ -411,6 +419,7 @@ namespace AngoExchange.Tests
 				}
 				page.Dispose();
 			});
+			Assert.True(editable);
 			Assert.Equal(2, listed);
 			Assert.Equal(1, filtered);
 			Assert.Equal("Work", work.LastName);
