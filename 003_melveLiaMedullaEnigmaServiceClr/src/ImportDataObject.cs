@@ -106,7 +106,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         }
 
         /// <summary>
-        /// Names the entry after the first 20 characters of the text, with invalid path characters
+        /// Names the entry after the first 20 characters of the text, with invalid file-name characters
         /// replaced by spaces, plus ".txt"; a 50-character text gives a 24-character file name. The
         /// full text is written and flushed into a memory stream before being handed to Enigma.
         /// </summary>
@@ -117,7 +117,7 @@ namespace melveLia.MedullaEnigmaServiceClr
             if (!string.IsNullOrEmpty(dataStr))
             {
                 var fileName = dataStr.Substring(0, Math.Min(dataStr.Length, 20));
-                foreach (var illegalChar in Path.GetInvalidPathChars())
+                foreach (var illegalChar in Path.GetInvalidFileNameChars())
                 {
                     fileName = fileName.Replace(illegalChar, ' ');
                 }

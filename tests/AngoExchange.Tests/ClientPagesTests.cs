@@ -178,6 +178,8 @@ namespace AngoExchange.Tests
 			entries = import.DataFileEntries(text);
 			Assert.Equal("Hello world, this is.txt", entries[0].Name);
 			Assert.Equal(DataObjectType.OrignFile, entries[0].ObjType);
+			text.SetText("notes/2024 plan");
+			Assert.Equal("notes 2024 plan.txt", import.DataFileEntries(text)[0].Name);
 		}
 
 		/// <summary>Going back and forth once on the own-contact step still leaves one account.</summary>
