@@ -431,7 +431,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
     /// Writes the export to the temp folder under the sender file name, registers it with Enigma as
     /// a temporary file, then passes it to Enigma.SendEmail. The download link is the unlock
     /// config's DemoDownloadURL when present, else MedullaEnigmaParam.DownloadURL. With two or more
-    /// address IDs there is no file name, so this returns without sending or changing page.
+    /// address IDs there is no sender name, so the file is named after AddressFileSuffixText.
     /// </summary>
     void SendEmail(AddressBookEntryClr[] entries) {
       int option = 0;
@@ -442,7 +442,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
       string fnFile = GetSenderExportFileName();
       if(string.IsNullOrEmpty(fnFile)) {
-        return;
+        fnFile = MedullaEnigmaParam.AddressFileSuffixText + MedullaEnigmaParam.AddressFileSuffix;
       }
       // GetFileName drops any directory part, so the file always lands directly in the temp path.
       fnFile = Path.Combine(Path.GetTempPath(), Path.GetFileName(fnFile));

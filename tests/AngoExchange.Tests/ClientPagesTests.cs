@@ -518,25 +518,30 @@ namespace AngoExchange.Tests
 			return result;
 		}
 
-		[Fact]
-		public void ExportContactByEmailSendsTheContactFileToTheChosenContact()
+		/// <summary>Two selected contacts have no one name: the file gets the contact file's type name.</summary>
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void ExportContactByEmailSendsTheContactFileToTheChosenContact(bool twoContacts)
 		{
 			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
 			Import(bob, ContactFile(alice, Pass), true, Pass);
 			bool next;
 			string shown;
-			string password = Export(bob, PropPageExportAddressEntries.ExportModes.Custom, new Guid[0], null, out next, out shown);
+			string password = Export(bob, PropPageExportAddressEntries.ExportModes.Custom, twoContacts ? bob.GetAddressBookEntryIDs() : new Guid[0], null, out next, out shown);
 			string outbox = Path.Combine(mDir, "data", "ToolEmail", "Outbox");
 			string mail = WaitForMail(outbox);
 			bob.Dispose(); // removes the sent file from the temp folder
 			Assert.Contains("To: alice@example.org\r\n", mail);
-			string attached = mail.Substring(mail.IndexOf("filename=\"Bob" + MedullaEnigmaParam.AddressFileSuffix + "\"\r\n\r\n"));
+			string name = twoContacts ? MedullaEnigmaParam.AddressFileSuffixText : "Bob";
+			string attached = mail.Substring(mail.IndexOf("filename=\"" + name + MedullaEnigmaParam.AddressFileSuffix + "\"\r\n\r\n"));
 			string file = Path.Combine(mDir, "sent" + MedullaEnigmaParam.AddressFileSuffix);
 			File.WriteAllBytes(file, Convert.FromBase64String(attached.Substring(attached.IndexOf("\r\n\r\n")).Split('-')[0]));
 			AddressBookEntryClr sender;
 			AddressBookEntryClr[] entries;
 			alice.LoadAddressEntries(file, password, 0, out sender, out entries);
 			Assert.Equal("Bob", entries[0].LastName);
+			Assert.Equal(twoContacts ? 2 : 1, entries.Length);
 		}
 
 		[Fact]
