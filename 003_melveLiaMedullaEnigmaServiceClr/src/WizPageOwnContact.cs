@@ -157,8 +157,10 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
       protected override void Dispose(bool disposing)
       {
-         // Runs on both the disposing and finalizer paths, before the components are released.
-         PrvDispose();
+         // Runs on the disposing path only, before the components are released.
+         if (disposing) {
+            PrvDispose();
+         }
          if (disposing && (components != null)) {
             components.Dispose();
          }
