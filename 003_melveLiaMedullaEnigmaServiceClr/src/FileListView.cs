@@ -694,7 +694,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 				switch(stat)
 				{
 				case JobStatus.Queued:
-					lvi.ImageIndex = (int)ImageKind.Error;
+					lvi.ImageIndex = (int)ImageKind.Progress0;
 					break;
 				case JobStatus.Failed:
 					lvi.ForeColor = Color.Black;
