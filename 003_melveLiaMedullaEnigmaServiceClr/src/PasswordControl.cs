@@ -3,8 +3,8 @@
  * edit or assignment runs UpdatePassState, which sets PasswordValid, turns the border green or
  * red, and raises PasswordValidChanged only when validity flips. BeginInit and EndInit toggle
  * Initialized, which holds back state updates and events during initialization; EndInit then
- * applies the localized texts. A suggestion button fills the box with a random password drawn from
- * a fixed alphabet, and the button is shown only while masking is off.
+ * applies the localized texts and checks the password. A suggestion button fills the box with a
+ * random password drawn from a fixed alphabet, and the button is shown only while masking is off.
  */
 namespace melveLia.MedullaEnigmaServiceClr
 {
@@ -47,6 +47,7 @@ namespace melveLia.MedullaEnigmaServiceClr
             if (!DesignMode)
             {
                 SetLocalizeText();
+                UpdatePassState();
             }
         }
 
