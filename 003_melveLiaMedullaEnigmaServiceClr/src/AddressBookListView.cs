@@ -133,6 +133,10 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
             mChoosen = null;
             mSelectionChanged = null;
+
+            if (mBoldFont != null) {
+                mBoldFont.Dispose();
+            }
         }
 
         protected override void Dispose(bool disposing) {
