@@ -157,8 +157,10 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
       protected override void Dispose(bool disposing)
       {
-         // Runs on both the disposing and finalizer paths, before the components are released.
-         PrvDispose();
+         // Runs on the disposing path only, before the components are released.
+         if (disposing) {
+            PrvDispose();
+         }
          if (disposing && (components != null)) {
             components.Dispose();
          }
@@ -176,6 +178,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
          // addressEdit
          // 
          this.addressEdit.Dock = System.Windows.Forms.DockStyle.Fill;
+         this.addressEdit.FieldsEnabled = true;
          this.addressEdit.HashVisible = false;
          this.addressEdit.Location = new System.Drawing.Point(0, 45);
          this.addressEdit.Name = "addressEdit";

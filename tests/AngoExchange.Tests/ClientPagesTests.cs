@@ -178,6 +178,8 @@ namespace AngoExchange.Tests
 			entries = import.DataFileEntries(text);
 			Assert.Equal("Hello world, this is.txt", entries[0].Name);
 			Assert.Equal(DataObjectType.OrignFile, entries[0].ObjType);
+			text.SetText("notes/2024 plan");
+			Assert.Equal("notes 2024 plan.txt", import.DataFileEntries(text)[0].Name);
 		}
 
 		/// <summary>Going back and forth once on the own-contact step still leaves one account.</summary>
@@ -188,7 +190,7 @@ namespace AngoExchange.Tests
 		{
 			MedullaEnigmaClr engine = new MedullaEnigmaClr();
 			engine.Start();
-			bool nextBeforeName = true;
+			bool nextBeforeName = true, nameEditable = false;
 			UiThread.Run(() =>
 			{
 				int step = 0;
@@ -205,6 +207,7 @@ namespace AngoExchange.Tests
 						case 1:
 							if (!own.Visible) return false;
 							nextBeforeName = next.Enabled;
+							nameEditable = name.Enabled;
 							name.Text = "Carol";
 							if (!backAndForth) step = 4;
 							break;
@@ -223,6 +226,7 @@ namespace AngoExchange.Tests
 				}
 			});
 			Assert.False(nextBeforeName);
+			Assert.True(nameEditable);
 			Assert.Equal(1, engine.GetAddressBookEntryCount());
 			Assert.Equal("Carol", engine.GetAddressBookEntry(engine.GetActiveAcountID()).LastName);
 		}
@@ -338,6 +342,7 @@ namespace AngoExchange.Tests
 			Guid bobId = bob.GetActiveAcountID();
 			string contact = ContactFile(alice, Pass);
 			int listed = 0, filtered = 0, confirmations = 0;
+			bool editable = false;
 			AddressBookEntryClr work = null;
 			UiThread.Run(() =>
 			{
@@ -363,7 +368,12 @@ namespace AngoExchange.Tests
 								if (menu == null || !menu.Visible) return false;
 								menu.Items[0].PerformClick(); // New Account
 								break;
-							case 2: F<Control>(F<PropPageAddressEntry>(page, "propPageAddressEntry"), "lastNameTextBox").Text = "Work"; break;
+							case 2:
+								PropPageAddressEntry editor = F<PropPageAddressEntry>(page, "propPageAddressEntry");
+								Control name = F<Control>(editor, "lastNameTextBox");
+								editable = editor.FieldsEnabled && name.Enabled; // edit mode is on after New Account
+								name.Text = "Work";
+								break;
 							case 3:
 								work = bob.GetAddressBookEntry(list.SelectedEntry);
 								Press(F<Button>(page, "activeAccountButton")); // That's me
@@ -411,6 +421,7 @@ namespace AngoExchange.Tests
 				}
 				page.Dispose();
 			});
+			Assert.True(editable);
 			Assert.Equal(2, listed);
 			Assert.Equal(1, filtered);
 			Assert.Equal("Work", work.LastName);
@@ -507,25 +518,30 @@ namespace AngoExchange.Tests
 			return result;
 		}
 
-		[Fact]
-		public void ExportContactByEmailSendsTheContactFileToTheChosenContact()
+		/// <summary>Two selected contacts have no one name: the file gets the contact file's type name.</summary>
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void ExportContactByEmailSendsTheContactFileToTheChosenContact(bool twoContacts)
 		{
 			MedullaEnigmaClr alice = NewUser("Alice"), bob = NewUser("Bob");
 			Import(bob, ContactFile(alice, Pass), true, Pass);
 			bool next;
 			string shown;
-			string password = Export(bob, PropPageExportAddressEntries.ExportModes.Custom, new Guid[0], null, out next, out shown);
+			string password = Export(bob, PropPageExportAddressEntries.ExportModes.Custom, twoContacts ? bob.GetAddressBookEntryIDs() : new Guid[0], null, out next, out shown);
 			string outbox = Path.Combine(mDir, "data", "ToolEmail", "Outbox");
 			string mail = WaitForMail(outbox);
 			bob.Dispose(); // removes the sent file from the temp folder
 			Assert.Contains("To: alice@example.org\r\n", mail);
-			string attached = mail.Substring(mail.IndexOf("filename=\"Bob" + MedullaEnigmaParam.AddressFileSuffix + "\"\r\n\r\n"));
+			string name = twoContacts ? MedullaEnigmaParam.AddressFileSuffixText : "Bob";
+			string attached = mail.Substring(mail.IndexOf("filename=\"" + name + MedullaEnigmaParam.AddressFileSuffix + "\"\r\n\r\n"));
 			string file = Path.Combine(mDir, "sent" + MedullaEnigmaParam.AddressFileSuffix);
 			File.WriteAllBytes(file, Convert.FromBase64String(attached.Substring(attached.IndexOf("\r\n\r\n")).Split('-')[0]));
 			AddressBookEntryClr sender;
 			AddressBookEntryClr[] entries;
 			alice.LoadAddressEntries(file, password, 0, out sender, out entries);
 			Assert.Equal("Bob", entries[0].LastName);
+			Assert.Equal(twoContacts ? 2 : 1, entries.Length);
 		}
 
 		[Fact]
