@@ -3515,7 +3515,8 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private void AsyncUpdateBinSelection()
 		{
-			if (BinClips != null)
+			// Without a bin only a queued rebuild runs, which clears the rows.
+			if (BinClips != null || NeedUpdateListViewItems)
 			{
 				try
 				{
@@ -3568,7 +3569,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					// dropped, and the whole queue is emptied.
 					foreach (Guid clipID in AsynUpdateClipIDs)
 					{
-						MediaClip clip = BinClips.FindByGID(clipID);
+						MediaClip clip = BinClips == null ? null : BinClips.FindByGID(clipID);
 						if (clip != null)
 						{
 							UpdateClipItem(clip);
@@ -3591,7 +3592,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				// handlers to ignore.
 				if (AsynNextCaretID != Guid.Empty)
 				{
-					MediaClip clip = BinClips.FindByGID(AsynNextCaretID);
+					MediaClip clip = BinClips == null ? null : BinClips.FindByGID(AsynNextCaretID);
 					AsynNextCaretID = Guid.Empty;
 					if (clip != null)
 					{
@@ -5623,7 +5624,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			{
 				if (HT.Item == null)
 				{
-					MediaClipBin.CaretClip = null;
+					CaretClip = null;
 				}
 				else
 				{

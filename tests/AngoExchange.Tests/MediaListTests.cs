@@ -189,6 +189,28 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void AnUnlinkedListShowsNoRowsAndStillOffersItsMenu()
+		{
+			var bin = new MediaBinComponent();
+			bin.BinClips.ClearAddRange(new[] { Clip("a.mp4", 640, 25) });
+			int menus = 0;
+			WithList(bin, null,
+				(control, list) =>
+				{
+					// The selected row is queued for the idle pass, which then finds no bin.
+					list.Items[0].Selected = true;
+					control.MediaBinService = null;
+				},
+				(control, list) =>
+				{
+					Assert.Empty(list.Items);
+					control.ContextMenu += (s, e) => menus++;
+					Raise(list, "MouseDown", new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+					Assert.Equal(1, menus);
+				});
+		}
+
+		[Fact]
 		public void HitTestOutsideTheListIsNoHit()
 		{
 			WithList(new MediaBinComponent(), null, (control, list) =>
