@@ -3792,8 +3792,13 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					{
 						// The rows still include the deleted clips at this point. With rows 0..5
 						// and rows 2–3 deleted, row 4 is picked, and its clip becomes the caret
-						// after the rebuild.
+						// after the rebuild. When the last row is deleted, the nearest kept row
+						// before it is picked.
 						maxIndex = Math.Min(maxIndex + 1, listView.Items.Count - 1);
+						while (maxIndex > 0 && BinClips.ContainsGID(((MediaClip)listView.Items[maxIndex].Tag).GID) == false)
+						{
+							maxIndex--;
+						}
 						ListViewItem itm = listView.Items[maxIndex];
 						MediaClip next = (MediaClip)itm.Tag;
 						UpdateListViewItems();

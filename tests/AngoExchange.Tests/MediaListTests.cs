@@ -243,6 +243,16 @@ namespace AngoExchange.Tests
 					Raise(list, "AfterLabelEdit", free);
 					Assert.False(free.CancelEdit);
 					Assert.Equal("d.mp4", b.OutputFileName);
+				},
+				(control, list) =>
+				{
+					// Deleting the last row makes the kept row before it the caret.
+					MediaClip kept = (MediaClip)list.Items[0].Tag;
+					list.SelectedIndices.Clear();
+					list.Items[1].Selected = true;
+					Raise(list, "KeyUp", new KeyEventArgs(Keys.Delete));
+					Assert.Equal(new[] { kept }, bin.BinClips.ToArray());
+					Assert.Same(kept, bin.CaretClip);
 				});
 		}
 
