@@ -3990,9 +3990,15 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				{
 					listView.FocusedItem = listView.Items[0];
 				}
-                // SelectionChanged fires once, and only when at least one row was added.
+                // SelectionChanged fires once, and only when at least one row was added. In
+                // Standard mode the bin first takes the rows as its selection, which EndUpdate
+                // then reapplies.
                 if (NeedEvent == true)
                 {
+                    if (Selecting == MediaBinListViewSelecting.Standard)
+                    {
+                        ListViewSelectionToMediaBin();
+                    }
                     OnInteliSelectionChanged();
                 }
 				EndUpdate();

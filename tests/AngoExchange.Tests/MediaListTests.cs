@@ -146,7 +146,13 @@ namespace AngoExchange.Tests
 					Assert.Contains(bin.CaretClip, new[] { b, c });
 					bin.SelectedClips.ClearAddRange(new[] { a });
 				},
-				(control, list) => Assert.Equal(new[] { 0 }, list.SelectedIndices.Cast<int>().ToArray()));
+				(control, list) =>
+				{
+					Assert.Equal(new[] { 0 }, list.SelectedIndices.Cast<int>().ToArray());
+					Raise(list, "KeyUp", new KeyEventArgs(Keys.Control | Keys.A));
+					Assert.Equal(3, bin.SelectedClips.Count);
+					Assert.Equal(3, list.SelectedIndices.Count);
+				});
 
 			bin.SelectedClips.ClearAddRange(new MediaClip[0]);
 			WithList(bin, c2 => c2.Selecting = MediaBinListViewSelecting.Checkbox,
