@@ -267,6 +267,8 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			// unsubscribed.
 			MedullaSingletonComponentClr.Idle -= MedullaSingleton_Idle;
 			MediaSingletonComponent.Singleton.PropertyChanged -= MediaSingleton_PropertyChanged;
+			// The cached thumbnails are released with the control.
+			ClearImageCache();
 		}
 
 		/// -------------------------------------------------------------------------------------------------
@@ -2433,10 +2435,14 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private void ApplyStyleLVI(ListViewItem lvi, MediaClip clip)
 		{
-			// Clips whose status is Lost are shown in italics. A new Font is created on each call.
+			// Clips whose status is Lost are shown in italics. A new Font is created only for a
+			// row that is not in italics yet.
 			if (clip.Status == MediaClip.StatusType.Lost)
 			{
-				lvi.Font = new Font(this.Font, FontStyle.Italic);
+				if (lvi.Font.Italic == false)
+				{
+					lvi.Font = new Font(this.Font, FontStyle.Italic);
+				}
 			}
 			else
 			{
@@ -4190,8 +4196,9 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 								e.ImageBounds.Height = bmp.Height;
 								e.Graphics.DrawImage(bmp, e.ImageBounds.X, e.ImageBounds.Y);
 								e.Offline = false;
+								bmp.Dispose();
 							}
-							// The frame is closed once its bitmap has been drawn.
+							// The frame and its bitmap are released once the bitmap has been drawn.
 							frame.Close();
 						}
 					}
@@ -4305,6 +4312,10 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 
 		public void ClearImageCache()
 		{
+			foreach (ImageCacheItem cache in ImageCache.Values)
+			{
+				cache.Image.Dispose();
+			}
 			ImageCache.Clear();
 		}
 
@@ -4336,6 +4347,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		  Boolean LResult = false;
           if (ImageCache.ContainsKey(clipID))
 			{
+				ImageCache[clipID].Image.Dispose();
 				ImageCache.Remove(clipID);
 				LResult = true;
 			}
