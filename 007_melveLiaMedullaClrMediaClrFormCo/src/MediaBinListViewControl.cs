@@ -5685,7 +5685,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				}
 				else
 				{
-					SelectItem(Index, true, true);
+					SelectItem(Index, true, false);
 					listView.FocusedItem = HT.Item;
 				}
 			}
