@@ -267,6 +267,8 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			// unsubscribed.
 			MedullaSingletonComponentClr.Idle -= MedullaSingleton_Idle;
 			MediaSingletonComponent.Singleton.PropertyChanged -= MediaSingleton_PropertyChanged;
+			// The cached thumbnails are released with the control.
+			ClearImageCache();
 		}
 
 		/// -------------------------------------------------------------------------------------------------
@@ -2433,10 +2435,14 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private void ApplyStyleLVI(ListViewItem lvi, MediaClip clip)
 		{
-			// Clips whose status is Lost are shown in italics. A new Font is created on each call.
+			// Clips whose status is Lost are shown in italics. A new Font is created only for a
+			// row that is not in italics yet.
 			if (clip.Status == MediaClip.StatusType.Lost)
 			{
-				lvi.Font = new Font(this.Font, FontStyle.Italic);
+				if (lvi.Font.Italic == false)
+				{
+					lvi.Font = new Font(this.Font, FontStyle.Italic);
+				}
 			}
 			else
 			{
@@ -3515,7 +3521,8 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private void AsyncUpdateBinSelection()
 		{
-			if (BinClips != null)
+			// Without a bin only a queued rebuild runs, which clears the rows.
+			if (BinClips != null || NeedUpdateListViewItems)
 			{
 				try
 				{
@@ -3568,7 +3575,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					// dropped, and the whole queue is emptied.
 					foreach (Guid clipID in AsynUpdateClipIDs)
 					{
-						MediaClip clip = BinClips.FindByGID(clipID);
+						MediaClip clip = BinClips == null ? null : BinClips.FindByGID(clipID);
 						if (clip != null)
 						{
 							UpdateClipItem(clip);
@@ -3591,7 +3598,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				// handlers to ignore.
 				if (AsynNextCaretID != Guid.Empty)
 				{
-					MediaClip clip = BinClips.FindByGID(AsynNextCaretID);
+					MediaClip clip = BinClips == null ? null : BinClips.FindByGID(AsynNextCaretID);
 					AsynNextCaretID = Guid.Empty;
 					if (clip != null)
 					{
@@ -3791,8 +3798,13 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					{
 						// The rows still include the deleted clips at this point. With rows 0..5
 						// and rows 2–3 deleted, row 4 is picked, and its clip becomes the caret
-						// after the rebuild.
+						// after the rebuild. When the last row is deleted, the nearest kept row
+						// before it is picked.
 						maxIndex = Math.Min(maxIndex + 1, listView.Items.Count - 1);
+						while (maxIndex > 0 && BinClips.ContainsGID(((MediaClip)listView.Items[maxIndex].Tag).GID) == false)
+						{
+							maxIndex--;
+						}
 						ListViewItem itm = listView.Items[maxIndex];
 						MediaClip next = (MediaClip)itm.Tag;
 						UpdateListViewItems();
@@ -3984,9 +3996,15 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				{
 					listView.FocusedItem = listView.Items[0];
 				}
-                // SelectionChanged fires once, and only when at least one row was added.
+                // SelectionChanged fires once, and only when at least one row was added. In
+                // Standard mode the bin first takes the rows as its selection, which EndUpdate
+                // then reapplies.
                 if (NeedEvent == true)
                 {
+                    if (Selecting == MediaBinListViewSelecting.Standard)
+                    {
+                        ListViewSelectionToMediaBin();
+                    }
                     OnInteliSelectionChanged();
                 }
 				EndUpdate();
@@ -4178,8 +4196,9 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 								e.ImageBounds.Height = bmp.Height;
 								e.Graphics.DrawImage(bmp, e.ImageBounds.X, e.ImageBounds.Y);
 								e.Offline = false;
+								bmp.Dispose();
 							}
-							// The frame is closed once its bitmap has been drawn.
+							// The frame and its bitmap are released once the bitmap has been drawn.
 							frame.Close();
 						}
 					}
@@ -4293,6 +4312,10 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 
 		public void ClearImageCache()
 		{
+			foreach (ImageCacheItem cache in ImageCache.Values)
+			{
+				cache.Image.Dispose();
+			}
 			ImageCache.Clear();
 		}
 
@@ -4324,6 +4347,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		  Boolean LResult = false;
           if (ImageCache.ContainsKey(clipID))
 			{
+				ImageCache[clipID].Image.Dispose();
 				ImageCache.Remove(clipID);
 				LResult = true;
 			}
@@ -5623,7 +5647,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			{
 				if (HT.Item == null)
 				{
-					MediaClipBin.CaretClip = null;
+					CaretClip = null;
 				}
 				else
 				{
@@ -5661,7 +5685,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				}
 				else
 				{
-					SelectItem(Index, true, true);
+					SelectItem(Index, true, false);
 					listView.FocusedItem = HT.Item;
 				}
 			}

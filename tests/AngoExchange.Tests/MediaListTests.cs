@@ -146,7 +146,13 @@ namespace AngoExchange.Tests
 					Assert.Contains(bin.CaretClip, new[] { b, c });
 					bin.SelectedClips.ClearAddRange(new[] { a });
 				},
-				(control, list) => Assert.Equal(new[] { 0 }, list.SelectedIndices.Cast<int>().ToArray()));
+				(control, list) =>
+				{
+					Assert.Equal(new[] { 0 }, list.SelectedIndices.Cast<int>().ToArray());
+					Raise(list, "KeyUp", new KeyEventArgs(Keys.Control | Keys.A));
+					Assert.Equal(3, bin.SelectedClips.Count);
+					Assert.Equal(3, list.SelectedIndices.Count);
+				});
 
 			bin.SelectedClips.ClearAddRange(new MediaClip[0]);
 			WithList(bin, c2 => c2.Selecting = MediaBinListViewSelecting.Checkbox,
@@ -189,6 +195,28 @@ namespace AngoExchange.Tests
 		}
 
 		[Fact]
+		public void AnUnlinkedListShowsNoRowsAndStillOffersItsMenu()
+		{
+			var bin = new MediaBinComponent();
+			bin.BinClips.ClearAddRange(new[] { Clip("a.mp4", 640, 25) });
+			int menus = 0;
+			WithList(bin, null,
+				(control, list) =>
+				{
+					// The selected row is queued for the idle pass, which then finds no bin.
+					list.Items[0].Selected = true;
+					control.MediaBinService = null;
+				},
+				(control, list) =>
+				{
+					Assert.Empty(list.Items);
+					control.ContextMenu += (s, e) => menus++;
+					Raise(list, "MouseDown", new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+					Assert.Equal(1, menus);
+				});
+		}
+
+		[Fact]
 		public void HitTestOutsideTheListIsNoHit()
 		{
 			WithList(new MediaBinComponent(), null, (control, list) =>
@@ -221,6 +249,16 @@ namespace AngoExchange.Tests
 					Raise(list, "AfterLabelEdit", free);
 					Assert.False(free.CancelEdit);
 					Assert.Equal("d.mp4", b.OutputFileName);
+				},
+				(control, list) =>
+				{
+					// Deleting the last row makes the kept row before it the caret.
+					MediaClip kept = (MediaClip)list.Items[0].Tag;
+					list.SelectedIndices.Clear();
+					list.Items[1].Selected = true;
+					Raise(list, "KeyUp", new KeyEventArgs(Keys.Delete));
+					Assert.Equal(new[] { kept }, bin.BinClips.ToArray());
+					Assert.Same(kept, bin.CaretClip);
 				});
 		}
 
