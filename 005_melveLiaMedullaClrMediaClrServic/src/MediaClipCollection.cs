@@ -213,7 +213,7 @@ using melveLia.MedullaClr.MediaClr;
 				
 				// fill dictionary with unique file names
 				foreach (MediaClip clip in this)
-					uniqueFileNames.Add(clip.OutputFileName.ToLower(), 0);
+					uniqueFileNames[clip.OutputFileName.ToLower()] = 0;
 
 				// increase disable event count
 				try
@@ -252,7 +252,7 @@ using melveLia.MedullaClr.MediaClr;
 				
 				// fill dictionary with unique file names
 				foreach (MediaClip clip in this)
-					uniqueFileNames.Add(clip.OutputFileName.ToLower(), 0);
+					uniqueFileNames[clip.OutputFileName.ToLower()] = 0;
 
 				using (MedullaEnumeratorGuidClr enumer = collection.GetEnumeratorGuid())
 				{

@@ -119,6 +119,13 @@ namespace AngoExchange.Tests
 			cased.DeserializeValue(writer, null);
 			Assert.Equal("b (2).mp4", cased[2].OutputFileName);
 
+			// Two clips that share an output name already don't stop an import.
+			var twice = new MediaClipCollection();
+			twice.Add(Clip("/c.mp4", "b.mp4"));
+			twice.Add(Clip("/d.mp4", "B.mp4"));
+			twice.DeserializeValue(writer, null);
+			Assert.Equal("b (2).mp4", twice[3].OutputFileName);
+
 			// The value-set form keeps each clip under its GID.
 			var set = new ValueSet();
 			source.CollectClips(set);
@@ -127,6 +134,8 @@ namespace AngoExchange.Tests
 			copy.DeserializeCollection(set, collected);
 			Assert.Equal(new[] { a.GID, b.GID }, new[] { copy[0].GID, copy[1].GID });
 			Assert.Equal(new[] { a.GID, b.GID }, new[] { collected.ClipInfos[0].ContainerItemKey, collected.ClipInfos[1].ContainerItemKey });
+			twice.DeserializeCollection(set, null);
+			Assert.Equal(4, twice.Count);
 		}
 
 		// Job 3: the value types.
