@@ -277,7 +277,7 @@ namespace melveLia.MedullaClr
 			{
 				// Setting true clears the blocking bit and setting false sets it, so bit 2 is
 				// never changed here.
-				if (value==true) gbEnvStat &= ~1; else gbEnvStat |= 1;
+				if (value) gbEnvStat &= ~1; else gbEnvStat |= 1;
 			}
 		}
 
@@ -293,7 +293,7 @@ namespace melveLia.MedullaClr
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				if (value==true) gbEnvStat &= ~2; else gbEnvStat |= 2;
+				if (value) gbEnvStat &= ~2; else gbEnvStat |= 2;
 			}
 		}
 
@@ -311,15 +311,10 @@ namespace melveLia.MedullaClr
 		/// </summary>
 		public static void EnvReadArgs()
 		{
-			int i;
-			string[] str = null;
-			string tmp = null;
-			str = Environment.GetCommandLineArgs();
-			i = 0;
-			for(; i < str.Length; ++i)
+			string[] args = Environment.GetCommandLineArgs();
+			for(int i = 0; i < args.Length; ++i)
 			{
-				tmp = str[i];
-				if (tmp == "-noenv")
+				if (args[i] == "-noenv")
 				{
 					NoEnv();
 				}
@@ -450,7 +445,7 @@ namespace melveLia.MedullaClr
 			// The result is logged after the modal box returns, so the log line includes which
 			// button was chosen.
 			DialogResult dlgRes = MessageBox.Show(text, title, buttons, MessageBoxIcon.Question);
-			VerboseWriteLine("<<<" + title + ">>>\n" + text + "\n--> " + ((DialogResult)(dlgRes)).ToString());
+			VerboseWriteLine("<<<" + title + ">>>\n" + text + "\n--> " + dlgRes.ToString());
 			VerboseWriteLine("--- ShowQuestionMessageBox ---");
 			return dlgRes;
 		}
@@ -461,20 +456,16 @@ namespace melveLia.MedullaClr
 			// with its registered handler.
 			const string url = "https://live.sysinternals.com/Dbgview.exe";
 
-			Exception excp = null;
 			try
 			{
 				Process.Start(url);
 			}
-			catch (Exception catchDummy1)
+			catch (Exception excp)
 			{
-				excp = catchDummy1;
 				// On failure the exception message is used as both the text and the caption of the
 				// box. The exception is not thrown again.
 				MessageBox.Show(excp.Message, excp.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
-			return;
-
 		}
 
 		/// <summary>
@@ -484,14 +475,10 @@ namespace melveLia.MedullaClr
 		/// </summary>
 		public static Process FindProcess(string name)
 		{
-			int i;
-			Process process;
-			Process[] processes = null;
-			process = null;
-			processes = Process.GetProcesses();
-			for(i = 0; i < processes.Length; ++i)
+			Process[] processes = Process.GetProcesses();
+			for(int i = 0; i < processes.Length; ++i)
 			{
-				process = processes[i];
+				Process process = processes[i];
 				if (!process.MainWindowHandle.Equals(IntPtr.Zero) && String.Equals(process.ProcessName, name, StringComparison.Ordinal))
 				{
 					return process;
@@ -504,20 +491,17 @@ namespace melveLia.MedullaClr
 		{
 			// The three exception helpers differ only in the level they pass to PrintException: 0
 			// here, -1 for DebugException and 1 for ShowException.
-			PrintException(e, (int)0);
-			return;
+			PrintException(e, 0);
 		}
 
 		public static void DebugException(Exception e)
 		{
 			PrintException(e, -1);
-			return;
 		}
 
 		public static void ShowException(Exception e)
 		{
 			PrintException(e, 1);
-			return;
 		}
 
 		public static bool  Unlimited
@@ -573,7 +557,7 @@ namespace melveLia.MedullaClr
 					// for all later reads.
 					_IsInDesigner = Assembly.GetEntryAssembly()==null ? 1 : -1;
 				}
-				return _IsInDesigner > 0 ? true : false;
+				return _IsInDesigner > 0;
 			}
 		}
 
@@ -630,7 +614,6 @@ namespace melveLia.MedullaClr
 		unsafe
 			{
 				Control ctrl = null;
-				ctrl = null;
 				void* h = User_GetForegroundWindow();
 				if (h != null)
 				{
@@ -687,8 +670,6 @@ namespace melveLia.MedullaClr
 
 		public static void FormCenterUnderMouse(Form form)
 		{
-			Rectangle r;
-			Screen s = null;
 			// Forms that are null or not yet created are left untouched, because their bounds and
 			// screen are not settled yet.
 			if ((form == null) || !form.Created)
@@ -696,9 +677,8 @@ namespace melveLia.MedullaClr
 				return;
 			}
 			Point p = Control.MousePosition;
-			s = Screen.FromPoint(p);
-			r = new Rectangle();
-			r = form.Bounds;
+			Screen s = Screen.FromPoint(p);
+			Rectangle r = form.Bounds;
 			// Centers on the cursor. For example, with the mouse at 500,400 and a 300x200 form, X
 			// = 350 and Y = 300 before the screen fit.
 			r.X = (p.X) - ((r.Width) / 2);
@@ -712,7 +692,7 @@ namespace melveLia.MedullaClr
 		unsafe
 			{
 				// Scales the native result by 0.001, so a return of 500 gives 0.5.
-				return ((double)User_GetDoubleClickTime()) * (double)0.001;
+				return User_GetDoubleClickTime() * 0.001;
 			}
 		}
 
@@ -720,17 +700,13 @@ namespace melveLia.MedullaClr
 		{
 		unsafe
 			{
-				long dw;
-				int LVM_FIRST;
-				int LVM_SETEXTENDEDLISTVIEWSTYLE;
-				int LVM_GETEXTENDEDLISTVIEWSTYLE;
 				// The two message numbers are LVM_FIRST plus fixed offsets: 4096 + 55 reads the
 				// extended style and 4096 + 54 writes it.
-				LVM_FIRST = 4096;
-				LVM_SETEXTENDEDLISTVIEWSTYLE = (LVM_FIRST + 54);
-				LVM_GETEXTENDEDLISTVIEWSTYLE = (LVM_FIRST + 55);
+				int LVM_FIRST = 4096;
+				int LVM_SETEXTENDEDLISTVIEWSTYLE = (LVM_FIRST + 54);
+				int LVM_GETEXTENDEDLISTVIEWSTYLE = (LVM_FIRST + 55);
 				int flags = 0x0010000;
-				dw = User_SendMessage(hwnd.ToPointer(), (uint)LVM_GETEXTENDEDLISTVIEWSTYLE, 0, 0);
+				long dw = User_SendMessage(hwnd.ToPointer(), (uint)LVM_GETEXTENDEDLISTVIEWSTYLE, 0, 0);
 				// The style is written only when the bit is missing. The value written is the old
 				// style ORed with the bit, so other extended-style bits keep their values.
 				if ((dw & flags) == 0)
@@ -743,13 +719,11 @@ namespace melveLia.MedullaClr
 
 		public static Icon IconFromImage(Image img)
 		{
-			Bitmap bmp = null;
-			Graphics g = null;
 			// Copies img into a new Bitmap and draws it again at the origin without scaling. The
 			// icon is then built from that bitmap's HICON, and the Graphics and the bitmap are
 			// released.
-			bmp = new Bitmap(img);
-			g = Graphics.FromImage(bmp);
+			Bitmap bmp = new Bitmap(img);
+			Graphics g = Graphics.FromImage(bmp);
 			g.DrawImageUnscaled(img, 0, 0);
 			g.Dispose();
 			Icon icon = Icon.FromHandle(bmp.GetHicon());
@@ -770,7 +744,6 @@ namespace melveLia.MedullaClr
 			/// </summary>
 			public static void Suspend(Control control)
 			{
-				NativeWindow window = null;
 				if (control == null)
 				{
 					throw new NullReferenceException("control");
@@ -779,17 +752,15 @@ namespace melveLia.MedullaClr
 				// the message always has a handle to go to.
 				IntPtr hwnd = control.Handle;
 				int WM_SETREDRAW = 0x000B;
-				IntPtr zero = IntPtr.Zero;
-				Message msgSuspendUpdate = Message.Create(hwnd, WM_SETREDRAW, zero, zero);
+				Message msgSuspendUpdate = Message.Create(hwnd, WM_SETREDRAW, IntPtr.Zero, IntPtr.Zero);
 			
-				window = NativeWindow.FromHandle(control.Handle);
+				NativeWindow window = NativeWindow.FromHandle(control.Handle);
 				window.DefWndProc(ref msgSuspendUpdate);
 			
 			}
 			
 			public static void Resume(Control control, [MarshalAs(UnmanagedType.U1)] bool refresh)
 			{
-				NativeWindow window = null;
 				if (control == null)
 				{
 					throw new NullReferenceException("control");
@@ -799,7 +770,7 @@ namespace melveLia.MedullaClr
 				IntPtr wparam = new IntPtr(1);
 				Message msgResumeUpdate = Message.Create(control.Handle, 0x000B, wparam, IntPtr.Zero);
 			
-				window = NativeWindow.FromHandle(control.Handle);
+				NativeWindow window = NativeWindow.FromHandle(control.Handle);
 				window.DefWndProc(ref msgResumeUpdate);
 				// Redraw was off, so changes made in the meantime were not painted. Invalidate
 				// marks the whole control dirty, and Refresh also paints it at once when refresh
@@ -836,7 +807,7 @@ namespace melveLia.MedullaClr
 			unsafe
 				{
 					// Converts the native integer to bool; any nonzero value counts as success.
-					return User_ImageList_BeginDrag(himlTrack.ToPointer(), iTrack, dxHotspot, dyHotspot) != 0 ? true : false;
+					return User_ImageList_BeginDrag(himlTrack.ToPointer(), iTrack, dxHotspot, dyHotspot) != 0;
 				}
 			}
 			
@@ -849,17 +820,14 @@ namespace melveLia.MedullaClr
 			[return: MarshalAs(UnmanagedType.U1)]
 			public static bool DragMove(Control mainControl, Control subControl, int x, int y)
 			{
-				Point vp;
 				if ((mainControl == null) || (subControl == null))
 				{
 					// If either control is missing it returns false and the drag image does not
 					// move.
 					return false;
 				}
-				Point p = new Point(x, y);
-				vp = p;
-				Point vp1 = mainControl.PointToClient(vp);
-				return DragMove((vp1.X) - (subControl.Left), (vp1.Y) - (subControl.Top));
+				Point p = mainControl.PointToClient(new Point(x, y));
+				return DragMove((p.X) - (subControl.Left), (p.Y) - (subControl.Top));
 			}
 		
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -867,7 +835,7 @@ namespace melveLia.MedullaClr
 			{
 			unsafe
 				{
-					return User_ImageList_DragMove(x, y) != 0 ? true : false;
+					return User_ImageList_DragMove(x, y) != 0;
 				}
 			}
 		
@@ -903,7 +871,7 @@ namespace melveLia.MedullaClr
 			{
 			unsafe
 				{
-					return User_ImageList_DragEnter(hwndLock.ToPointer(), x, y) != 0 ? true : false;
+					return User_ImageList_DragEnter(hwndLock.ToPointer(), x, y) != 0;
 				}
 			}
 		
@@ -926,7 +894,7 @@ namespace melveLia.MedullaClr
 				{
 					// Passes the locked window handle to the native routine and treats any nonzero
 					// result as true.
-					return User_ImageList_DragLeave(hwndLock.ToPointer()) != 0 ? true : false;
+					return User_ImageList_DragLeave(hwndLock.ToPointer()) != 0;
 				}
 			}
 		
@@ -937,7 +905,7 @@ namespace melveLia.MedullaClr
 				{
 					// The bool is passed to the native routine as 1 or 0, and any nonzero result
 					// is read back as true.
-					return User_ImageList_DragShowNolock(fShow ? 1 : 0) != 0 ? true : false;
+					return User_ImageList_DragShowNolock(fShow ? 1 : 0) != 0;
 				}
 			}
 		}	
