@@ -503,8 +503,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
         }
 
         private int CompareEntry(AddressBookEntryClr a, AddressBookEntryClr b) {
-            int result = 0;
-            result = CompareEntry(a, b, SortColumIndex);
+            int result = CompareEntry(a, b, SortColumIndex);
             // After the chosen column, columns 1 to 4 break ties in turn, stopping at the first
             // difference. Example: when sorting by company (4), two rows from the same company are
             // compared by last name, then first name, then e-mail. The inversion applies to the
@@ -552,7 +551,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
             // ID afterwards.
             Guid[] selectedIDs = SelectedEntries;
             Guid activeId = Enigma.GetActiveAcountID();
-            AddressBookEntryClr[] sorted = null;
+            AddressBookEntryClr[] sorted;
             bool notify = false;
                
             // A copy is sorted, so the source array, whether Entries or the one from Enigma, keeps
@@ -667,7 +666,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
         /// method returns false if any was skipped; an empty array returns true.
         /// </summary>
         private bool SelectListViewItems(Guid[] ids) {
-            bool result = false;
+            bool skipped = false;
             try {
                 DisableNotifyCount += 1;
                 listView.SelectedIndices.Clear();
@@ -675,7 +674,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
                 foreach (Guid id in ids) {
                     index = IndexOfLVEntry(id);
                     if (index < 0) {
-                        result = true;
+                        skipped = true;
                     } else {
                         listView.SelectedIndices.Add(index);
                     }
@@ -683,7 +682,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
             } finally {
                 DisableNotifyCount -= 1;
             }
-            return !result;
+            return !skipped;
         }
 
         private void SetLocalizeText() {
