@@ -134,7 +134,7 @@ namespace melveLia.MedullaEnigmaServiceClr
             }
             set
             {
-                if ((object.ReferenceEquals(mEnigma, value) == false))
+                if (!object.ReferenceEquals(mEnigma, value))
                 {
                     mEnigma = value;
                 }
@@ -221,11 +221,10 @@ namespace melveLia.MedullaEnigmaServiceClr
         /// </summary>
         private AddressBookEntryClr MakeImportAddrEntry()
         {
-            AddressBookEntryClr addrEntry = new AddressBookEntryClr(
+            return new AddressBookEntryClr(
                 Guid.Empty,
                 "<< " + Localize.Title_ImportAccountData_E6E283DEEFE84108A069FC3E79F1CB24 + " >>"
                 );
-            return addrEntry;
         }
 
         /// <summary>
@@ -397,13 +396,13 @@ namespace melveLia.MedullaEnigmaServiceClr
                     string sourceStr = comboBox.Text;
 
                     string foundItem = String.Empty;
-                    foreach (var o in mAddressEntries)
+                    foreach (var entry in mAddressEntries)
                     {
-                        var item = o.LongName;
+                        var longName = entry.LongName;
 
-                        if (!string.IsNullOrEmpty(sourceStr) && item.ToLower().StartsWith(sourceStr.ToLower()))
+                        if (!string.IsNullOrEmpty(sourceStr) && longName.ToLower().StartsWith(sourceStr.ToLower()))
                         {
-                            foundItem = item;
+                            foundItem = longName;
                             break;
                         }
                     }
