@@ -245,7 +245,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			public TickEvent	FinishedEvent;
 			float mProgress = 0f;
 			float mPreProgress = 0f;
-			JobStatus mStatus = (JobStatus)0;
+			JobStatus mStatus = JobStatus.Queued;
 
 			public bool		Modified
 			{
@@ -448,7 +448,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// Column enum value the rows are sorted by, starting at Name; SortOrderInv reverses the
 		/// whole comparison.
 		/// </summary>
-		private int				SortColumIndex = 1;
+		private int				SortColumIndex = (int)Column.Name;
 		private bool			SortOrderInv = false;
 
 		/// <summary>
@@ -546,7 +546,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			{
 				return AddressCache[id].Name;
 			}
-			if (Enigma.ContainsAddressBookEntry(id) == false)
+			if (!Enigma.ContainsAddressBookEntry(id))
 			{
 				return "Couldn't found in the Address Book";
 			}
@@ -603,7 +603,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 				bool	removeEvRunning = inf.RemovedEvent.Running;
 				string	name = Path.GetFileNameWithoutExtension(inf.Job.OrignFileName);
 				float	progress = inf.Job.Progress;
-				if (lv && removeEvRunning == false && progress > 0 && progress < 1)
+				if (lv && !removeEvRunning && progress > 0 && progress < 1)
 				{
 					txt = string.Format("({0}%) {1}", Math.Round(100 * progress), name);
 				}
@@ -617,7 +617,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 				}
 				break;
 			case Column.Status:
-				if (inf.RemovedEvent.Running == false)
+				if (!inf.RemovedEvent.Running)
 				{
 					txt = StatusTextFrom(inf.Job.Status, inf.Job.Code);
 				}
@@ -756,7 +756,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			}
 			foreach(JobItem tview in ViewJobs)
 			{
-				if (checkbox.ContainsKey(tview.Job.ID) == false)
+				if (!checkbox.ContainsKey(tview.Job.ID))
 				{
 					// Begin succeeds only on the first poll a job is missing, so the full redraw
 					// and the deselection happen once; later polls just wait out the delay.
@@ -791,7 +791,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			}
 			foreach(JobClr job in jobs)
 			{
-				if (jobHash.ContainsKey(job.ID) == false)
+				if (!jobHash.ContainsKey(job.ID))
 				{
 					// New rows start their blue highlight and force a sort, so they land in their
 					// sorted position.
@@ -922,7 +922,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 				NextOverlayActionTickCounts = (nextVisible ? 200 : 0);
 				NextOverlayVisible = nextVisible;
 
-				if (NextOverlayVisible == false)
+				if (!NextOverlayVisible)
 				{
 					overlayTableLayoutPanel.BackColor = Color.Silver;
 				}
@@ -979,7 +979,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			foreach(int idx in listView.SelectedIndices)
 			{
 				item = ViewJobs[idx];
-				if (item.RemovedEvent.Running == false)
+				if (!item.RemovedEvent.Running)
 				{
 					jobs.Add(item.Job);
 				}
@@ -1089,7 +1089,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			int		idx = listView.Items.Count;
 			while(--idx >= 0)
 			{
-				if (listView.SelectedIndices.Contains(idx) == false)
+				if (!listView.SelectedIndices.Contains(idx))
 				{
 					listView.SelectedIndices.Add(idx);
 				}
@@ -1153,7 +1153,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			int	res = 0;
 
 			res = CompareEntry(a, b, SortColumIndex);
-			for(int idx = 1; res == 0 && idx < (int)Column.MAX; ++idx)
+			for(int idx = (int)Column.Name; res == 0 && idx < (int)Column.MAX; ++idx)
 			{
 				if (idx != SortColumIndex)
 				{
@@ -1530,7 +1530,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		{
 			Initialized = true;
 
-			if (DesignMode == false)
+			if (!DesignMode)
 			{
 				AddProgressImages();
 				TodayUtc = DateTime.UtcNow.Date;
