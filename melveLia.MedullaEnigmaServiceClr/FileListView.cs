@@ -671,11 +671,10 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// </summary>
 		private ListViewItem MakeLVI(int idx)
 		{
-			ListViewItem	lvi = null;
 			JobItem			info = ViewJobs[idx];
 			JobStatus		stat = info.Job.Status;
 
-			lvi = MakeLVI(info);
+			ListViewItem	lvi = MakeLVI(info);
 			if (info.RemovedEvent.Running)
 			{
 				lvi.BackColor = Color.LightCoral;
@@ -882,9 +881,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		{
 			if (Enigma != null)
 			{
-				ICollection<JobClr>	jobs = Enigma.Jobs;
-
-				UpdateLVItems(jobs, force);
+				UpdateLVItems(Enigma.Jobs, force);
 			}
 		}
 
@@ -914,8 +911,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// </summary>
 		private void UpdateOverlay()
 		{
-			ICollection<JobClr>	jobs = Enigma.Jobs;
-			bool							nextVisible = (jobs.Count == 0);
+			bool							nextVisible = (Enigma.Jobs.Count == 0);
 
 			if (NextOverlayVisible != nextVisible)
 			{
@@ -1150,9 +1146,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// </summary>
 		private int CompareEntry(JobItem a, JobItem b)
 		{
-			int	res = 0;
-
-			res = CompareEntry(a, b, SortColumIndex);
+			int	res = CompareEntry(a, b, SortColumIndex);
 			for(int idx = (int)Column.Name; res == 0 && idx < (int)Column.MAX; ++idx)
 			{
 				if (idx != SortColumIndex)
@@ -1211,8 +1205,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 
 			for(int idx = (int)ImageKind.Progress0; idx <= (int)ImageKind.Progress95; ++idx)
 			{
-				Bitmap res = MakeProgressImage(size, 0.05f*(idx - (int)ImageKind.Progress0));
-				imageList.Images.Add(res);
+				imageList.Images.Add(MakeProgressImage(size, 0.05f*(idx - (int)ImageKind.Progress0)));
 			}
 		}
 		#endregion
@@ -1449,9 +1442,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 						this.OnBeginDrag(args);
 						if (args.DataObject != null && args.Effects != 0)
 						{
-							DragDropEffects	res;
-							res = listView.DoDragDrop(args.DataObject, args.Effects);
-							args.Effects = res;
+							args.Effects = listView.DoDragDrop(args.DataObject, args.Effects);
 							this.OnFinishDrag(args);
 						}
 					}
