@@ -169,13 +169,13 @@ namespace melveLia.MedullaEnigmaServiceClr
 			}
 		}
 		/// <summary>
-		/// A one-shot timer in milliseconds: TickStyle holds the Environment.TickCount taken at
+		/// A one-shot timer in milliseconds: BeginTicks holds the Environment.TickCount taken at
 		/// Begin, and zero means not running. Begin and Clear touch the dirty flag only when they
 		/// change the state, and they return whether they did.
 		/// </summary>
 		internal class TickEvent
 		{
-			int						TickStyle;
+			int						BeginTicks;
 			ModifyEvent				MEvent;
 			
 			public TickEvent(ModifyEvent me)
@@ -187,26 +187,26 @@ namespace melveLia.MedullaEnigmaServiceClr
 			{
 				get
 				{
-					return TickStyle != 0;
+					return BeginTicks != 0;
 				}
 			}
 
 			public bool		Begin()
 			{
-				if (TickStyle != 0) {
+				if (BeginTicks != 0) {
 					return false;
 				}
-				TickStyle = CurrentTicks;
+				BeginTicks = CurrentTicks;
 				MEvent.Touch();
 				return true;
 			}
 
 			public bool		Clear()
 			{
-				if (TickStyle == 0) {
+				if (BeginTicks == 0) {
 					return false;
 				}
-				TickStyle = 0;
+				BeginTicks = 0;
 				MEvent.Touch();
 				return true;
 			}
@@ -218,7 +218,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			/// </summary>
 			public bool		Elapsed(int thresholdTicks)
 			{
-				if (TickStyle != 0 && AbsDiff(TickStyle, CurrentTicks) > thresholdTicks)
+				if (BeginTicks != 0 && AbsDiff(BeginTicks, CurrentTicks) > thresholdTicks)
 				{
 					return true;
 				}
@@ -552,9 +552,9 @@ namespace melveLia.MedullaEnigmaServiceClr
 			}
 			else
 			{
-				AddressBookEntryClr	book = Enigma.GetAddressBookEntry(id);
-				AddressCache.Add(id, book);
-				return book.Name;
+				AddressBookEntryClr	entry = Enigma.GetAddressBookEntry(id);
+				AddressCache.Add(id, entry);
+				return entry.Name;
 			}
 		}
 
@@ -747,15 +747,15 @@ namespace melveLia.MedullaEnigmaServiceClr
 			#region remove
 			#region find removed items
 			List<JobItem>	removedCandidate = new List<JobItem>();
-			Dictionary<Guid, JobClr>	checkbox = new Dictionary<Guid, JobClr>();
+			Dictionary<Guid, JobClr>	currentJobs = new Dictionary<Guid, JobClr>();
 
 			foreach(JobClr job in jobs)
 			{
-				checkbox.Add(job.ID, job);
+				currentJobs.Add(job.ID, job);
 			}
 			foreach(JobItem tview in ViewJobs)
 			{
-				if (!checkbox.ContainsKey(tview.Job.ID))
+				if (!currentJobs.ContainsKey(tview.Job.ID))
 				{
 					// Begin succeeds only on the first poll a job is missing, so the full redraw
 					// and the deselection happen once; later polls just wait out the delay.
@@ -1171,7 +1171,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// </summary>
 		private Bitmap MakeProgressImage(Size sz, float progress)
 		{
-			Bitmap		mrImage = new Bitmap(sz.Width, sz.Height, PixelFormat.Format32bppArgb);
+			Bitmap		image = new Bitmap(sz.Width, sz.Height, PixelFormat.Format32bppArgb);
 			Rectangle	rectImage = new Rectangle(0, 0, sz.Width, sz.Height);
 			Rectangle	rectEllipse = new Rectangle(2,2, sz.Width - 4, sz.Height - 4);
 			const int	thicknes = 2;
@@ -1179,19 +1179,19 @@ namespace melveLia.MedullaEnigmaServiceClr
 
 			using(Brush	brush = new SolidBrush(color))
 			using(Pen	pen = new Pen(color, thicknes))
-			using(Graphics	mGraphics = Graphics.FromImage(mrImage))
+			using(Graphics	graphics = Graphics.FromImage(image))
 			{
-				mGraphics.SmoothingMode = SmoothingMode.AntiAlias;
-				mGraphics.FillRectangle(Brushes.Transparent, rectImage);
-				mGraphics.DrawEllipse(pen, rectEllipse);
+				graphics.SmoothingMode = SmoothingMode.AntiAlias;
+				graphics.FillRectangle(Brushes.Transparent, rectImage);
+				graphics.DrawEllipse(pen, rectEllipse);
 				using(GraphicsPath	path = new GraphicsPath())
 				{
 					path.AddPie(rectEllipse, -90, 360*progress);
-					mGraphics.FillPath(brush, path);
+					graphics.FillPath(brush, path);
 				}
 			}
 			
-			return mrImage;
+			return image;
 		}
 
 		/// <summary>
@@ -1430,10 +1430,10 @@ namespace melveLia.MedullaEnigmaServiceClr
 
 					foreach(int idx in listView.SelectedIndices)
 					{
-						JobItem	job = ViewJobs[idx];
-						if (job.Job.Status == JobStatus.Succeeded)
+						JobItem	item = ViewJobs[idx];
+						if (item.Job.Status == JobStatus.Succeeded)
 						{
-							jobs.Add(job.Job);
+							jobs.Add(item.Job);
 						}
 					}
 					if (jobs.Count > 0)
