@@ -94,9 +94,7 @@ namespace melveLia.MedullaEnigmaServiceClr
             MemoryStream[] fileContents = (MemoryStream[])outlookDataObject.GetData("FileContents");
             for (int index = 0; index < fileNames.Length; index++)
             {
-                var fileName = fileNames[index];
-                MemoryStream mem = fileContents[index];
-                var fileEntry = Enigma.CreateFileEntry(fileName, mem);
+                var fileEntry = Enigma.CreateFileEntry(fileNames[index], fileContents[index]);
                 if (fileEntry != null)
                 {
                     dataFileEntries.Add(fileEntry);
@@ -140,8 +138,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         /// </summary>
         public FileEntryClr[] DataFileEntries(DataObject data)
         {
-            ImportDataFormat dataFormat = GetDataFormat(data);
-            switch (dataFormat)
+            switch (GetDataFormat(data))
             {
                 case ImportDataFormat.FileDrop:
                     return FileDropEntries(data);

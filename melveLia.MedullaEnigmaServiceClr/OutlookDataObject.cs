@@ -69,7 +69,7 @@ namespace melveLia.MedullaEnigmaServiceClr
             Stream[] streams = managed as Stream[];
             for (int i = 0; i < count; i++)
             {
-                byte[] data = null;
+                byte[] data;
                 if (streams != null)
                     data = PrvBytes(i < streams.Length ? streams[i] : null);
                 else if (managed is Stream && count == 1)

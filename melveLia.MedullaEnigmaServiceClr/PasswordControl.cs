@@ -183,11 +183,10 @@ namespace melveLia.MedullaEnigmaServiceClr
         void UpdatePassState()
         {
             bool passValid = true;
-            string password = this.Password;
 
             // With the default of 16, a trimmed password of 15 characters is invalid and one of 16
             // is valid.
-            if (password.Length < MinimumChars)
+            if (Password.Length < MinimumChars)
             {
                 passValid = false;
             }
