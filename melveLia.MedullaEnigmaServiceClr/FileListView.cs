@@ -114,7 +114,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			Path			= 8,
 			CryptoFileDate	= 9,
 			MAX				= 10,
-		};
+		}
 		/// <summary>
 		/// Indices into imageList. Error, Encrypt and Decrypt are the three images from the
 		/// resource stream, and Progress0 to Progress95 are the twenty pies appended by
@@ -146,7 +146,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			Progress85		= 20,
 			Progress90		= 21,
 			Progress95		= 22,
-		};
+		}
 		/// <summary>
 		/// Starts true so the control works without BeginInit. BeginInit clears it until EndInit,
 		/// which holds off the idle, timer and selection handlers in between.
