@@ -114,7 +114,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			Path			= 8,
 			CryptoFileDate	= 9,
 			MAX				= 10,
-		};
+		}
 		/// <summary>
 		/// Indices into imageList. Error, Encrypt and Decrypt are the three images from the
 		/// resource stream, and Progress0 to Progress95 are the twenty pies appended by
@@ -146,7 +146,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			Progress85		= 20,
 			Progress90		= 21,
 			Progress95		= 22,
-		};
+		}
 		/// <summary>
 		/// Starts true so the control works without BeginInit. BeginInit clears it until EndInit,
 		/// which holds off the idle, timer and selection handlers in between.
@@ -169,13 +169,13 @@ namespace melveLia.MedullaEnigmaServiceClr
 			}
 		}
 		/// <summary>
-		/// A one-shot timer in milliseconds: TickStyle holds the Environment.TickCount taken at
+		/// A one-shot timer in milliseconds: BeginTicks holds the Environment.TickCount taken at
 		/// Begin, and zero means not running. Begin and Clear touch the dirty flag only when they
 		/// change the state, and they return whether they did.
 		/// </summary>
 		internal class TickEvent
 		{
-			int						TickStyle;
+			int						BeginTicks;
 			ModifyEvent				MEvent;
 			
 			public TickEvent(ModifyEvent me)
@@ -187,26 +187,26 @@ namespace melveLia.MedullaEnigmaServiceClr
 			{
 				get
 				{
-					return TickStyle != 0;
+					return BeginTicks != 0;
 				}
 			}
 
 			public bool		Begin()
 			{
-				if (TickStyle != 0) {
+				if (BeginTicks != 0) {
 					return false;
 				}
-				TickStyle = CurrentTicks;
+				BeginTicks = CurrentTicks;
 				MEvent.Touch();
 				return true;
 			}
 
 			public bool		Clear()
 			{
-				if (TickStyle == 0) {
+				if (BeginTicks == 0) {
 					return false;
 				}
-				TickStyle = 0;
+				BeginTicks = 0;
 				MEvent.Touch();
 				return true;
 			}
@@ -218,7 +218,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			/// </summary>
 			public bool		Elapsed(int thresholdTicks)
 			{
-				if (TickStyle != 0 && AbsDiff(TickStyle, CurrentTicks) > thresholdTicks)
+				if (BeginTicks != 0 && AbsDiff(BeginTicks, CurrentTicks) > thresholdTicks)
 				{
 					return true;
 				}
@@ -245,7 +245,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			public TickEvent	FinishedEvent;
 			float mProgress = 0f;
 			float mPreProgress = 0f;
-			JobStatus mStatus = (JobStatus)0;
+			JobStatus mStatus = JobStatus.Queued;
 
 			public bool		Modified
 			{
@@ -448,7 +448,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// Column enum value the rows are sorted by, starting at Name; SortOrderInv reverses the
 		/// whole comparison.
 		/// </summary>
-		private int				SortColumIndex = 1;
+		private int				SortColumIndex = (int)Column.Name;
 		private bool			SortOrderInv = false;
 
 		/// <summary>
@@ -546,15 +546,15 @@ namespace melveLia.MedullaEnigmaServiceClr
 			{
 				return AddressCache[id].Name;
 			}
-			if (Enigma.ContainsAddressBookEntry(id) == false)
+			if (!Enigma.ContainsAddressBookEntry(id))
 			{
 				return "Couldn't found in the Address Book";
 			}
 			else
 			{
-				AddressBookEntryClr	book = Enigma.GetAddressBookEntry(id);
-				AddressCache.Add(id, book);
-				return book.Name;
+				AddressBookEntryClr	entry = Enigma.GetAddressBookEntry(id);
+				AddressCache.Add(id, entry);
+				return entry.Name;
 			}
 		}
 
@@ -603,7 +603,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 				bool	removeEvRunning = inf.RemovedEvent.Running;
 				string	name = Path.GetFileNameWithoutExtension(inf.Job.OrignFileName);
 				float	progress = inf.Job.Progress;
-				if (lv && removeEvRunning == false && progress > 0 && progress < 1)
+				if (lv && !removeEvRunning && progress > 0 && progress < 1)
 				{
 					txt = string.Format("({0}%) {1}", Math.Round(100 * progress), name);
 				}
@@ -617,7 +617,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 				}
 				break;
 			case Column.Status:
-				if (inf.RemovedEvent.Running == false)
+				if (!inf.RemovedEvent.Running)
 				{
 					txt = StatusTextFrom(inf.Job.Status, inf.Job.Code);
 				}
@@ -671,11 +671,10 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// </summary>
 		private ListViewItem MakeLVI(int idx)
 		{
-			ListViewItem	lvi = null;
 			JobItem			info = ViewJobs[idx];
 			JobStatus		stat = info.Job.Status;
 
-			lvi = MakeLVI(info);
+			ListViewItem	lvi = MakeLVI(info);
 			if (info.RemovedEvent.Running)
 			{
 				lvi.BackColor = Color.LightCoral;
@@ -748,15 +747,15 @@ namespace melveLia.MedullaEnigmaServiceClr
 			#region remove
 			#region find removed items
 			List<JobItem>	removedCandidate = new List<JobItem>();
-			Dictionary<Guid, JobClr>	checkbox = new Dictionary<Guid, JobClr>();
+			Dictionary<Guid, JobClr>	currentJobs = new Dictionary<Guid, JobClr>();
 
 			foreach(JobClr job in jobs)
 			{
-				checkbox.Add(job.ID, job);
+				currentJobs.Add(job.ID, job);
 			}
 			foreach(JobItem tview in ViewJobs)
 			{
-				if (checkbox.ContainsKey(tview.Job.ID) == false)
+				if (!currentJobs.ContainsKey(tview.Job.ID))
 				{
 					// Begin succeeds only on the first poll a job is missing, so the full redraw
 					// and the deselection happen once; later polls just wait out the delay.
@@ -791,7 +790,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			}
 			foreach(JobClr job in jobs)
 			{
-				if (jobHash.ContainsKey(job.ID) == false)
+				if (!jobHash.ContainsKey(job.ID))
 				{
 					// New rows start their blue highlight and force a sort, so they land in their
 					// sorted position.
@@ -882,9 +881,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		{
 			if (Enigma != null)
 			{
-				ICollection<JobClr>	jobs = Enigma.Jobs;
-
-				UpdateLVItems(jobs, force);
+				UpdateLVItems(Enigma.Jobs, force);
 			}
 		}
 
@@ -914,15 +911,14 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// </summary>
 		private void UpdateOverlay()
 		{
-			ICollection<JobClr>	jobs = Enigma.Jobs;
-			bool							nextVisible = (jobs.Count == 0);
+			bool							nextVisible = (Enigma.Jobs.Count == 0);
 
 			if (NextOverlayVisible != nextVisible)
 			{
 				NextOverlayActionTickCounts = (nextVisible ? 200 : 0);
 				NextOverlayVisible = nextVisible;
 
-				if (NextOverlayVisible == false)
+				if (!NextOverlayVisible)
 				{
 					overlayTableLayoutPanel.BackColor = Color.Silver;
 				}
@@ -979,7 +975,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			foreach(int idx in listView.SelectedIndices)
 			{
 				item = ViewJobs[idx];
-				if (item.RemovedEvent.Running == false)
+				if (!item.RemovedEvent.Running)
 				{
 					jobs.Add(item.Job);
 				}
@@ -1089,7 +1085,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			int		idx = listView.Items.Count;
 			while(--idx >= 0)
 			{
-				if (listView.SelectedIndices.Contains(idx) == false)
+				if (!listView.SelectedIndices.Contains(idx))
 				{
 					listView.SelectedIndices.Add(idx);
 				}
@@ -1150,10 +1146,8 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// </summary>
 		private int CompareEntry(JobItem a, JobItem b)
 		{
-			int	res = 0;
-
-			res = CompareEntry(a, b, SortColumIndex);
-			for(int idx = 1; res == 0 && idx < (int)Column.MAX; ++idx)
+			int	res = CompareEntry(a, b, SortColumIndex);
+			for(int idx = (int)Column.Name; res == 0 && idx < (int)Column.MAX; ++idx)
 			{
 				if (idx != SortColumIndex)
 				{
@@ -1177,7 +1171,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		/// </summary>
 		private Bitmap MakeProgressImage(Size sz, float progress)
 		{
-			Bitmap		mrImage = new Bitmap(sz.Width, sz.Height, PixelFormat.Format32bppArgb);
+			Bitmap		image = new Bitmap(sz.Width, sz.Height, PixelFormat.Format32bppArgb);
 			Rectangle	rectImage = new Rectangle(0, 0, sz.Width, sz.Height);
 			Rectangle	rectEllipse = new Rectangle(2,2, sz.Width - 4, sz.Height - 4);
 			const int	thicknes = 2;
@@ -1185,19 +1179,19 @@ namespace melveLia.MedullaEnigmaServiceClr
 
 			using(Brush	brush = new SolidBrush(color))
 			using(Pen	pen = new Pen(color, thicknes))
-			using(Graphics	mGraphics = Graphics.FromImage(mrImage))
+			using(Graphics	graphics = Graphics.FromImage(image))
 			{
-				mGraphics.SmoothingMode = SmoothingMode.AntiAlias;
-				mGraphics.FillRectangle(Brushes.Transparent, rectImage);
-				mGraphics.DrawEllipse(pen, rectEllipse);
+				graphics.SmoothingMode = SmoothingMode.AntiAlias;
+				graphics.FillRectangle(Brushes.Transparent, rectImage);
+				graphics.DrawEllipse(pen, rectEllipse);
 				using(GraphicsPath	path = new GraphicsPath())
 				{
 					path.AddPie(rectEllipse, -90, 360*progress);
-					mGraphics.FillPath(brush, path);
+					graphics.FillPath(brush, path);
 				}
 			}
 			
-			return mrImage;
+			return image;
 		}
 
 		/// <summary>
@@ -1211,8 +1205,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 
 			for(int idx = (int)ImageKind.Progress0; idx <= (int)ImageKind.Progress95; ++idx)
 			{
-				Bitmap res = MakeProgressImage(size, 0.05f*(idx - (int)ImageKind.Progress0));
-				imageList.Images.Add(res);
+				imageList.Images.Add(MakeProgressImage(size, 0.05f*(idx - (int)ImageKind.Progress0)));
 			}
 		}
 		#endregion
@@ -1437,10 +1430,10 @@ namespace melveLia.MedullaEnigmaServiceClr
 
 					foreach(int idx in listView.SelectedIndices)
 					{
-						JobItem	job = ViewJobs[idx];
-						if (job.Job.Status == JobStatus.Succeeded)
+						JobItem	item = ViewJobs[idx];
+						if (item.Job.Status == JobStatus.Succeeded)
 						{
-							jobs.Add(job.Job);
+							jobs.Add(item.Job);
 						}
 					}
 					if (jobs.Count > 0)
@@ -1449,9 +1442,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 						this.OnBeginDrag(args);
 						if (args.DataObject != null && args.Effects != 0)
 						{
-							DragDropEffects	res;
-							res = listView.DoDragDrop(args.DataObject, args.Effects);
-							args.Effects = res;
+							args.Effects = listView.DoDragDrop(args.DataObject, args.Effects);
 							this.OnFinishDrag(args);
 						}
 					}
@@ -1530,7 +1521,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		{
 			Initialized = true;
 
-			if (DesignMode == false)
+			if (!DesignMode)
 			{
 				AddProgressImages();
 				TodayUtc = DateTime.UtcNow.Date;
