@@ -508,17 +508,15 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			/// </summary>
 			private string GetText_VidSize(MediaClip clip)
 			{
-				string LResult;
 				if (((clip.VideoStreamInf == null) || (clip.VideoStreamInf.Size == Size.Empty)))
 				{
 					return "";
 				}
-				LResult = string.Format("{0}x{1}{2}",
+				return string.Format("{0}x{1}{2}",
 						    clip.VideoStreamInf.Size.Width,
 						    clip.VideoStreamInf.Size.Height,
 						    clip.VideoStreamInf.Interlaced ? "i" : "p"
 					    );
-				return LResult;
 			}
 			/// <summary>
 			/// Gives the resolution column a numeric sort key. As text, "1280x720p" would sort
@@ -541,16 +539,14 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			/// </summary>
 			private string GetText_VidDuration(MediaClip clip)
 			{
-				string LResult;
 				if (((clip.VideoStreamInf == null)))
 				{
 					return "";
 				}
 				else
 				{
-					LResult = MedullaMedia.SmpteTimeCodeTextFrom(clip.VideoStreamInf.Duration, MediaSingletonComponent.Singleton.TimeCodeFormat);
+					return MedullaMedia.SmpteTimeCodeTextFrom(clip.VideoStreamInf.Duration, MediaSingletonComponent.Singleton.TimeCodeFormat);
 				}
-				return LResult;
 			}
 			/// <summary>
 			/// Prints the frame rate with three decimals, so a rate of 29.97003 shows as "29.970".
@@ -2158,8 +2154,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				if (this.View != value || (value == View.Details && this.listView.ListViewItemSorter == null))
 				{
 					mSmallImages = (value == View.SmallIcon);
-					View LView = mSmallImages ? View.LargeIcon : value;
-					this.listView.View = LView;
+					this.listView.View = mSmallImages ? View.LargeIcon : value;
 					// Sorting is attached in Details view, or in icon views when
 					// SupportIconViewSorting is set. Otherwise the items keep bin order.
 					this.listView.ListViewItemSorter = ((this.listView.View == View.Details) || SupportIconViewSorting) ? Sorter : null;
@@ -2359,8 +2354,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		/// </summary>
 		private ListViewItem MakeLVI(Int32 idx, MediaClip clip)
 		{
-			ListViewItem LResult;
-			LResult = new ListViewItem(GetText_Title(clip));
+			ListViewItem LResult = new ListViewItem(GetText_Title(clip));
 			LResult.Tag = clip;
 			LResult.Checked = clip.Selected;
 			ListViewColumnDsc[] Columns = ColumnService.Columns;
@@ -2663,8 +2657,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private void ToggleCheck(Int32 itemIndex)
 		{
-			MediaClip clip = BinClips[itemIndex];
-			ToggleCheck(clip);
+			ToggleCheck(BinClips[itemIndex]);
 		}
 
 		/// -------------------------------------------------------------------------------------------------
@@ -4148,8 +4141,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 
         public void DefaultDrawImage(DrawImageEventArgs e)
 		{
-			String fileName = GetImagePath(e.Clip);
-			DefaultDrawImage(fileName, e.TC, e);
+			DefaultDrawImage(GetImagePath(e.Clip), e.TC, e);
 		}
 
 		/// -------------------------------------------------------------------------------------------------
@@ -5210,7 +5202,6 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		private static String TimeRangeText(TimeCode inTC, TimeCode outTC, Boolean needOutCorrection)
 		{
 			// Invalid in or out points give a length of 0, and the raw time codes are shown.
-			String LResult;
 			Double length = 0;
 			if (TimeCode.IsDisabledOrInvalid(inTC) == false && TimeCode.IsDisabledOrInvalid(outTC) == false)
 			{
@@ -5226,12 +5217,11 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					length = outTC.Time - inTC.Time;
 				}
 			}
-			LResult = String.Format("{0}  --  {1}  ({2})",
+			return String.Format("{0}  --  {1}  ({2})",
 				TimeCodeSmpteText(inTC),
 				TimeCodeSmpteText(outTC),
 				MediaPropertyComponent.TimeText(length)
 				);
-			return LResult;
 		}
 
 		/// -------------------------------------------------------------------------------------------------
@@ -5348,8 +5338,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			if (!e.Handled)
 			{
 				Medulla.VerboseEvent("MediaBinListViewControl Key: " + e.Modifiers.ToString() + "+" + e.KeyCode.ToString());
-				Keys Key = e.KeyCode;
-				switch (Key)
+				switch (e.KeyCode)
 				{
 					// Space is swallowed on key down, and the playback toggle happens on key up.
 					case Keys.Space:
@@ -5424,8 +5413,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private void listView_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
 		{
-			Keys Key = e.KeyCode;
-			switch (Key)
+			switch (e.KeyCode)
 			{
 				case Keys.Apps:
 				case Keys.Return:
@@ -5518,10 +5506,9 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				{
 					if (BinClips != null)
 					{
-						MediaBinListViewSelecting selecting = Selecting;
 						// Same rule as listView_SelectedIndexChanged, for range selections in
 						// virtual mode.
-						if (selecting != MediaBinListViewSelecting.Checkbox)
+						if (Selecting != MediaBinListViewSelecting.Checkbox)
 						{
 							NeedAsyncUpdateBinSelection();
 						}
