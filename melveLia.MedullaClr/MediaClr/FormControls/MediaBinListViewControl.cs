@@ -508,7 +508,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			/// </summary>
 			private string GetText_VidSize(MediaClip clip)
 			{
-				if (((clip.VideoStreamInf == null) || (clip.VideoStreamInf.Size == Size.Empty)))
+				if ((clip.VideoStreamInf == null) || (clip.VideoStreamInf.Size == Size.Empty))
 				{
 					return "";
 				}
@@ -524,7 +524,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			/// </summary>
 			private Size GetVidSize(MediaClip clip)
 			{
-				if (((clip.VideoStreamInf == null)))
+				if (clip.VideoStreamInf == null)
 				{
 					return Size.Empty;
 				}
@@ -539,7 +539,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			/// </summary>
 			private string GetText_VidDuration(MediaClip clip)
 			{
-				if (((clip.VideoStreamInf == null)))
+				if (clip.VideoStreamInf == null)
 				{
 					return "";
 				}
@@ -555,7 +555,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			private string GetText_VidRate(MediaClip clip)
 			{
 				string LResult = "";
-				if (((clip.VideoStreamInf == null) || Rational.IsDisabledOrInvalid(clip.VideoStreamInf.FrameRate)))
+				if ((clip.VideoStreamInf == null) || Rational.IsDisabledOrInvalid(clip.VideoStreamInf.FrameRate))
 				{
 					return "";
 				}
@@ -591,7 +591,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			private string GetText_CutIn(MediaClip clip)
 			{
 				TimeCode OfstTC = clip.CutInTimeCode;
-				if ((TimeCode.IsDisabledOrInvalid(clip.OffsetTimeCode) == false))
+				if (TimeCode.IsDisabledOrInvalid(clip.OffsetTimeCode) == false)
 				{
 					OfstTC += clip.OffsetTimeCode;
 				}
@@ -601,14 +601,14 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			{
 				// Works on the local OfstTC, not on clip.CutOutTimeCode, before formatting it.
 				TimeCode OfstTC = clip.CutOutTimeCode;
-				if ((TimeCode.IsDisabledOrInvalid(OfstTC) == false))
+				if (TimeCode.IsDisabledOrInvalid(OfstTC) == false)
 				{
 					// Backs the out point off by one frame step, so the column shows the last
 					// frame before the stored cut-out. ImageDisplayInOutTC and TimeRangeText apply
 					// the same correction.
 					OfstTC.Value -= OfstTC.Step;
 				}
-				if ((TimeCode.IsDisabledOrInvalid(clip.OffsetTimeCode) == false))
+				if (TimeCode.IsDisabledOrInvalid(clip.OffsetTimeCode) == false)
 				{
 					OfstTC += clip.OffsetTimeCode;
 				}
@@ -1597,7 +1597,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 						// args or without an ID key are ignored.
 						using (ValueSetObject Args = new ValueSetObject(e.Args))
 						{
-							if (Args.ContainsGuid(Medulla.ValueKey_ID) == true)
+							if (Args.ContainsGuid(Medulla.ValueKey_ID))
 							{
 								Guid ClipID = Args.GetGuid(Medulla.ValueKey_ID);
 								// The lock is the same one MedullaSingleton_Idle holds while it
@@ -3992,7 +3992,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
                 // SelectionChanged fires once, and only when at least one row was added. In
                 // Standard mode the bin first takes the rows as its selection, which EndUpdate
                 // then reapplies.
-                if (NeedEvent == true)
+                if (NeedEvent)
                 {
                     if (Selecting == MediaBinListViewSelecting.Standard)
                     {
@@ -4043,7 +4043,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				{
 					listView.FocusedItem = listView.Items[0];
 				}
-				if (NeedEvent == true)
+				if (NeedEvent)
 				{
 					OnInteliSelectionChanged();
 				}
@@ -4361,7 +4361,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
                 ImageCacheItem cache = ImageCache[clip.GID];
                 // A replaced cached image is disposed unless it is the same object being stored
                 // again. RenderCacheImage stores cache hits again on every paint.
-                if (cache.Image != null && cache.Image != (object)image)
+                if (cache.Image != null && cache.Image != image)
                 {
                     cache.Image.Dispose();
                 }
