@@ -1150,9 +1150,9 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		{
 			// Builds the event from the current list view selection and attaches the screen
 			// position.
-			ItemEventArgs EventArgs = new ItemEventArgs(GetLVSelectedClipArray());
-			EventArgs.Position = Position;
-			OnContextMenu(EventArgs);
+			ItemEventArgs Args = new ItemEventArgs(GetLVSelectedClipArray());
+			Args.Position = Position;
+			OnContextMenu(Args);
 		}
 
 		
@@ -2963,7 +2963,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		{
 			// The caret is remembered so the old and new caret rows can be compared after the bin
 			// was updated.
-			MediaClip ASCT = CaretClip;
+			MediaClip oldCaretClip = CaretClip;
 			DisableNotifyCount++;
 			if (BinClips != null && SelectedClips != null)
 			{
@@ -2989,7 +2989,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			}
 			DisableNotifyCount--;
 			// If the caret moved, its row is repainted and receives keyboard focus.
-			if (ASCT != CaretClip)
+			if (oldCaretClip != CaretClip)
 			{
 				ListViewItem itm = FindLVItem(CaretClip);
 				if (itm != null)
@@ -4687,7 +4687,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				TimeCode duration = GetImageDisplayDurationTC(clip);
 				Boolean noAnimTimeline = duration.Time == 0;
 				float bordersize = noAnimTimeline ? 1 : 2;
-				using (Pen lall = new Pen(BackColor, bordersize + 2))
+				using (Pen outline = new Pen(BackColor, bordersize + 2))
 				{
 					using (Pen light = new Pen(noAnimTimeline ? Color.Silver : this.ImageFrameHoverBorderColor, bordersize))
 					{
@@ -4695,7 +4695,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 						// in a 162-pixel item it is at X + 81. The wider back-colored pen
 						// underneath gives it an outline.
 						int HR = r.X + (int)(this.HoveringClipTime * (r.Width - 2)) + 1;
-						gr.DrawLine(lall, HR, r.Top + 1, HR, r.Bottom - 1);
+						gr.DrawLine(outline, HR, r.Top + 1, HR, r.Bottom - 1);
 						gr.DrawLine(light, HR, r.Top + 1, HR, r.Bottom - 1);
 					}
 				}
@@ -4708,19 +4708,19 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				// Draw the insertion mark according to the current alignment.
 				using (Pen p = new Pen(Color.Red, 4))
 				{
-					Rectangle bounds1 = 
+					Rectangle itemBounds = 
 					    this.listView.GetItemRect(e.ItemIndex, ItemBoundsPortion.Entire);
 					if (this.listView.Alignment == ListViewAlignment.Left)
 					{
 						if (this.listView.InsertionMark.AppearsAfterItem)
 						{
 							// Mark appears after item.
-							e.Graphics.DrawLine(p, bounds1.Right - 2, bounds1.Top, bounds1.Right - 2, bounds1.Bottom);
+							e.Graphics.DrawLine(p, itemBounds.Right - 2, itemBounds.Top, itemBounds.Right - 2, itemBounds.Bottom);
 						}
 						else
 						{
 							// Mark appears before item.
-							e.Graphics.DrawLine(p, bounds1.Left + 2, bounds1.Top, bounds1.Left + 2, bounds1.Bottom);
+							e.Graphics.DrawLine(p, itemBounds.Left + 2, itemBounds.Top, itemBounds.Left + 2, itemBounds.Bottom);
 						}
                     }
 					else
@@ -4729,12 +4729,12 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 						if (this.listView.InsertionMark.AppearsAfterItem)
 						{
 							// Mark appears after item.
-							e.Graphics.DrawLine(p, bounds1.Left, bounds1.Bottom - 2, bounds1.Right, bounds1.Bottom - 2);
+							e.Graphics.DrawLine(p, itemBounds.Left, itemBounds.Bottom - 2, itemBounds.Right, itemBounds.Bottom - 2);
 						}
 						else
 						{
 							// Mark appears before item.
-							e.Graphics.DrawLine(p, bounds1.Left, bounds1.Top + 2, bounds1.Right, bounds1.Top + 2);
+							e.Graphics.DrawLine(p, itemBounds.Left, itemBounds.Top + 2, itemBounds.Right, itemBounds.Top + 2);
 						}
 					}
 				}
@@ -4941,7 +4941,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				}
 				else
 				{
-					PasteEventArgs EventArgs = new PasteEventArgs();
+					PasteEventArgs Args = new PasteEventArgs();
 					Int32 index = this.listView.InsertionMark.Index;
 					if (this.listView.InsertionMark.AppearsAfterItem)
 					{
@@ -4965,10 +4965,10 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					// clips from another list control of this type are cloned.
 					if (PrvPaste != null)
 					{
-						EventArgs.CB = data.CreateClipboardData();
-						if (EventArgs.CB != null)
+						Args.CB = data.CreateClipboardData();
+						if (Args.CB != null)
 						{
-							OnPaste(EventArgs);
+							OnPaste(Args);
 						}
 					}
 					else
@@ -5158,10 +5158,10 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			Int32 Width;
 			using (Graphics gr = this.CreateGraphics())
 			{
-				SizeF Size1 = gr.MeasureString(title, Font);
-				SizeF Size2 = gr.MeasureString(text, Font);
-				Width = (Int32)Math.Max(Size1.Width, Size2.Width);
-				Height = (Int32)(Size1.Height + Size2.Height);
+				SizeF titleSize = gr.MeasureString(title, Font);
+				SizeF textSize = gr.MeasureString(text, Font);
+				Width = (Int32)Math.Max(titleSize.Width, textSize.Width);
+				Height = (Int32)(titleSize.Height + textSize.Height);
 			}
 			// Moves the tooltip above the mouse by its measured height plus one line, centered on
 			// the mouse X. 30 pixels of text with a 12-pixel font at Y 100 gives 58.
@@ -5606,19 +5606,19 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				MediaBinListViewControl owner = (MediaBinListViewControl)Owner;
                 return owner.MediaClipBin.CreateClipboardValueSetData(Keys, false);
             }
-            public DragData(MediaBinListViewControl sender, ListViewItem[] n)
-				:	base(sender, n.Length)
+            public DragData(MediaBinListViewControl sender, ListViewItem[] items)
+				:	base(sender, items.Length)
 			{
-				// The base constructor sizes Keys and Types for n items. Each entry stores a
+				// The base constructor sizes Keys and Types for the items. Each entry stores a
 				// dragged clip's GID and the clip type.
-				for (Int32 i = 0; i < n.Length; i++)
+				for (Int32 i = 0; i < items.Length; i++)
 				{
-					Keys[i] = ((MediaClip)n[i].Tag).GID;
+					Keys[i] = ((MediaClip)items[i].Tag).GID;
 					Types[i] = MediaParam.MediaObjectValue_Clip;
 				}
 			}
-			public DragData(MediaBinListViewControl sender, ListViewItem n)
-				:	this(sender, new ListViewItem[] { n })
+			public DragData(MediaBinListViewControl sender, ListViewItem item)
+				:	this(sender, new ListViewItem[] { item })
 			{
 			}
 		}
@@ -5951,7 +5951,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					for (Int32 i=0; i<2; i++)
 					{
 						Size Size = listView.Size;
-						Size Size2 = listView.ClientSize;
+						Size clientSize = listView.ClientSize;
 						// Wider than tall gives a horizontal strip with Left alignment. Otherwise
 						// the items are arranged as a Top-aligned grid.
 						bool ws = Size.Width > Size.Height;
@@ -5975,11 +5975,11 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 								w = (h - Font.Height * 3) * 16 / 9;
 								if (listView.LabelWrap)
 								{
-									h = Size2.Height - Font.Height * 3;
+									h = clientSize.Height - Font.Height * 3;
 								}
 								else
 								{
-									h = Size2.Height - Font.Height * 2;
+									h = clientSize.Height - Font.Height * 2;
 								}
 							}
 							else
