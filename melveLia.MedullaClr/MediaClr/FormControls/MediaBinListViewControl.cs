@@ -508,17 +508,15 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			/// </summary>
 			private string GetText_VidSize(MediaClip clip)
 			{
-				string LResult;
-				if (((clip.VideoStreamInf == null) || (clip.VideoStreamInf.Size == Size.Empty)))
+				if ((clip.VideoStreamInf == null) || (clip.VideoStreamInf.Size == Size.Empty))
 				{
 					return "";
 				}
-				LResult = string.Format("{0}x{1}{2}",
+				return string.Format("{0}x{1}{2}",
 						    clip.VideoStreamInf.Size.Width,
 						    clip.VideoStreamInf.Size.Height,
 						    clip.VideoStreamInf.Interlaced ? "i" : "p"
 					    );
-				return LResult;
 			}
 			/// <summary>
 			/// Gives the resolution column a numeric sort key. As text, "1280x720p" would sort
@@ -526,7 +524,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			/// </summary>
 			private Size GetVidSize(MediaClip clip)
 			{
-				if (((clip.VideoStreamInf == null)))
+				if (clip.VideoStreamInf == null)
 				{
 					return Size.Empty;
 				}
@@ -541,16 +539,14 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			/// </summary>
 			private string GetText_VidDuration(MediaClip clip)
 			{
-				string LResult;
-				if (((clip.VideoStreamInf == null)))
+				if (clip.VideoStreamInf == null)
 				{
 					return "";
 				}
 				else
 				{
-					LResult = MedullaMedia.SmpteTimeCodeTextFrom(clip.VideoStreamInf.Duration, MediaSingletonComponent.Singleton.TimeCodeFormat);
+					return MedullaMedia.SmpteTimeCodeTextFrom(clip.VideoStreamInf.Duration, MediaSingletonComponent.Singleton.TimeCodeFormat);
 				}
-				return LResult;
 			}
 			/// <summary>
 			/// Prints the frame rate with three decimals, so a rate of 29.97003 shows as "29.970".
@@ -559,7 +555,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			private string GetText_VidRate(MediaClip clip)
 			{
 				string LResult = "";
-				if (((clip.VideoStreamInf == null) || Rational.IsDisabledOrInvalid(clip.VideoStreamInf.FrameRate)))
+				if ((clip.VideoStreamInf == null) || Rational.IsDisabledOrInvalid(clip.VideoStreamInf.FrameRate))
 				{
 					return "";
 				}
@@ -595,7 +591,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			private string GetText_CutIn(MediaClip clip)
 			{
 				TimeCode OfstTC = clip.CutInTimeCode;
-				if ((TimeCode.IsDisabledOrInvalid(clip.OffsetTimeCode) == false))
+				if (TimeCode.IsDisabledOrInvalid(clip.OffsetTimeCode) == false)
 				{
 					OfstTC += clip.OffsetTimeCode;
 				}
@@ -605,14 +601,14 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			{
 				// Works on the local OfstTC, not on clip.CutOutTimeCode, before formatting it.
 				TimeCode OfstTC = clip.CutOutTimeCode;
-				if ((TimeCode.IsDisabledOrInvalid(OfstTC) == false))
+				if (TimeCode.IsDisabledOrInvalid(OfstTC) == false)
 				{
 					// Backs the out point off by one frame step, so the column shows the last
 					// frame before the stored cut-out. ImageDisplayInOutTC and TimeRangeText apply
 					// the same correction.
 					OfstTC.Value -= OfstTC.Step;
 				}
-				if ((TimeCode.IsDisabledOrInvalid(clip.OffsetTimeCode) == false))
+				if (TimeCode.IsDisabledOrInvalid(clip.OffsetTimeCode) == false)
 				{
 					OfstTC += clip.OffsetTimeCode;
 				}
@@ -1154,9 +1150,9 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		{
 			// Builds the event from the current list view selection and attaches the screen
 			// position.
-			ItemEventArgs EventArgs = new ItemEventArgs(GetLVSelectedClipArray());
-			EventArgs.Position = Position;
-			OnContextMenu(EventArgs);
+			ItemEventArgs Args = new ItemEventArgs(GetLVSelectedClipArray());
+			Args.Position = Position;
+			OnContextMenu(Args);
 		}
 
 		
@@ -1601,7 +1597,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 						// args or without an ID key are ignored.
 						using (ValueSetObject Args = new ValueSetObject(e.Args))
 						{
-							if (Args.ContainsGuid(Medulla.ValueKey_ID) == true)
+							if (Args.ContainsGuid(Medulla.ValueKey_ID))
 							{
 								Guid ClipID = Args.GetGuid(Medulla.ValueKey_ID);
 								// The lock is the same one MedullaSingleton_Idle holds while it
@@ -2158,8 +2154,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				if (this.View != value || (value == View.Details && this.listView.ListViewItemSorter == null))
 				{
 					mSmallImages = (value == View.SmallIcon);
-					View LView = mSmallImages ? View.LargeIcon : value;
-					this.listView.View = LView;
+					this.listView.View = mSmallImages ? View.LargeIcon : value;
 					// Sorting is attached in Details view, or in icon views when
 					// SupportIconViewSorting is set. Otherwise the items keep bin order.
 					this.listView.ListViewItemSorter = ((this.listView.View == View.Details) || SupportIconViewSorting) ? Sorter : null;
@@ -2359,8 +2354,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		/// </summary>
 		private ListViewItem MakeLVI(Int32 idx, MediaClip clip)
 		{
-			ListViewItem LResult;
-			LResult = new ListViewItem(GetText_Title(clip));
+			ListViewItem LResult = new ListViewItem(GetText_Title(clip));
 			LResult.Tag = clip;
 			LResult.Checked = clip.Selected;
 			ListViewColumnDsc[] Columns = ColumnService.Columns;
@@ -2663,8 +2657,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private void ToggleCheck(Int32 itemIndex)
 		{
-			MediaClip clip = BinClips[itemIndex];
-			ToggleCheck(clip);
+			ToggleCheck(BinClips[itemIndex]);
 		}
 
 		/// -------------------------------------------------------------------------------------------------
@@ -2970,7 +2963,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		{
 			// The caret is remembered so the old and new caret rows can be compared after the bin
 			// was updated.
-			MediaClip ASCT = CaretClip;
+			MediaClip oldCaretClip = CaretClip;
 			DisableNotifyCount++;
 			if (BinClips != null && SelectedClips != null)
 			{
@@ -2996,7 +2989,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			}
 			DisableNotifyCount--;
 			// If the caret moved, its row is repainted and receives keyboard focus.
-			if (ASCT != CaretClip)
+			if (oldCaretClip != CaretClip)
 			{
 				ListViewItem itm = FindLVItem(CaretClip);
 				if (itm != null)
@@ -3999,7 +3992,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
                 // SelectionChanged fires once, and only when at least one row was added. In
                 // Standard mode the bin first takes the rows as its selection, which EndUpdate
                 // then reapplies.
-                if (NeedEvent == true)
+                if (NeedEvent)
                 {
                     if (Selecting == MediaBinListViewSelecting.Standard)
                     {
@@ -4050,7 +4043,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				{
 					listView.FocusedItem = listView.Items[0];
 				}
-				if (NeedEvent == true)
+				if (NeedEvent)
 				{
 					OnInteliSelectionChanged();
 				}
@@ -4148,8 +4141,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 
         public void DefaultDrawImage(DrawImageEventArgs e)
 		{
-			String fileName = GetImagePath(e.Clip);
-			DefaultDrawImage(fileName, e.TC, e);
+			DefaultDrawImage(GetImagePath(e.Clip), e.TC, e);
 		}
 
 		/// -------------------------------------------------------------------------------------------------
@@ -4369,7 +4361,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
                 ImageCacheItem cache = ImageCache[clip.GID];
                 // A replaced cached image is disposed unless it is the same object being stored
                 // again. RenderCacheImage stores cache hits again on every paint.
-                if (cache.Image != null && cache.Image != (object)image)
+                if (cache.Image != null && cache.Image != image)
                 {
                     cache.Image.Dispose();
                 }
@@ -4695,7 +4687,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				TimeCode duration = GetImageDisplayDurationTC(clip);
 				Boolean noAnimTimeline = duration.Time == 0;
 				float bordersize = noAnimTimeline ? 1 : 2;
-				using (Pen lall = new Pen(BackColor, bordersize + 2))
+				using (Pen outline = new Pen(BackColor, bordersize + 2))
 				{
 					using (Pen light = new Pen(noAnimTimeline ? Color.Silver : this.ImageFrameHoverBorderColor, bordersize))
 					{
@@ -4703,7 +4695,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 						// in a 162-pixel item it is at X + 81. The wider back-colored pen
 						// underneath gives it an outline.
 						int HR = r.X + (int)(this.HoveringClipTime * (r.Width - 2)) + 1;
-						gr.DrawLine(lall, HR, r.Top + 1, HR, r.Bottom - 1);
+						gr.DrawLine(outline, HR, r.Top + 1, HR, r.Bottom - 1);
 						gr.DrawLine(light, HR, r.Top + 1, HR, r.Bottom - 1);
 					}
 				}
@@ -4716,19 +4708,19 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				// Draw the insertion mark according to the current alignment.
 				using (Pen p = new Pen(Color.Red, 4))
 				{
-					Rectangle bounds1 = 
+					Rectangle itemBounds = 
 					    this.listView.GetItemRect(e.ItemIndex, ItemBoundsPortion.Entire);
 					if (this.listView.Alignment == ListViewAlignment.Left)
 					{
 						if (this.listView.InsertionMark.AppearsAfterItem)
 						{
 							// Mark appears after item.
-							e.Graphics.DrawLine(p, bounds1.Right - 2, bounds1.Top, bounds1.Right - 2, bounds1.Bottom);
+							e.Graphics.DrawLine(p, itemBounds.Right - 2, itemBounds.Top, itemBounds.Right - 2, itemBounds.Bottom);
 						}
 						else
 						{
 							// Mark appears before item.
-							e.Graphics.DrawLine(p, bounds1.Left + 2, bounds1.Top, bounds1.Left + 2, bounds1.Bottom);
+							e.Graphics.DrawLine(p, itemBounds.Left + 2, itemBounds.Top, itemBounds.Left + 2, itemBounds.Bottom);
 						}
                     }
 					else
@@ -4737,12 +4729,12 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 						if (this.listView.InsertionMark.AppearsAfterItem)
 						{
 							// Mark appears after item.
-							e.Graphics.DrawLine(p, bounds1.Left, bounds1.Bottom - 2, bounds1.Right, bounds1.Bottom - 2);
+							e.Graphics.DrawLine(p, itemBounds.Left, itemBounds.Bottom - 2, itemBounds.Right, itemBounds.Bottom - 2);
 						}
 						else
 						{
 							// Mark appears before item.
-							e.Graphics.DrawLine(p, bounds1.Left, bounds1.Top + 2, bounds1.Right, bounds1.Top + 2);
+							e.Graphics.DrawLine(p, itemBounds.Left, itemBounds.Top + 2, itemBounds.Right, itemBounds.Top + 2);
 						}
 					}
 				}
@@ -4949,7 +4941,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				}
 				else
 				{
-					PasteEventArgs EventArgs = new PasteEventArgs();
+					PasteEventArgs Args = new PasteEventArgs();
 					Int32 index = this.listView.InsertionMark.Index;
 					if (this.listView.InsertionMark.AppearsAfterItem)
 					{
@@ -4973,10 +4965,10 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					// clips from another list control of this type are cloned.
 					if (PrvPaste != null)
 					{
-						EventArgs.CB = data.CreateClipboardData();
-						if (EventArgs.CB != null)
+						Args.CB = data.CreateClipboardData();
+						if (Args.CB != null)
 						{
-							OnPaste(EventArgs);
+							OnPaste(Args);
 						}
 					}
 					else
@@ -5166,10 +5158,10 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			Int32 Width;
 			using (Graphics gr = this.CreateGraphics())
 			{
-				SizeF Size1 = gr.MeasureString(title, Font);
-				SizeF Size2 = gr.MeasureString(text, Font);
-				Width = (Int32)Math.Max(Size1.Width, Size2.Width);
-				Height = (Int32)(Size1.Height + Size2.Height);
+				SizeF titleSize = gr.MeasureString(title, Font);
+				SizeF textSize = gr.MeasureString(text, Font);
+				Width = (Int32)Math.Max(titleSize.Width, textSize.Width);
+				Height = (Int32)(titleSize.Height + textSize.Height);
 			}
 			// Moves the tooltip above the mouse by its measured height plus one line, centered on
 			// the mouse X. 30 pixels of text with a 12-pixel font at Y 100 gives 58.
@@ -5210,7 +5202,6 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		private static String TimeRangeText(TimeCode inTC, TimeCode outTC, Boolean needOutCorrection)
 		{
 			// Invalid in or out points give a length of 0, and the raw time codes are shown.
-			String LResult;
 			Double length = 0;
 			if (TimeCode.IsDisabledOrInvalid(inTC) == false && TimeCode.IsDisabledOrInvalid(outTC) == false)
 			{
@@ -5226,12 +5217,11 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					length = outTC.Time - inTC.Time;
 				}
 			}
-			LResult = String.Format("{0}  --  {1}  ({2})",
+			return String.Format("{0}  --  {1}  ({2})",
 				TimeCodeSmpteText(inTC),
 				TimeCodeSmpteText(outTC),
 				MediaPropertyComponent.TimeText(length)
 				);
-			return LResult;
 		}
 
 		/// -------------------------------------------------------------------------------------------------
@@ -5348,8 +5338,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 			if (!e.Handled)
 			{
 				Medulla.VerboseEvent("MediaBinListViewControl Key: " + e.Modifiers.ToString() + "+" + e.KeyCode.ToString());
-				Keys Key = e.KeyCode;
-				switch (Key)
+				switch (e.KeyCode)
 				{
 					// Space is swallowed on key down, and the playback toggle happens on key up.
 					case Keys.Space:
@@ -5424,8 +5413,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 		}
 		private void listView_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
 		{
-			Keys Key = e.KeyCode;
-			switch (Key)
+			switch (e.KeyCode)
 			{
 				case Keys.Apps:
 				case Keys.Return:
@@ -5518,10 +5506,9 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				{
 					if (BinClips != null)
 					{
-						MediaBinListViewSelecting selecting = Selecting;
 						// Same rule as listView_SelectedIndexChanged, for range selections in
 						// virtual mode.
-						if (selecting != MediaBinListViewSelecting.Checkbox)
+						if (Selecting != MediaBinListViewSelecting.Checkbox)
 						{
 							NeedAsyncUpdateBinSelection();
 						}
@@ -5619,19 +5606,19 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 				MediaBinListViewControl owner = (MediaBinListViewControl)Owner;
                 return owner.MediaClipBin.CreateClipboardValueSetData(Keys, false);
             }
-            public DragData(MediaBinListViewControl sender, ListViewItem[] n)
-				:	base(sender, n.Length)
+            public DragData(MediaBinListViewControl sender, ListViewItem[] items)
+				:	base(sender, items.Length)
 			{
-				// The base constructor sizes Keys and Types for n items. Each entry stores a
+				// The base constructor sizes Keys and Types for the items. Each entry stores a
 				// dragged clip's GID and the clip type.
-				for (Int32 i = 0; i < n.Length; i++)
+				for (Int32 i = 0; i < items.Length; i++)
 				{
-					Keys[i] = ((MediaClip)n[i].Tag).GID;
+					Keys[i] = ((MediaClip)items[i].Tag).GID;
 					Types[i] = MediaParam.MediaObjectValue_Clip;
 				}
 			}
-			public DragData(MediaBinListViewControl sender, ListViewItem n)
-				:	this(sender, new ListViewItem[] { n })
+			public DragData(MediaBinListViewControl sender, ListViewItem item)
+				:	this(sender, new ListViewItem[] { item })
 			{
 			}
 		}
@@ -5964,7 +5951,7 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 					for (Int32 i=0; i<2; i++)
 					{
 						Size Size = listView.Size;
-						Size Size2 = listView.ClientSize;
+						Size clientSize = listView.ClientSize;
 						// Wider than tall gives a horizontal strip with Left alignment. Otherwise
 						// the items are arranged as a Top-aligned grid.
 						bool ws = Size.Width > Size.Height;
@@ -5988,11 +5975,11 @@ namespace melveLia.MedullaClr.MediaClr.FormControls
 								w = (h - Font.Height * 3) * 16 / 9;
 								if (listView.LabelWrap)
 								{
-									h = Size2.Height - Font.Height * 3;
+									h = clientSize.Height - Font.Height * 3;
 								}
 								else
 								{
-									h = Size2.Height - Font.Height * 2;
+									h = clientSize.Height - Font.Height * 2;
 								}
 							}
 							else
