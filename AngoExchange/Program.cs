@@ -80,9 +80,9 @@ namespace melveLia.MedullaEnigmaServiceClr
 			Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
 			// Startup runs before the culture and program settings are loaded. Cleanup runs last,
 			// after the settings are saved and finalizers have run.
-			using (MasterBootstrap ASELHook = new MasterBootstrap()) {
+			using (MasterBootstrap ABootstrap = new MasterBootstrap()) {
 				EnigmaMsgFilterClr AEnigmaMsgFilter = new EnigmaMsgFilterClr();
-				ASELHook.Startup();
+				ABootstrap.Startup();
 				Localize.ApplyCulture();
 				RibbonMediaTranscodeUIGrearComponent.LoadProgramSettings();
 				try {
@@ -105,7 +105,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 				// tears it down.
 				GC.Collect();
 				GC.WaitForPendingFinalizers();
-				ASELHook.Cleanup();
+				ABootstrap.Cleanup();
 			}
 
 			Medulla.VerboseWriteLine("Exit: " + Environment.CommandLine);
