@@ -632,7 +632,7 @@ public partial class FormMain : KryptonForm
                                     job.FinishCommand = null;
                                     if (!string.IsNullOrEmpty(message))
                                     {
-                                        message = $"{"Error occurs"}\n\n{job.FileName}\n{message}";
+                                        message = $"Error occurs\n\n{job.FileName}\n{message}";
                                         ribbonMediaTranscodeUIGrear.MessageDialog(message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
@@ -676,10 +676,9 @@ public partial class FormMain : KryptonForm
     /// </summary>
     private JobClr? FindExistsJob(FileEntryClr entry, JobCode code)
     {
-        JobClr? job = null;
         if (!string.IsNullOrEmpty(entry.Name))
         {
-            job = Enigma.FindJobByFileName(entry.Name, code);
+            JobClr? job = Enigma.FindJobByFileName(entry.Name, code);
             if (job != null && job.Sender == entry.Sender && job.Recipient == entry.Recipient)
                 return job;
         }
@@ -781,13 +780,12 @@ public partial class FormMain : KryptonForm
             {
                 try
                 {
-                    JobClr? job = null;
                     if (file.Sender == Guid.Empty)
                     {   // Den aktiven Account eintragen
                         file.Sender = Enigma.GetActiveAcountID();
                     }
 
-                    job = FindExistsJob(file, JobCode.Encode);
+                    JobClr? job = FindExistsJob(file, JobCode.Encode);
                     if (job != null)
                     {
                         selected.Add(job.ID);
@@ -1049,8 +1047,7 @@ public partial class FormMain : KryptonForm
         for (int i = 0; i < fileNames.Length; i++)
         {
             string fileName = fileNames[i];
-            MemoryStream fileContent = fileContents[i];
-            FileEntryClr? file = Enigma.CreateFileEntry(fileName, fileContent);
+            FileEntryClr? file = Enigma.CreateFileEntry(fileName, fileContents[i]);
             Enigma.AddProtocol_DropFile("Main", fileName);
             if (file is not null)
             {
@@ -1081,8 +1078,7 @@ public partial class FormMain : KryptonForm
                 // The name comes from the current date and time in the user's culture. ':' and '/'
                 // are replaced with '-' because file names cannot contain them, so a time of
                 // 14:05:09 becomes 14-05-09.
-                DateTime d = DateTime.Now;
-                fileName = d.ToShortDateString() + "--" + DateTime.Now.ToLongTimeString();
+                fileName = DateTime.Now.ToShortDateString() + "--" + DateTime.Now.ToLongTimeString();
                 fileName = fileName.Replace(':', '-');
                 fileName = fileName.Replace('/', '-');
             }
@@ -1202,10 +1198,9 @@ public partial class FormMain : KryptonForm
     private static string MakeCompatibleFileName(string fn)
     {
         string s = "";
-        char ch;
         for (int i = 0; i < fn.Length; i++)
         {
-            ch = fn[i];
+            char ch = fn[i];
             if (char.IsLetterOrDigit(ch))
             {
                 s += ch;
