@@ -30,12 +30,12 @@ public partial class FormMain : KryptonForm
     /// its result is written beside the job's own file and, once written, the job is dropped from
     /// the list.
     /// </summary>
-    internal class SaveJobFinishCommand(FormMain b) : JobCommandClr
+    internal class SaveJobFinishCommand(FormMain form) : JobCommandClr
     {
         public override void Perform(JobClr job)
         {
-            if (b.SaveFileHere(job) != null)
-                b.Enigma.RemJob(job);
+            if (form.SaveFileHere(job) != null)
+                form.Enigma.RemJob(job);
         }
     }
 
@@ -43,12 +43,12 @@ public partial class FormMain : KryptonForm
     /// Finish action set by -composeemail: the finished job's result is e-mailed to its recipient
     /// as a one-job batch, then the job is removed.
     /// </summary>
-    internal class EmailJobFinishCommand(FormMain b) : JobCommandClr
+    internal class EmailJobFinishCommand(FormMain form) : JobCommandClr
     {
         public override void Perform(JobClr job)
         {
-            b.SendEmail(new JobClr[] { job });
-            b.Enigma.RemJob(job);
+            form.SendEmail(new JobClr[] { job });
+            form.Enigma.RemJob(job);
         }
     }
 
@@ -56,12 +56,12 @@ public partial class FormMain : KryptonForm
     /// Finish action set by -openfile: the result is handed to the shell to open, then the job is
     /// removed.
     /// </summary>
-    internal class OpenJobFinishCommand(FormMain b) : JobCommandClr
+    internal class OpenJobFinishCommand(FormMain form) : JobCommandClr
     {
         public override void Perform(JobClr job)
         {
-            b.OpenFile(job);
-            b.Enigma.RemJob(job);
+            form.OpenFile(job);
+            form.Enigma.RemJob(job);
         }
     }
 
@@ -697,7 +697,7 @@ public partial class FormMain : KryptonForm
         List<Guid> selected = [];
         Guid sender = Guid.Empty, recipiant = Guid.Empty;
 
-        using (var status = new WaitCursorSpan())
+        using (var waitCursor = new WaitCursorSpan())
         {
             foreach (FileEntryClr file in decryptFiles)
             {
@@ -745,13 +745,13 @@ public partial class FormMain : KryptonForm
                 {
                     // The wait cursor is ended before the error dialog appears, and the remaining
                     // files are skipped.
-                    status.Dispose();
+                    waitCursor.Dispose();
                     ShowErrorDialog(ex);
                     break;
                 }
                 catch (Exception ex)
                 {
-                    status.Dispose();
+                    waitCursor.Dispose();
                     Medulla.ShowException(ex);
                     break;
                 }
@@ -774,7 +774,7 @@ public partial class FormMain : KryptonForm
     {
         List<Guid> selected = [];
 
-        using (var status = new WaitCursorSpan())
+        using (var waitCursor = new WaitCursorSpan())
         {
             foreach (FileEntryClr file in encryptFiles)
             {
@@ -805,13 +805,13 @@ public partial class FormMain : KryptonForm
                 {
                     // As with decryption, the wait cursor ends before the dialog and the rest of
                     // the batch is abandoned.
-                    status.Dispose();
+                    waitCursor.Dispose();
                     ShowErrorDialog(ex);
                     break;
                 }
                 catch (Exception ex)
                 {
-                    status.Dispose();
+                    waitCursor.Dispose();
                     Medulla.ShowException(ex);
                     break;
                 }
@@ -845,7 +845,7 @@ public partial class FormMain : KryptonForm
         {
             // Stays false unless -hidden or an action flag appears; while it is false, the window
             // is later brought forward.
-            bool noConsole = false;
+            bool noActivate = false;
             List<FileEntryClr> dragInFiles = [];
             for (int i = startIndex; i < args.Length; i++)
             {
@@ -859,11 +859,11 @@ public partial class FormMain : KryptonForm
                     }
                     else if (arg == "-hidden")
                     {
-                        noConsole = true;
+                        noActivate = true;
                     }
                     else if ((arg == "-decrypt2here") || (arg == "-encrypt2here"))
                     {
-                        noConsole = true;
+                        noActivate = true;
                         foreach (FileEntryClr file in dragInFiles)
                         {
                             file.JobFinishCommand = new SaveJobFinishCommand(this);
@@ -873,7 +873,7 @@ public partial class FormMain : KryptonForm
                     }
                     else if (arg == "-composeemail")
                     {
-                        noConsole = true;
+                        noActivate = true;
                         foreach (FileEntryClr file in dragInFiles)
                         {
                             file.JobFinishCommand = new EmailJobFinishCommand(this);
@@ -883,7 +883,7 @@ public partial class FormMain : KryptonForm
                     }
                     else if (arg == "-openfile")
                     {
-                        noConsole = true;
+                        noActivate = true;
                         foreach (FileEntryClr file in dragInFiles)
                         {
                             file.JobFinishCommand = new OpenJobFinishCommand(this);
@@ -921,7 +921,7 @@ public partial class FormMain : KryptonForm
                 PerformImportFiles(dragInFiles);
             }
 
-            if (!noConsole)
+            if (!noActivate)
             {
                 NeedActivateForm = true;
             }
@@ -1219,22 +1219,22 @@ public partial class FormMain : KryptonForm
         if (System.IO.File.Exists(fn))
         {
             string dir = Path.GetDirectoryName(fn);
-            string fnn = Path.GetFileNameWithoutExtension(fn);
+            string baseName = Path.GetFileNameWithoutExtension(fn);
             string ext = Path.GetExtension(fn);
             for (int i = 0; i < 10; i++)
             {
                 string s = string.Format("_{0}", i);
-                string fnq = Path.Combine(dir, fnn + s) + ext;
-                if (!System.IO.File.Exists(fnq))
-                    return fnq;
+                string candidate = Path.Combine(dir, baseName + s) + ext;
+                if (!System.IO.File.Exists(candidate))
+                    return candidate;
             }
 
             for (int i = 0; i < 10; i++)
             {
                 string s = "-" + Guid.NewGuid().ToString();
-                string fnq = Path.Combine(dir, fnn + s) + ext;
-                if (!System.IO.File.Exists(fnq))
-                    return fnq;
+                string candidate = Path.Combine(dir, baseName + s) + ext;
+                if (!System.IO.File.Exists(candidate))
+                    return candidate;
             }
         }
         return fn;
@@ -1391,18 +1391,18 @@ public partial class FormMain : KryptonForm
     /// </summary>
     private void SendEmail(Guid recipient, string[] fileNames)
     {
-        string cryptCapture = $"({Localize.Title_SubjectEncrypAttach_01B3F94D82D146098B175F0643D81DEF})";
+        string cryptSubject = $"({Localize.Title_SubjectEncrypAttach_01B3F94D82D146098B175F0643D81DEF})";
         string cryptBody = "\n\n---\n" + string.Format(Localize.Dialog_EncryptAttatchBody_3F04489458F8413DAA774E8B1331A6F5, MedullaEnigmaParam.DownloadURL);
-        string orignCapture = "";
+        string orignSubject = "";
         string orignBody = "";
 
         try
         {
-            AddressBookEntryClr receive = Enigma.GetAddressBookEntry(recipient);
+            AddressBookEntryClr receiver = Enigma.GetAddressBookEntry(recipient);
             foreach (string fileName in fileNames)
             {
                 bool isCrypt = Path.GetExtension(fileName).Equals(MedullaEnigmaParam.CryptFileSuffix, StringComparison.CurrentCultureIgnoreCase);
-                Enigma.SendEmail(receive.Email, isCrypt ? cryptCapture : orignCapture, isCrypt ? cryptBody : orignBody, new string[] { fileName });
+                Enigma.SendEmail(receiver.Email, isCrypt ? cryptSubject : orignSubject, isCrypt ? cryptBody : orignBody, new string[] { fileName });
             }
         }
         catch (Exception ex)
@@ -1423,18 +1423,18 @@ public partial class FormMain : KryptonForm
             return;
         }
 
-        Dictionary<Guid, List<string>> nn = [];
+        Dictionary<Guid, List<string>> filesByRecipient = [];
         foreach (JobClr job in Jobs)
         {
-            Guid recipSendDec = job.Recipient;
-            if (!nn.ContainsKey(recipSendDec))
-                nn.Add(recipSendDec, []);
-            nn[recipSendDec].Add(GetExportFileName(job));
+            Guid recipient = job.Recipient;
+            if (!filesByRecipient.ContainsKey(recipient))
+                filesByRecipient.Add(recipient, []);
+            filesByRecipient[recipient].Add(GetExportFileName(job));
         }
 
-        foreach (Guid recipient in nn.Keys)
+        foreach (Guid recipient in filesByRecipient.Keys)
         {
-            SendEmail(recipient, nn[recipient].ToArray());
+            SendEmail(recipient, filesByRecipient[recipient].ToArray());
         }
 
         if (RemoveSavedFiles)
@@ -1502,11 +1502,11 @@ public partial class FormMain : KryptonForm
     /// </summary>
     private void LoadSettings()
     {
-        bool temp;
-        Medulla.EnvarcGetBool(MedullaEnigmaParam.Env_SelectNewFiles, out temp, false);
-        SelectNewFiles = temp;
-        Medulla.EnvarcGetBool(MedullaEnigmaParam.Env_RemoveSavedFiles, out temp, true);
-        RemoveSavedFiles = temp;
+        bool value;
+        Medulla.EnvarcGetBool(MedullaEnigmaParam.Env_SelectNewFiles, out value, false);
+        SelectNewFiles = value;
+        Medulla.EnvarcGetBool(MedullaEnigmaParam.Env_RemoveSavedFiles, out value, true);
+        RemoveSavedFiles = value;
     }
 
     /*
@@ -1574,10 +1574,10 @@ public partial class FormMain : KryptonForm
     /// </summary>
     private void UpdateFileControls()
     {
-        bool pasteable = Enigma.Jobs.Count > 0;
+        bool clearable = Enigma.Jobs.Count > 0;
         bool copyable = fileListView.GetSelectedFinishJobs(true).Length > 0;
 
-        clearFilesRibbonGroupButton.Enabled = pasteable;
+        clearFilesRibbonGroupButton.Enabled = clearable;
         saveFileRibbonGroupButton.Enabled = copyable;
         copyRibbonGroupButton.Enabled = copyable;
         cutRibbonGroupButton.Enabled = copyable;
@@ -1590,14 +1590,14 @@ public partial class FormMain : KryptonForm
     /// </summary>
     private void UpdateStatusBar()
     {
-        ulong temp = 0;
+        ulong totalSize = 0;
         foreach (JobClr job in Enigma.Jobs)
         {
-            temp += job.OrignFileSize;
+            totalSize += job.OrignFileSize;
         }
 
         totalFilesStatusText.Text = Enigma.Jobs.Count.ToString();
-        totalSizeStatusText.Text = FileListView.FileSizeTextFrom(temp);
+        totalSizeStatusText.Text = FileListView.FileSizeTextFrom(totalSize);
     }
 
     private void UpdateClipboardPasteControls()
@@ -1739,15 +1739,15 @@ public partial class FormMain : KryptonForm
     private DataObject CreateFilesDataObject(JobClr[] jobs)
     {
         DataObject data = new DataObject();
-        System.Collections.Specialized.StringCollection col = GetExportFileNames(jobs);
-        data.SetFileDropList(col);
+        System.Collections.Specialized.StringCollection fileNames = GetExportFileNames(jobs);
+        data.SetFileDropList(fileNames);
         data.SetData("Preferred DropEffect", new MemoryStream(BitConverter.GetBytes((int)((RemoveSavedFiles) ? DragDropEffects.Move : DragDropEffects.Copy))));
         if ((jobs.Length == 1) && (jobs[0].OrignFileSize < LimitFileSize))
         {
-            string ext = Path.GetExtension(col[0]).ToLower();
+            string ext = Path.GetExtension(fileNames[0]).ToLower();
             if (TextFileSuffixes.ContainsKey(ext))
             {
-                data.SetText(System.IO.File.ReadAllText(col[0]));
+                data.SetText(System.IO.File.ReadAllText(fileNames[0]));
             }
         }
         return data;
@@ -1876,9 +1876,9 @@ public partial class FormMain : KryptonForm
 
                 if (!string.IsNullOrEmpty(DelayedImportFileName))
                 {
-                    string tmp = DelayedImportFileName;
+                    string fileName = DelayedImportFileName;
                     DelayedImportFileName = null;
-                    PerformImportAddressBook(tmp);
+                    PerformImportAddressBook(fileName);
                 }
                 // The queue is cleared only after the import returns; if the import throws, the
                 // same entries are tried again on the next Idle event.
