@@ -687,7 +687,7 @@ public partial class FormMain : KryptonForm
 
     /// <summary>
     /// Turns encrypted files into decryption jobs, taking sender and recipient from each file's
-    /// fingerprint. When these cannot be found, or the job cannot be created, an Error status job
+    /// fingerprint. When these cannot be found, or the job cannot be created, a Failed status job
     /// carrying SenderOrRecipientNotFound or FileDamaged is added instead, so the file still
     /// appears in the list. The IDs of every added or already existing job are collected for
     /// selection.
