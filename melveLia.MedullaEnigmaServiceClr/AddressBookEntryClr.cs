@@ -40,16 +40,16 @@ namespace melveLia.MedullaEnigmaServiceClr
 			[return: MarshalAs(UnmanagedType.U1)]
 			get 
 			{
-				bool name;
+				bool empty;
 				if (string.IsNullOrEmpty(FirstName) && string.IsNullOrEmpty(LastName) && string.IsNullOrEmpty(Email))
 				{
-					name = string.IsNullOrEmpty(Company);
+					empty = string.IsNullOrEmpty(Company);
 				}
 				else
 				{
-					name = false;
+					empty = false;
 				}
-				return name;
+				return empty;
 			}
 		}
 		
@@ -66,15 +66,14 @@ namespace melveLia.MedullaEnigmaServiceClr
 		{
 			get 
 			{
-				bool firstName = !string.IsNullOrEmpty(FirstName);
-				bool lastName = !string.IsNullOrEmpty(LastName);
+				bool hasFirstName = !string.IsNullOrEmpty(FirstName);
+				bool hasLastName = !string.IsNullOrEmpty(LastName);
 				string name;
-				if (firstName && lastName)
+				if (hasFirstName && hasLastName)
 				{
-					name = LastName + " " + FirstName;
-					return name;
+					return LastName + " " + FirstName;
 				}
-				if (!firstName && !lastName)
+				if (!hasFirstName && !hasLastName)
 				{
 					name = Company;
 				}
@@ -95,8 +94,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 		{
 			get 
 			{
-				String longName = null;
-				longName = "";
+				String longName = "";
 				if (!string.IsNullOrEmpty(LastName))
 				{
 					if (!string.IsNullOrEmpty(longName))
@@ -155,7 +153,6 @@ namespace melveLia.MedullaEnigmaServiceClr
 				return;
 			}
 			Dispose();
-			return;
 		}
 
 		public void Dispose()

@@ -17,8 +17,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 			mCode = code;
 			mStatus = status;
 			// Guid.NewGuid gives every job a distinct ID, even when two jobs use the same file.
-			Guid newID = Guid.NewGuid();
-			ID = newID;
+			ID = Guid.NewGuid();
 			mFileName = fileName;
 			// Both names start as the given file name; their internal setters let code in this
 			// assembly change them independently afterwards.
@@ -72,7 +71,6 @@ namespace melveLia.MedullaEnigmaServiceClr
 				return;
 			}
 			Dispose();
-			return;
 		}
 		public void Dispose()
 		{
