@@ -214,7 +214,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         /// </summary>
         void Medulla_Idle(object sender, EventArgs e)
         {
-            Exception ex = null;
             if (DisableNotifyCount == 0)
             {
                 try
@@ -227,9 +226,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                     RaiseActiveAccountChangedEvent(false);
                     RaiseWorkerProgressChangedEvent(false);
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    ex = ex1;
                     Medulla.DebugException(ex);
                 }
                 finally
@@ -449,7 +447,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         unsafe public void RaiseAddressBookChangedEvent([MarshalAs(UnmanagedType.U1)] bool force)
         {
             UInt32 cur;
-            Exception ex = null;
 
             // Without an engine there is no counter to read, so nothing fires, even with force
             // set.
@@ -470,9 +467,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                         // restores DisableNotifyCount either way.
                         OnAddressBookChanged(EventArgs.Empty);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                         Medulla.DebugException(ex);
                     }
                     finally
@@ -486,7 +482,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         unsafe public void RaiseWorkerCollectionChangedEvent([MarshalAs(UnmanagedType.U1)] bool force)
         {
             UInt32 cur;
-            Exception ex = null;
 
             if (mEngine != null)
             {
@@ -501,9 +496,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                         DisableNotifyCount++;
                         OnWorkerCollectionChanged(EventArgs.Empty);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                         Medulla.DebugException(ex);
                     }
                     finally
@@ -517,7 +511,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         unsafe public void RaiseWorkerProgressChangedEvent([MarshalAs(UnmanagedType.U1)] bool force)
         {
             Single cur;
-            Exception ex = null;
 
             if (mEngine != null)
             {
@@ -532,9 +525,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                         DisableNotifyCount++;
                         OnWorkerProgressChanged(EventArgs.Empty);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                         Medulla.DebugException(ex);
                     }
                     finally
@@ -547,8 +539,6 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         public void RaiseActiveAccountChangedEvent([MarshalAs(UnmanagedType.U1)] bool force)
         {
-            Exception ex = null;
-
             // Driven by a flag instead of a counter, and it does not need mEngine. The flag is
             // cleared before firing, so if it is set again while handlers run, a later pass fires
             // once more.
@@ -560,9 +550,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                     DisableNotifyCount++;
                     OnActiveAccountChanged(EventArgs.Empty);
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    ex = ex1;
                     Medulla.DebugException(ex);
                 }
                 finally
@@ -937,7 +926,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         {
             String protocolFileName = null;
             StreamWriter sw = null;
-            Exception ex = null;
 
             // Null or empty lines are dropped without touching the file.
             if (!String.IsNullOrEmpty(line))
@@ -960,9 +948,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                     sw = File.AppendText(protocolFileName);
                     sw.WriteLine(line);
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    ex = ex1;
                     Medulla.VerboseException(ex);
                 }
                 finally
@@ -1213,14 +1200,11 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe private void DeleteTmpFiles()
         {
-            String fn = null;
-            Exception ex = null;
             // Each file is deleted on its own; a failure is logged and the loop goes on. The list
             // is emptied afterwards in every case, so files that could not be deleted are no
             // longer tracked.
-            foreach (String item in mTmpFileNames)
+            foreach (String fn in mTmpFileNames)
             {
-                fn = item;
                 try
                 {
                     if (File.Exists(fn))
@@ -1228,9 +1212,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                         File.Delete(fn);
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    ex = ex1;
                     Medulla.DebugException(ex);
                 }
             }
