@@ -297,22 +297,18 @@ namespace melveLia.MedullaEnigmaServiceClr
         public Guid[] GetAddressBookEntryIDs()
         {
             int i;
-            Guid[] entryIDs = null;
-            AddressBookEntryClr[] entries = null;
-            entryIDs = null;
 
             // IDs come back in the same order as GetAddressBookEntries returns the entries; an
             // empty address book yields an empty array, not null.
-            entries = GetAddressBookEntries();
+            AddressBookEntryClr[] entries = GetAddressBookEntries();
             int n = entries.Length;
-            entryIDs = new Guid[n];
+            Guid[] entryIDs = new Guid[n];
 
             for (i = 0; i < n; i++)
             {
                 entryIDs[i] = entries[i].ID;
             }
-            Guid[] returnValue = entryIDs;
-            return returnValue;
+            return entryIDs;
         }
 
         public void AutoSaveAddressBook()
@@ -331,78 +327,59 @@ namespace melveLia.MedullaEnigmaServiceClr
                 // Returns the live list itself, so adding or removing through this collection
                 // changes mJobs directly and bypasses AddJobW and RemJob, including its Release
                 // call.
-                ICollection<JobClr> returnValue = mJobs;
-                return returnValue;
+                return mJobs;
             }
         }
 
         public JobClr FindJobByFileName(String fn)
         {
             // JobCode.Unknown acts as a wildcard, so any job code matches.
-            JobClr returnValue = FindJobByFileName(fn, JobCode.Unknown);
-            return returnValue;
+            return FindJobByFileName(fn, JobCode.Unknown);
         }
 
         public JobClr FindJobByFileName(String fn, JobCode code)
         {
-            JobClr item = null;
             // Linear scan in list order. The first job whose name matches, ignoring case under the
             // current culture, is returned, so with duplicate names the earliest added wins; no
             // match gives null.
-            foreach (JobClr item_W in mJobs)
+            foreach (JobClr item in mJobs)
             {
-                item = item_W;
                 if (code == JobCode.Unknown || code == item.Code)
                 {
                     if (item.FileName.Equals(fn, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        JobClr returnValue = item;
-                        return returnValue;
+                        return item;
                     }
                 }
             }
-            {
-                JobClr returnValue = null;
-                return returnValue;
-            }
+            return null;
         }
 
         public JobClr CreateStatusJob(JobCode code, JobStatus status, String fileName)
         {
             // The new job is not added to mJobs; callers pass it to AddJobW when it should be
             // tracked.
-            JobClr job = new JobClr(code, status, fileName);
-            JobClr returnValue = job;
-            return returnValue;
+            return new JobClr(code, status, fileName);
         }
 
         public JobClr SetupJobDefaults(JobClr job, FileEntryClr file)
         {
-            JobClr returnValue;
-            Guid recipient;
-            Guid sender;
-
             // The file entry's sender and recipient are copied first, and only empty GUIDs are
             // replaced. A file with a known sender but a Guid.Empty recipient keeps its sender and
             // gets GetDefaultClientID as recipient. The job passed in is changed in place and also
             // returned.
-            sender = file.Sender;
-            job.Sender = sender;
-            recipient = file.Recipient;
-            job.Recipient = recipient;
+            job.Sender = file.Sender;
+            job.Recipient = file.Recipient;
 
             if (job.Sender == Guid.Empty)
             {
-                Guid aid = GetActiveAcountID();
-                job.Sender = aid;
+                job.Sender = GetActiveAcountID();
             }
             if (job.Recipient == Guid.Empty)
             {
-                Guid did = GetDefaultClientID();
-                job.Recipient = did;
+                job.Recipient = GetDefaultClientID();
             }
-            returnValue = job;
-            return returnValue;
+            return job;
         }
 
         public void AddJobW(JobClr e)
@@ -1149,19 +1126,14 @@ namespace melveLia.MedullaEnigmaServiceClr
         unsafe public ImportDataFormat GetImportDataFormat(String[] formats)
         {
             int i;
-            ImportDataFormat returnValue;
-            String[] formatsW = formats;
-            int num = formatsW.Length;
-            String format = null;
-            returnValue = ImportDataFormat.Unknown;
+            ImportDataFormat returnValue = ImportDataFormat.Unknown;
+            int num = formats.Length;
 
             // Returns the first recognised name in array order, so the order of formats passed in
             // decides which one wins when several are present; an empty array gives Unknown.
             for (i = 0; i < num; i++)
             {
-                String format_W = formatsW[i];
-                format = format_W;
-                returnValue = GetImportDataFormat(format);
+                returnValue = GetImportDataFormat(formats[i]);
                 if (returnValue != ImportDataFormat.Unknown)
                 {
                     return returnValue;
@@ -1229,29 +1201,23 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public String TmpFileFor(FileEntryClr fe)
         {
-            String fileName;
-            String fileDir;
-
-            fileName = null;
             // An entry without a data stream already names a file on disk, so its name is returned
             // unchanged and nothing is registered.
             if (fe.DataStream == null)
             {
-                String returnValue = fe.Name;
-                return returnValue;
+                return fe.Name;
             }
             else
             {
-                fileDir = Path.GetTempPath();
+                String fileDir = Path.GetTempPath();
                 // Only the file-name part of fe.Name is kept and placed directly in the user's
                 // temp folder, so two entries with the same name map to the same temp path. The
                 // path is registered before SaveFileDataStream, so a file left behind by a failed
                 // save is still picked up by DeleteTmpFiles.
-                fileName = Path.Combine(fileDir, Path.GetFileName(fe.Name));
+                String fileName = Path.Combine(fileDir, Path.GetFileName(fe.Name));
                 RegisterTmpFile(fileName);
                 SaveFileDataStream(fileName, fe.DataStream);
-                String returnValue = fileName;
-                return returnValue;
+                return fileName;
             }
         }
 
@@ -1272,22 +1238,18 @@ namespace melveLia.MedullaEnigmaServiceClr
         //-------------------------------------
         private void TestOpenFile(string fileName)
         {
-            FileStream fs = null;
-
             // Opening for read while letting others read throws if the file is missing or
             // inaccessible, or if another handle has it open for writing; closing at once makes
             // this a pure check.
-            fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             fs.Close();
         }
 
         private void TestCreateFile(string fileName)
         {
-            FileStream fs = null;
-
             // FileMode.Create makes a new file or truncates an existing one to zero length, so
             // this check wipes any previous contents of fileName.
-            fs = new FileStream(fileName, FileMode.Create);
+            FileStream fs = new FileStream(fileName, FileMode.Create);
             fs.Close();
         }
     }
