@@ -574,9 +574,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 
             // use OUTLOOK.EXE if available
             {
-                String proc_name;
-
-                proc_name = "OUTLOOK";
+                String proc_name = "OUTLOOK";
                 // First choice is the desktop mail client with the process name set above; a
                 // running instance is needed because its executable path is read from it.
                 outlook = Process.GetProcessesByName(proc_name).FirstOrDefault();
@@ -707,8 +705,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         //----------------------------------------------------------------------------
         private static String ProtocolEventText(ProtocolEvent evt)
         {
-            String returnValue = null;
-            returnValue = "";
+            String returnValue = "";
             // Maps each event to the word written in the log. The W-suffixed members are logged
             // without the suffix (DecryptFileW becomes DecryptFile), so log readers must match
             // these strings, not enum names. Any other value throws; ProtocolEventLine catches
@@ -757,8 +754,7 @@ namespace melveLia.MedullaEnigmaServiceClr
                 default:
                     throw new Exception("Not defined event: " + evt.ToString());
             }
-            String result = returnValue;
-            return result;
+            return returnValue;
         }
 
         private static String ProtocolArgText(DateTime e)
@@ -766,12 +762,10 @@ namespace melveLia.MedullaEnigmaServiceClr
             // Writes the four-digit year, month and day, a hyphen, then 24-hour hour, minute and
             // second with no separators, so 9:05:03 ends in -090503. The DateTime is used as
             // given, with no time-zone conversion.
-            String returnValue = string.Format(
+            return string.Format(
                                             "{0:0000}{1:00}{2:00}-{3:00}{4:00}{5:00}",
                                             e.Year, e.Month, e.Day,
                                             e.Hour, e.Minute, e.Second);
-            String result = returnValue;
-            return result;
         }
 
         private static String ProtocolArgText(String e)
@@ -855,16 +849,13 @@ namespace melveLia.MedullaEnigmaServiceClr
         public static String ProtocolEventLine(ProtocolEvent evt, String[] args)
         {
             {
-                String space;
-                StringBuilder line;
+                String space = " ";
+                StringBuilder line = new StringBuilder();
                 // Each line is stamped with the current UTC time. A finished line reads: stamp,
                 // event word, then each argument, all separated by single spaces, for example:
                 // stamp DropFile Window: "Main" File: "C:\\x.txt".
                 DateTime utcTime = DateTime.UtcNow;
-                String argstr;
 
-                space = " ";
-                line = new StringBuilder();
                 try
                 {
                     line.Append(ProtocolArgText(utcTime));
@@ -875,9 +866,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                     {
                         foreach (String item in args)
                         {
-                            argstr = item;
                             line.Append(space);
-                            line.Append(ProtocolArgText(argstr));
+                            line.Append(ProtocolArgText(item));
                         }
                     }
                 }
@@ -888,8 +878,7 @@ namespace melveLia.MedullaEnigmaServiceClr
                     // string, possibly cut short.
                     Medulla.VerboseException(ex);
                 }
-                String returnValue = line.ToString(0, line.Length);
-                return returnValue;
+                return line.ToString(0, line.Length);
             }
         }
 
@@ -901,7 +890,6 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         public void AddProtocolEvent(String line)
         {
-            String protocolFileName = null;
             StreamWriter sw = null;
 
             // Null or empty lines are dropped without touching the file.
@@ -909,8 +897,7 @@ namespace melveLia.MedullaEnigmaServiceClr
             {
                 // The log lives in a fixed subfolder of the current user's local application-data
                 // folder; CreateDirectory does nothing if the folder already exists.
-                protocolFileName = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
-                sw = null;
+                String protocolFileName = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
 
                 try
                 {
@@ -972,14 +959,11 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public void AddProtocol_DecryptFile(JobClr file)
         {
-            AddressBookEntryClr sender = null;
-            AddressBookEntryClr recipient = null;
-
             // Both parties must resolve to address-book entries; if either lookup gives null, the
             // decryption is not logged at all. OrignFileDate is formatted here and then escaped
             // and quoted again as an ordinary value.
-            sender = GetAddressBookEntry(file.Sender);
-            recipient = GetAddressBookEntry(file.Recipient);
+            AddressBookEntryClr sender = GetAddressBookEntry(file.Sender);
+            AddressBookEntryClr recipient = GetAddressBookEntry(file.Recipient);
 
             if (sender != null && recipient != null)
             {
@@ -1015,13 +999,10 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public void AddProtocol_EncryptFile(JobClr file)
         {
-            AddressBookEntryClr sender = null;
-            AddressBookEntryClr recipient = null;
-
             // Same layout as the decryption entry, under the EncryptFile event word; nothing is
             // logged unless both parties resolve.
-            sender = GetAddressBookEntry(file.Sender);
-            recipient = GetAddressBookEntry(file.Recipient);
+            AddressBookEntryClr sender = GetAddressBookEntry(file.Sender);
+            AddressBookEntryClr recipient = GetAddressBookEntry(file.Recipient);
 
             if (sender != null && recipient != null)
             {
@@ -1041,13 +1022,11 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public void AddProtocol_RemoveAccount(Guid id)
         {
-            AddressBookEntryClr entry = null;
-
             // Only an ID still in the address book produces a line, so this must be called before
             // the account is actually removed.
             if (ContainsAddressBookEntry(id))
             {
-                entry = GetAddressBookEntry(id);
+                AddressBookEntryClr entry = GetAddressBookEntry(id);
                 if (entry != null)
                 {
                     AddProtocolEvent(
@@ -1061,13 +1040,11 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public void AddProtocol_ExportAccounts(Guid id)
         {
-            AddressBookEntryClr sender = null;
-
             // Writes the account's name and hash under the Sender labels; unknown IDs write
             // nothing.
             if (ContainsAddressBookEntry(id))
             {
-                sender = GetAddressBookEntry(id);
+                AddressBookEntryClr sender = GetAddressBookEntry(id);
                 if (sender != null)
                 {
                     AddProtocolEvent(
