@@ -771,14 +771,10 @@ namespace melveLia.MedullaEnigmaServiceClr
         private static String ProtocolArgText(String e)
         {
             {
-                StringBuilder text1 = null;
-                String text2;
+                StringBuilder escaped = new StringBuilder();
                 char ch;
-                int texti;
-                String textj = null;
+                int i;
 
-                text2 = null;
-                text1 = new StringBuilder();
                 bool wasTableArgument;
                 int tableArgLen;
                 // A table argument is a label written as :Name:, longer than one character and
@@ -795,54 +791,52 @@ namespace melveLia.MedullaEnigmaServiceClr
                 }
                 wasTableArgument = tableArgLen != 0;
 
-                textj = e;
                 // Escapes newline, carriage return, tab, backslash and double quote as
                 // two-character backslash sequences, so each argument stays on one log line and
                 // inside its quotes. Colons inside values are kept.
-                for (texti = 0; texti < textj.Length; ++texti)
+                for (i = 0; i < e.Length; ++i)
                 {
-                    ch = textj[texti];
+                    ch = e[i];
                     switch (ch)
                     {
                         case '\n':
-                            text1.Append(@"\n");
+                            escaped.Append(@"\n");
                             break;
                         case '\r':
-                            text1.Append(@"\r");
+                            escaped.Append(@"\r");
                             break;
                         case '\t':
-                            text1.Append(@"\t");
+                            escaped.Append(@"\t");
                             break;
                         case '\\':
-                            text1.Append(@"\\");
+                            escaped.Append(@"\\");
                             break;
                         case '"':
-                            text1.Append(@"\" + '"');
+                            escaped.Append(@"\" + '"');
                             break;
                         case ':':
                             if (!wasTableArgument)
                             {
-                                text1.Append(ch);
+                                escaped.Append(ch);
                             }
                             break;
                         default:
-                            text1.Append(ch);
+                            escaped.Append(ch);
                             break;
                     }
                 }
-                text2 = text1.ToString();
+                String text = escaped.ToString();
                 if (wasTableArgument)
                 {
-                    text2 = text2 + ":";
+                    text = text + ":";
                 }
                 else
                 {
                     // Values are wrapped in double quotes: C:\x becomes "C:\\x" and say "hi"
                     // becomes "say \"hi\"".
-                    text2 = "\"" + text2 + "" + '"';
+                    text = "\"" + text + '"';
                 }
-                String result = text2;
-                return result;
+                return text;
             }
         }
 
