@@ -262,7 +262,7 @@ namespace melveLia.MedullaEnigmaServiceClr
             job.OrignFileDate = header.OrignFileDate;
             job.OrignFileSize = header.OrignFileSize;
             job.CryptoFileDate = header.CryptoFileDate;
-            PrvQueue(new Work { Job = job, File = file, Sender = sender, Recipient = recipient, Size = (long)header.CipherLength });
+            PrvQueue(new Work { Job = job, File = file, Sender = sender, Recipient = recipient, Size = header.CipherLength });
             return job;
         }
 
