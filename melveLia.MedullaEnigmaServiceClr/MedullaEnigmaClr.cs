@@ -214,7 +214,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         /// </summary>
         void Medulla_Idle(object sender, EventArgs e)
         {
-            Exception ex = null;
             if (DisableNotifyCount == 0)
             {
                 try
@@ -227,9 +226,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                     RaiseActiveAccountChangedEvent(false);
                     RaiseWorkerProgressChangedEvent(false);
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    ex = ex1;
                     Medulla.DebugException(ex);
                 }
                 finally
@@ -299,22 +297,18 @@ namespace melveLia.MedullaEnigmaServiceClr
         public Guid[] GetAddressBookEntryIDs()
         {
             int i;
-            Guid[] entryIDs = null;
-            AddressBookEntryClr[] entries = null;
-            entryIDs = null;
 
             // IDs come back in the same order as GetAddressBookEntries returns the entries; an
             // empty address book yields an empty array, not null.
-            entries = GetAddressBookEntries();
+            AddressBookEntryClr[] entries = GetAddressBookEntries();
             int n = entries.Length;
-            entryIDs = new Guid[n];
+            Guid[] entryIDs = new Guid[n];
 
             for (i = 0; i < n; i++)
             {
                 entryIDs[i] = entries[i].ID;
             }
-            Guid[] returnValue = entryIDs;
-            return returnValue;
+            return entryIDs;
         }
 
         public void AutoSaveAddressBook()
@@ -333,78 +327,59 @@ namespace melveLia.MedullaEnigmaServiceClr
                 // Returns the live list itself, so adding or removing through this collection
                 // changes mJobs directly and bypasses AddJobW and RemJob, including its Release
                 // call.
-                ICollection<JobClr> returnValue = mJobs;
-                return returnValue;
+                return mJobs;
             }
         }
 
         public JobClr FindJobByFileName(String fn)
         {
             // JobCode.Unknown acts as a wildcard, so any job code matches.
-            JobClr returnValue = FindJobByFileName(fn, JobCode.Unknown);
-            return returnValue;
+            return FindJobByFileName(fn, JobCode.Unknown);
         }
 
         public JobClr FindJobByFileName(String fn, JobCode code)
         {
-            JobClr item = null;
             // Linear scan in list order. The first job whose name matches, ignoring case under the
             // current culture, is returned, so with duplicate names the earliest added wins; no
             // match gives null.
-            foreach (JobClr item_W in mJobs)
+            foreach (JobClr item in mJobs)
             {
-                item = item_W;
                 if (code == JobCode.Unknown || code == item.Code)
                 {
                     if (item.FileName.Equals(fn, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        JobClr returnValue = item;
-                        return returnValue;
+                        return item;
                     }
                 }
             }
-            {
-                JobClr returnValue = null;
-                return returnValue;
-            }
+            return null;
         }
 
         public JobClr CreateStatusJob(JobCode code, JobStatus status, String fileName)
         {
             // The new job is not added to mJobs; callers pass it to AddJobW when it should be
             // tracked.
-            JobClr job = new JobClr(code, status, fileName);
-            JobClr returnValue = job;
-            return returnValue;
+            return new JobClr(code, status, fileName);
         }
 
         public JobClr SetupJobDefaults(JobClr job, FileEntryClr file)
         {
-            JobClr returnValue;
-            Guid recipient;
-            Guid sender;
-
             // The file entry's sender and recipient are copied first, and only empty GUIDs are
             // replaced. A file with a known sender but a Guid.Empty recipient keeps its sender and
             // gets GetDefaultClientID as recipient. The job passed in is changed in place and also
             // returned.
-            sender = file.Sender;
-            job.Sender = sender;
-            recipient = file.Recipient;
-            job.Recipient = recipient;
+            job.Sender = file.Sender;
+            job.Recipient = file.Recipient;
 
             if (job.Sender == Guid.Empty)
             {
-                Guid aid = GetActiveAcountID();
-                job.Sender = aid;
+                job.Sender = GetActiveAcountID();
             }
             if (job.Recipient == Guid.Empty)
             {
-                Guid did = GetDefaultClientID();
-                job.Recipient = did;
+                job.Recipient = GetDefaultClientID();
             }
-            returnValue = job;
-            return returnValue;
+            return job;
         }
 
         public void AddJobW(JobClr e)
@@ -449,7 +424,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         unsafe public void RaiseAddressBookChangedEvent([MarshalAs(UnmanagedType.U1)] bool force)
         {
             UInt32 cur;
-            Exception ex = null;
 
             // Without an engine there is no counter to read, so nothing fires, even with force
             // set.
@@ -470,9 +444,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                         // restores DisableNotifyCount either way.
                         OnAddressBookChanged(EventArgs.Empty);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                         Medulla.DebugException(ex);
                     }
                     finally
@@ -486,7 +459,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         unsafe public void RaiseWorkerCollectionChangedEvent([MarshalAs(UnmanagedType.U1)] bool force)
         {
             UInt32 cur;
-            Exception ex = null;
 
             if (mEngine != null)
             {
@@ -501,9 +473,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                         DisableNotifyCount++;
                         OnWorkerCollectionChanged(EventArgs.Empty);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                         Medulla.DebugException(ex);
                     }
                     finally
@@ -517,7 +488,6 @@ namespace melveLia.MedullaEnigmaServiceClr
         unsafe public void RaiseWorkerProgressChangedEvent([MarshalAs(UnmanagedType.U1)] bool force)
         {
             Single cur;
-            Exception ex = null;
 
             if (mEngine != null)
             {
@@ -532,9 +502,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                         DisableNotifyCount++;
                         OnWorkerProgressChanged(EventArgs.Empty);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                         Medulla.DebugException(ex);
                     }
                     finally
@@ -547,8 +516,6 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         public void RaiseActiveAccountChangedEvent([MarshalAs(UnmanagedType.U1)] bool force)
         {
-            Exception ex = null;
-
             // Driven by a flag instead of a counter, and it does not need mEngine. The flag is
             // cleared before firing, so if it is set again while handlers run, a later pass fires
             // once more.
@@ -560,9 +527,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                     DisableNotifyCount++;
                     OnActiveAccountChanged(EventArgs.Empty);
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    ex = ex1;
                     Medulla.DebugException(ex);
                 }
                 finally
@@ -608,9 +574,7 @@ namespace melveLia.MedullaEnigmaServiceClr
 
             // use OUTLOOK.EXE if available
             {
-                String proc_name;
-
-                proc_name = "OUTLOOK";
+                String proc_name = "OUTLOOK";
                 // First choice is the desktop mail client with the process name set above; a
                 // running instance is needed because its executable path is read from it.
                 outlook = Process.GetProcessesByName(proc_name).FirstOrDefault();
@@ -741,8 +705,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         //----------------------------------------------------------------------------
         private static String ProtocolEventText(ProtocolEvent evt)
         {
-            String returnValue = null;
-            returnValue = "";
+            String returnValue = "";
             // Maps each event to the word written in the log. The W-suffixed members are logged
             // without the suffix (DecryptFileW becomes DecryptFile), so log readers must match
             // these strings, not enum names. Any other value throws; ProtocolEventLine catches
@@ -791,8 +754,7 @@ namespace melveLia.MedullaEnigmaServiceClr
                 default:
                     throw new Exception("Not defined event: " + evt.ToString());
             }
-            String result = returnValue;
-            return result;
+            return returnValue;
         }
 
         private static String ProtocolArgText(DateTime e)
@@ -800,25 +762,19 @@ namespace melveLia.MedullaEnigmaServiceClr
             // Writes the four-digit year, month and day, a hyphen, then 24-hour hour, minute and
             // second with no separators, so 9:05:03 ends in -090503. The DateTime is used as
             // given, with no time-zone conversion.
-            String returnValue = string.Format(
+            return string.Format(
                                             "{0:0000}{1:00}{2:00}-{3:00}{4:00}{5:00}",
                                             e.Year, e.Month, e.Day,
                                             e.Hour, e.Minute, e.Second);
-            String result = returnValue;
-            return result;
         }
 
         private static String ProtocolArgText(String e)
         {
             {
-                StringBuilder text1 = null;
-                String text2;
+                StringBuilder escaped = new StringBuilder();
                 char ch;
-                int texti;
-                String textj = null;
+                int i;
 
-                text2 = null;
-                text1 = new StringBuilder();
                 bool wasTableArgument;
                 int tableArgLen;
                 // A table argument is a label written as :Name:, longer than one character and
@@ -835,70 +791,65 @@ namespace melveLia.MedullaEnigmaServiceClr
                 }
                 wasTableArgument = tableArgLen != 0;
 
-                textj = e;
                 // Escapes newline, carriage return, tab, backslash and double quote as
                 // two-character backslash sequences, so each argument stays on one log line and
                 // inside its quotes. Colons inside values are kept.
-                for (texti = 0; texti < textj.Length; ++texti)
+                for (i = 0; i < e.Length; ++i)
                 {
-                    ch = textj[texti];
+                    ch = e[i];
                     switch (ch)
                     {
                         case '\n':
-                            text1.Append(@"\n");
+                            escaped.Append(@"\n");
                             break;
                         case '\r':
-                            text1.Append(@"\r");
+                            escaped.Append(@"\r");
                             break;
                         case '\t':
-                            text1.Append(@"\t");
+                            escaped.Append(@"\t");
                             break;
                         case '\\':
-                            text1.Append(@"\\");
+                            escaped.Append(@"\\");
                             break;
                         case '"':
-                            text1.Append(@"\" + '"');
+                            escaped.Append(@"\" + '"');
                             break;
                         case ':':
                             if (!wasTableArgument)
                             {
-                                text1.Append(ch);
+                                escaped.Append(ch);
                             }
                             break;
                         default:
-                            text1.Append(ch);
+                            escaped.Append(ch);
                             break;
                     }
                 }
-                text2 = text1.ToString();
+                String text = escaped.ToString();
                 if (wasTableArgument)
                 {
-                    text2 = text2 + ":";
+                    text = text + ":";
                 }
                 else
                 {
                     // Values are wrapped in double quotes: C:\x becomes "C:\\x" and say "hi"
                     // becomes "say \"hi\"".
-                    text2 = "\"" + text2 + "" + '"';
+                    text = "\"" + text + '"';
                 }
-                String result = text2;
-                return result;
+                return text;
             }
         }
 
         public static String ProtocolEventLine(ProtocolEvent evt, String[] args)
         {
             {
-                String space;
-                StringBuilder line;
+                String space = " ";
+                StringBuilder line = new StringBuilder();
                 // Each line is stamped with the current UTC time. A finished line reads: stamp,
                 // event word, then each argument, all separated by single spaces, for example:
                 // stamp DropFile Window: "Main" File: "C:\\x.txt".
                 DateTime utcTime = DateTime.UtcNow;
-                String argstr;
 
-                space = " ";
-                line = new StringBuilder();
                 try
                 {
                     line.Append(ProtocolArgText(utcTime));
@@ -909,9 +860,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                     {
                         foreach (String item in args)
                         {
-                            argstr = item;
                             line.Append(space);
-                            line.Append(ProtocolArgText(argstr));
+                            line.Append(ProtocolArgText(item));
                         }
                     }
                 }
@@ -922,8 +872,7 @@ namespace melveLia.MedullaEnigmaServiceClr
                     // string, possibly cut short.
                     Medulla.VerboseException(ex);
                 }
-                String returnValue = line.ToString(0, line.Length);
-                return returnValue;
+                return line.ToString(0, line.Length);
             }
         }
 
@@ -935,17 +884,14 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         public void AddProtocolEvent(String line)
         {
-            String protocolFileName = null;
             StreamWriter sw = null;
-            Exception ex = null;
 
             // Null or empty lines are dropped without touching the file.
             if (!String.IsNullOrEmpty(line))
             {
                 // The log lives in a fixed subfolder of the current user's local application-data
                 // folder; CreateDirectory does nothing if the folder already exists.
-                protocolFileName = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
-                sw = null;
+                String protocolFileName = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
 
                 try
                 {
@@ -960,9 +906,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                     sw = File.AppendText(protocolFileName);
                     sw.WriteLine(line);
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    ex = ex1;
                     Medulla.VerboseException(ex);
                 }
                 finally
@@ -1008,14 +953,11 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public void AddProtocol_DecryptFile(JobClr file)
         {
-            AddressBookEntryClr sender = null;
-            AddressBookEntryClr recipient = null;
-
             // Both parties must resolve to address-book entries; if either lookup gives null, the
             // decryption is not logged at all. OrignFileDate is formatted here and then escaped
             // and quoted again as an ordinary value.
-            sender = GetAddressBookEntry(file.Sender);
-            recipient = GetAddressBookEntry(file.Recipient);
+            AddressBookEntryClr sender = GetAddressBookEntry(file.Sender);
+            AddressBookEntryClr recipient = GetAddressBookEntry(file.Recipient);
 
             if (sender != null && recipient != null)
             {
@@ -1051,13 +993,10 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public void AddProtocol_EncryptFile(JobClr file)
         {
-            AddressBookEntryClr sender = null;
-            AddressBookEntryClr recipient = null;
-
             // Same layout as the decryption entry, under the EncryptFile event word; nothing is
             // logged unless both parties resolve.
-            sender = GetAddressBookEntry(file.Sender);
-            recipient = GetAddressBookEntry(file.Recipient);
+            AddressBookEntryClr sender = GetAddressBookEntry(file.Sender);
+            AddressBookEntryClr recipient = GetAddressBookEntry(file.Recipient);
 
             if (sender != null && recipient != null)
             {
@@ -1077,13 +1016,11 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public void AddProtocol_RemoveAccount(Guid id)
         {
-            AddressBookEntryClr entry = null;
-
             // Only an ID still in the address book produces a line, so this must be called before
             // the account is actually removed.
             if (ContainsAddressBookEntry(id))
             {
-                entry = GetAddressBookEntry(id);
+                AddressBookEntryClr entry = GetAddressBookEntry(id);
                 if (entry != null)
                 {
                     AddProtocolEvent(
@@ -1097,13 +1034,11 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public void AddProtocol_ExportAccounts(Guid id)
         {
-            AddressBookEntryClr sender = null;
-
             // Writes the account's name and hash under the Sender labels; unknown IDs write
             // nothing.
             if (ContainsAddressBookEntry(id))
             {
-                sender = GetAddressBookEntry(id);
+                AddressBookEntryClr sender = GetAddressBookEntry(id);
                 if (sender != null)
                 {
                     AddProtocolEvent(
@@ -1162,19 +1097,14 @@ namespace melveLia.MedullaEnigmaServiceClr
         unsafe public ImportDataFormat GetImportDataFormat(String[] formats)
         {
             int i;
-            ImportDataFormat returnValue;
-            String[] formatsW = formats;
-            int num = formatsW.Length;
-            String format = null;
-            returnValue = ImportDataFormat.Unknown;
+            ImportDataFormat returnValue = ImportDataFormat.Unknown;
+            int num = formats.Length;
 
             // Returns the first recognised name in array order, so the order of formats passed in
             // decides which one wins when several are present; an empty array gives Unknown.
             for (i = 0; i < num; i++)
             {
-                String format_W = formatsW[i];
-                format = format_W;
-                returnValue = GetImportDataFormat(format);
+                returnValue = GetImportDataFormat(formats[i]);
                 if (returnValue != ImportDataFormat.Unknown)
                 {
                     return returnValue;
@@ -1213,14 +1143,11 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe private void DeleteTmpFiles()
         {
-            String fn = null;
-            Exception ex = null;
             // Each file is deleted on its own; a failure is logged and the loop goes on. The list
             // is emptied afterwards in every case, so files that could not be deleted are no
             // longer tracked.
-            foreach (String item in mTmpFileNames)
+            foreach (String fn in mTmpFileNames)
             {
-                fn = item;
                 try
                 {
                     if (File.Exists(fn))
@@ -1228,9 +1155,8 @@ namespace melveLia.MedullaEnigmaServiceClr
                         File.Delete(fn);
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    ex = ex1;
                     Medulla.DebugException(ex);
                 }
             }
@@ -1246,29 +1172,23 @@ namespace melveLia.MedullaEnigmaServiceClr
 
         unsafe public String TmpFileFor(FileEntryClr fe)
         {
-            String fileName;
-            String fileDir;
-
-            fileName = null;
             // An entry without a data stream already names a file on disk, so its name is returned
             // unchanged and nothing is registered.
             if (fe.DataStream == null)
             {
-                String returnValue = fe.Name;
-                return returnValue;
+                return fe.Name;
             }
             else
             {
-                fileDir = Path.GetTempPath();
+                String fileDir = Path.GetTempPath();
                 // Only the file-name part of fe.Name is kept and placed directly in the user's
                 // temp folder, so two entries with the same name map to the same temp path. The
                 // path is registered before SaveFileDataStream, so a file left behind by a failed
                 // save is still picked up by DeleteTmpFiles.
-                fileName = Path.Combine(fileDir, Path.GetFileName(fe.Name));
+                String fileName = Path.Combine(fileDir, Path.GetFileName(fe.Name));
                 RegisterTmpFile(fileName);
                 SaveFileDataStream(fileName, fe.DataStream);
-                String returnValue = fileName;
-                return returnValue;
+                return fileName;
             }
         }
 
@@ -1289,22 +1209,18 @@ namespace melveLia.MedullaEnigmaServiceClr
         //-------------------------------------
         private void TestOpenFile(string fileName)
         {
-            FileStream fs = null;
-
             // Opening for read while letting others read throws if the file is missing or
             // inaccessible, or if another handle has it open for writing; closing at once makes
             // this a pure check.
-            fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             fs.Close();
         }
 
         private void TestCreateFile(string fileName)
         {
-            FileStream fs = null;
-
             // FileMode.Create makes a new file or truncates an existing one to zero length, so
             // this check wipes any previous contents of fileName.
-            fs = new FileStream(fileName, FileMode.Create);
+            FileStream fs = new FileStream(fileName, FileMode.Create);
             fs.Close();
         }
     }
