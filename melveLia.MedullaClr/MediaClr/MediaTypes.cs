@@ -276,8 +276,7 @@ namespace melveLia.MedullaClr.MediaClr
 		/// </summary>
 		public override string ToString()
 		{
-			string	s = "";
-			return s;
+			return "";
 		}
 
 		/// <summary>
@@ -347,8 +346,7 @@ namespace melveLia.MedullaClr.MediaClr
 			IPD	= 0.07f;
 			TimeCodeOrigin	= TimeCode.Ntsc2997Frame0;
 
-			SphericalVideoCaptureMetric sphericalVideoCaptureMetric = SphericalVideoCaptureMetric.Default;
-			this.SVCM = sphericalVideoCaptureMetric;
+			this.SVCM = SphericalVideoCaptureMetric.Default;
 		}
 
 		/// <summary>
