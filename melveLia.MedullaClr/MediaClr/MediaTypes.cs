@@ -118,7 +118,7 @@ namespace melveLia.MedullaClr.MediaClr
 		private Vector3D32f	m_scale;
 		private Vector3D32f	m_angle;
 		private Vector3D32f	m_center;
-	};
+	}
 
 	#endregion
 	
@@ -139,7 +139,7 @@ namespace melveLia.MedullaClr.MediaClr
 	{
 		public int		Layout;
 		public float	FontSize;
-	};
+	}
 
 	#endregion
 
@@ -186,7 +186,7 @@ namespace melveLia.MedullaClr.MediaClr
 		/// Equals the parameterless struct value, with every size, rectangle and scale at zero.
 		/// </summary>
 		public static DisplayFrameParams	Empty = new DisplayFrameParams();
-	};
+	}
 
 	#endregion
 	
