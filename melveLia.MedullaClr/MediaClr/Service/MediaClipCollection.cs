@@ -158,7 +158,7 @@ using melveLia.MedullaClr.MediaClr;
 				// !!! found clip in our collection already
 				if (ContainsGID(Clip.GID))
 				{
-                    if (inf == null || inf.IgnoreExistClips == true)
+                    if (inf == null || inf.IgnoreExistClips)
                         return;
 
 					Clip.GID = Guid.NewGuid();
@@ -166,7 +166,7 @@ using melveLia.MedullaClr.MediaClr;
 				else
 				{
 					// new clip
-					if (inf != null && inf.IgnoreNewClips == true)
+					if (inf != null && inf.IgnoreNewClips)
 					{
 						MI.CurrentGID = Guid.Empty;
                         // store GID for further undoing
@@ -298,7 +298,7 @@ using melveLia.MedullaClr.MediaClr;
 
                 foreach (MediaClip clip in this)
                 {
-                    collection.SetValueSet(clip.GID, (ValueSet)clip.CreateAsValueSet(null));
+                    collection.SetValueSet(clip.GID, clip.CreateAsValueSet(null));
 				}
 			}
 
