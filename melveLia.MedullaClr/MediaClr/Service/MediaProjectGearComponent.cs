@@ -626,10 +626,10 @@ namespace melveLia.MedullaClr.MediaClr.Service
 		public Array GetProjectEditingClipObjects(Type objectType)
 		{
 			IMediaClipCollection editClips = EditingClips;
-			ArrayList list = new ArrayList(((melveLia.pSystemClr.ContainerClr.IContainerCollection<MediaClip>)editClips).Count);
-			for (Int32 i = 0; i < ((melveLia.pSystemClr.ContainerClr.IContainerCollection<MediaClip>)editClips).Count; i++)
+			ArrayList list = new ArrayList(editClips.Count);
+			for (Int32 i = 0; i < editClips.Count; i++)
 			{
-				list.Add(ObtainProjectClipObject(((melveLia.pSystemClr.ContainerClr.IContainerCollection<MediaClip>)editClips)[i], objectType));
+				list.Add(ObtainProjectClipObject(editClips[i], objectType));
 			}
 
 			return list.ToArray(objectType);
