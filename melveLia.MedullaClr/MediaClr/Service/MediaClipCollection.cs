@@ -36,9 +36,9 @@ using melveLia.MedullaClr.MediaClr;
                             return clip.OutputFileName == fileName;
 
                         String thisName = System.IO.Path.GetFileNameWithoutExtension(clip.OutputFileName);
-                        String tmpName = System.IO.Path.GetFileNameWithoutExtension(fileName);
+                        String searchedName = System.IO.Path.GetFileNameWithoutExtension(fileName);
 
-                        return String.Equals(thisName, tmpName, StringComparison.OrdinalIgnoreCase);
+                        return String.Equals(thisName, searchedName, StringComparison.OrdinalIgnoreCase);
 					});
 			}
 			public bool ContainsGID(Guid gid)
@@ -92,9 +92,9 @@ using melveLia.MedullaClr.MediaClr;
                     // most 6 apart, so the base is cut before the " (". A '(' at index 0 or a
                     // ')' not at the end leaves the name alone.
                     int number_idx = baseName.LastIndexOf('(');
-                    int number_idx2 = baseName.LastIndexOf(')');
+                    int number_end_idx = baseName.LastIndexOf(')');
 
-                    if (number_idx > 0 && number_idx2 == baseName.Length - 1 && number_idx2 - number_idx <= 6)
+                    if (number_idx > 0 && number_end_idx == baseName.Length - 1 && number_end_idx - number_idx <= 6)
                     {
                         // found
                         baseName = baseName.Substring(0, number_idx).TrimEnd();
