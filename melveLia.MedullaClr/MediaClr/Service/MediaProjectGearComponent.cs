@@ -695,14 +695,14 @@ namespace melveLia.MedullaClr.MediaClr.Service
 			Dictionary<String, object[]> resultValues = new Dictionary<String, object[]>();
 
             {
-				String[] jobThis = new String[] { targetClipPropertyName };
+				String[] names = new String[] { targetClipPropertyName };
 
 				foreach (MediaClip clip in EditingClips)
 				{
 					TargetClipProperties valuesThis = GetTargetClipProperties(clip);
 
 					// put values into collections
-					TargetClipProperties.AddValueCollection(resultValues, jobThis, valuesThis);
+					TargetClipProperties.AddValueCollection(resultValues, names, valuesThis);
 				}
 			}
 
