@@ -118,7 +118,7 @@ namespace melveLia.MedullaClr.MediaClr
 		private Vector3D32f	m_scale;
 		private Vector3D32f	m_angle;
 		private Vector3D32f	m_center;
-	};
+	}
 
 	#endregion
 	
@@ -139,7 +139,7 @@ namespace melveLia.MedullaClr.MediaClr
 	{
 		public int		Layout;
 		public float	FontSize;
-	};
+	}
 
 	#endregion
 
@@ -186,7 +186,7 @@ namespace melveLia.MedullaClr.MediaClr
 		/// Equals the parameterless struct value, with every size, rectangle and scale at zero.
 		/// </summary>
 		public static DisplayFrameParams	Empty = new DisplayFrameParams();
-	};
+	}
 
 	#endregion
 	
@@ -276,8 +276,7 @@ namespace melveLia.MedullaClr.MediaClr
 		/// </summary>
 		public override string ToString()
 		{
-			string	s = "";
-			return s;
+			return "";
 		}
 
 		/// <summary>
@@ -347,8 +346,7 @@ namespace melveLia.MedullaClr.MediaClr
 			IPD	= 0.07f;
 			TimeCodeOrigin	= TimeCode.Ntsc2997Frame0;
 
-			SphericalVideoCaptureMetric sphericalVideoCaptureMetric = SphericalVideoCaptureMetric.Default;
-			this.SVCM = sphericalVideoCaptureMetric;
+			this.SVCM = SphericalVideoCaptureMetric.Default;
 		}
 
 		/// <summary>

@@ -626,10 +626,10 @@ namespace melveLia.MedullaClr.MediaClr.Service
 		public Array GetProjectEditingClipObjects(Type objectType)
 		{
 			IMediaClipCollection editClips = EditingClips;
-			ArrayList list = new ArrayList(((melveLia.pSystemClr.ContainerClr.IContainerCollection<MediaClip>)editClips).Count);
-			for (Int32 i = 0; i < ((melveLia.pSystemClr.ContainerClr.IContainerCollection<MediaClip>)editClips).Count; i++)
+			ArrayList list = new ArrayList(editClips.Count);
+			for (Int32 i = 0; i < editClips.Count; i++)
 			{
-				list.Add(ObtainProjectClipObject(((melveLia.pSystemClr.ContainerClr.IContainerCollection<MediaClip>)editClips)[i], objectType));
+				list.Add(ObtainProjectClipObject(editClips[i], objectType));
 			}
 
 			return list.ToArray(objectType);
@@ -695,14 +695,14 @@ namespace melveLia.MedullaClr.MediaClr.Service
 			Dictionary<String, object[]> resultValues = new Dictionary<String, object[]>();
 
             {
-				String[] jobThis = new String[] { targetClipPropertyName };
+				String[] names = new String[] { targetClipPropertyName };
 
 				foreach (MediaClip clip in EditingClips)
 				{
 					TargetClipProperties valuesThis = GetTargetClipProperties(clip);
 
 					// put values into collections
-					TargetClipProperties.AddValueCollection(resultValues, jobThis, valuesThis);
+					TargetClipProperties.AddValueCollection(resultValues, names, valuesThis);
 				}
 			}
 
