@@ -255,9 +255,8 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
 		private void UpdateControlState() {
 			var ids = addressBookListView.SelectedEntries;
-			int num = ids.Length;
 
-			editButton.Enabled = (num == 1);
+			editButton.Enabled = (ids.Length == 1);
 			// CanActivateAccount returns false unless exactly one entry is selected, so ids[0] is
 			// read only when it exists.
 			activeAccountButton.Enabled = CanActivateAccount(ids) && ids[0] != Enigma.GetActiveAcountID();
@@ -378,9 +377,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
 		private void AddNewEntry() {
 			try {
 				using (new WaitCursorSpan()) {
-					AddressBookEntryClr newAddressEntry = null;
-
-					newAddressEntry = Enigma.NewAddressBookEntry();
+					AddressBookEntryClr newAddressEntry = Enigma.NewAddressBookEntry();
 					addressBookListView.SelectedEntry = newAddressEntry.ID;
 
 					EditMode = true;
@@ -492,17 +489,13 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
 		public bool Modified {
 			get {
-				bool modified = false;
-
-				return modified;
+				return false;
 			}
 		}
 
 		public bool UndoAble {
 			get {
-				bool undoAble = false;
-
-				return undoAble;
+				return false;
 			}
 		}
 
@@ -532,7 +525,6 @@ namespace melveLia.MedullaEnigmaServiceClr {
 		}
 
 		private void listView_DragOver(object sender, DragEventArgs e) {
-			Point mousePoint = new Point(e.X, e.Y);
 			Medulla.DragImageList.DragMove(this, this, e.X, e.Y);
 
 			DataObject data = e.Data as DataObject;

@@ -480,15 +480,13 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
     public bool Modified {
       get {
-        bool modified = false;
-        return modified;
+        return false;
       }
     }
 
     public bool UndoAble {
       get {
-        bool result = false;
-        return result;
+        return false;
       }
     }
 

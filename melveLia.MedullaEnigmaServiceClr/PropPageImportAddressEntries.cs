@@ -372,7 +372,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         public bool Modified
         {
             // Always false, so the page never reports unsaved changes.
-            get { bool ret = false; return ret; }
+            get { return false; }
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ namespace melveLia.MedullaEnigmaServiceClr
         public bool UndoAble
         {
             // Always false, matching Undo, which has nothing to restore.
-            get { bool ret = false; return ret; }
+            get { return false; }
         }
 
         /// <summary>
