@@ -655,10 +655,10 @@ namespace melveLia.MedullaEnigmaServiceClr {
 					if (!string.IsNullOrEmpty(DelayedImportFileName)) {
 						// Cleared before importing, so a failing or re-entered import doesn't run
 						// again.
-						string tmpDF = DelayedImportFileName;
+						string importFileName = DelayedImportFileName;
 						DelayedImportFileName = null;
 
-						PerformImport(tmpDF);
+						PerformImport(importFileName);
 					}
 
 					if (DelayedSetFocus) {

@@ -321,12 +321,12 @@ namespace melveLia.MedullaEnigmaServiceClr {
         SendEmail();
       }
       else {
-        List<AddressBookEntryClr> brs = new List<AddressBookEntryClr>();
+        List<AddressBookEntryClr> recipients = new List<AddressBookEntryClr>();
         foreach(ListViewItem lvi in emailListView.CheckedItems) {
           AddressBookEntryClr entry = (AddressBookEntryClr)lvi.Tag;
-          brs.Add(entry);
+          recipients.Add(entry);
         }
-        SendEmail(brs.ToArray());
+        SendEmail(recipients.ToArray());
       }
     }
 

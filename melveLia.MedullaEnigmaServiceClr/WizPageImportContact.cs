@@ -234,8 +234,8 @@ namespace melveLia.MedullaEnigmaServiceClr {
       {
          // The effect starts as None, so data without any contact entry is refused.
          e.Effect = DragDropEffects.None;
-         DataObject doAccess = e.Data as DataObject;
-         if (CanImportData(doAccess)) {
+         DataObject data = e.Data as DataObject;
+         if (CanImportData(data)) {
             e.Effect = DragDropEffects.All;
          }
       }
@@ -245,9 +245,9 @@ namespace melveLia.MedullaEnigmaServiceClr {
       /// </summary>
       private void listView_DragDrop(object sender, DragEventArgs e)
       {
-         DataObject doAccess = e.Data as DataObject;
-         if (doAccess != null) {
-            ImportFiles(doAccess);
+         DataObject data = e.Data as DataObject;
+         if (data != null) {
+            ImportFiles(data);
          }
          Medulla.DragImageList.DragLeave(this);
       }
