@@ -149,7 +149,7 @@ namespace melveLia.MedullaEnigmaServiceClr {
          if (IsValidEntry(entry)) {
             Enigma.StoreAddressBookEntry(entry);
             Enigma.SetActiveAccount(entry.ID);
-         };
+         }
       }
 
       public void Undo() { }
