@@ -321,12 +321,12 @@ namespace melveLia.MedullaEnigmaServiceClr {
         SendEmail();
       }
       else {
-        List<AddressBookEntryClr> brs = new List<AddressBookEntryClr>();
+        List<AddressBookEntryClr> recipients = new List<AddressBookEntryClr>();
         foreach(ListViewItem lvi in emailListView.CheckedItems) {
           AddressBookEntryClr entry = (AddressBookEntryClr)lvi.Tag;
-          brs.Add(entry);
+          recipients.Add(entry);
         }
-        SendEmail(brs.ToArray());
+        SendEmail(recipients.ToArray());
       }
     }
 
@@ -480,15 +480,13 @@ namespace melveLia.MedullaEnigmaServiceClr {
 
     public bool Modified {
       get {
-        bool modified = false;
-        return modified;
+        return false;
       }
     }
 
     public bool UndoAble {
       get {
-        bool result = false;
-        return result;
+        return false;
       }
     }
 
